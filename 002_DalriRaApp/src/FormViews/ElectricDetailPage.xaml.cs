@@ -1,0 +1,102 @@
+using DalriRa.App.Localization;
+using DalriRa.App.UIControlViews;
+using DalriRa.App.Utils;
+using DalriRa.App.ViewModels;
+using System;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace DalriRa.App.FormViews
+{
+    [XamlFilePath("FormViews/Survey/ElectricDetailPage.xaml")]
+    public partial class ElectricDetailPage : SurveyBaseContentPage
+    {
+        public ElectricDetailViewModel viewModel;
+
+        public ElectricDetailPage()
+        {
+            InitializeComponent();
+            InitEvent();
+        }
+
+        #region 事件
+
+        /// <summary>
+        /// 页面消失时的处理（释放资源）
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public override void PageDisappearing(object sender, EventArgs e)
+        {
+            // The recorder is reset and the stop flag stored on every leave, photo choosing
+            // included.
+            recorder.IsReset = true;//释放资源
+            SharedPreferencesProxy.GetInstance().SetFunc("true", "DETAILPAGE_STOPRECORDER");
+
+            // While a photo is being picked the page disappears but must come back with its state,
+            // so the view model and ParentId are kept and only the recorder is reset.
+            if (viewModel.pageModel.ElectricDetailEntity.IsStartPicChoose) return;
+            ParentId = null;
+            viewModel = null;
+        }
+
+        /// <summary>
+        /// 加载数据
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public override void LoadData(object sender, EventArgs e)
+        {
+            //初始化数据
+            if (viewModel == null)
+            {
+                // The view model is built only on first load or after a full leave; a return from
+                // photo choosing reuses it and just refreshes the linkage layout.
+                viewModel = new ElectricDetailViewModel(ParentId, DestCoorList, PointDetailTypeEnum) { IsSyncSurvey = IsSyncSurvey };
+            }
+            else
+            {
+                viewModel.RefreshLinkageLayout();
+            }
+
+            this.Content.BindingContext = viewModel;
+
+            // Entire-survey points get no parent picker; for other types the label is made
+            // tappable.
+            if (viewModel.pageModel.pointDetailTypeEnum != PointDetailTypeEnum.EntireSurvey)
+                InitParentTapped();
+
+            viewModel.ParentIdChanged();
+        }
+
+        #endregion
+
+        #region 初始化方法
+
+        #region 关联点选择
+
+        /// <summary>
+        /// Each call adds another recognizer to the label, so repeated loads stack tap handlers.
+        /// </summary>
+        private void InitParentTapped()
+        {
+            TapGestureRecognizer tapGesture = new TapGestureRecognizer();
+            tapGesture.Tapped += new EventHandler(OnParentSelectdLabelTapped);
+            ParentSelectdLabel.GestureRecognizers.Add(tapGesture);
+        }
+
+        /// <summary>
+        /// 关联点选择
+        /// </summary>
+        /// <param name="id"></param>
+        private async Task UpdateParentValue(string id)
+        {
+            await viewModel.ShowParentSelectedPage(id);
+        }
+
+        #endregion
+
+        #endregion
+    }
+}

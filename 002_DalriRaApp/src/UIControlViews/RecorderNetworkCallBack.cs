@@ -1,0 +1,7 @@
+namespace DalriRa.App.UIControlViews
+{
+    /// <summary>
+    /// Same as NetworkCallBack, but without the file path.
+    /// </summary>
+    public delegate void RecorderNetworkCallBack(bool isSuccess);
+}
