@@ -6,7 +6,7 @@ using DalriRa.App.FormViews;
 using DalriRa.App.HttpClients;
 using DalriRa.App.Log;
 using DalriRa.App.ViewModels;
-using DalriRa.App.ViewModels.EventSource;
+using static DalriRa.App.ViewModels.EventSource;
 using DalriRa.App.Utils;
 using DalriRa.App.UIControlViews;
 using JustEat.HttpClientInterception;

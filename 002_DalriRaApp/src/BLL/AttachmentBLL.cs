@@ -5,7 +5,6 @@ using System.Linq;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.Constant;
 using DalriRa.App.DAL;
-using DalriRa.App.GPSService;
 using DalriRa.App.Models;
 using DalriRa.App.Utils;
 

@@ -1,4 +1,3 @@
-using DalriRa.App.Common;
 using DalriRa.App.Constant;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.DAL;

@@ -2,7 +2,7 @@ using DalriRa.App.DAL;
 using DalriRa.App.Log;
 using DalriRa.App.Models;
 using DalriRa.App.Utils;
-using ICSharpCode.EncryptedZipLib.Zip;
+using ICSharpCode.SharpZipLib.Zip;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

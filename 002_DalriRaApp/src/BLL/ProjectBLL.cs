@@ -14,8 +14,6 @@ using DalriRa.App.Constant;
 using System;
 using System.Collections.ObjectModel;
 using Newtonsoft.Json.Linq;
-using DalriRa.App.Tools;
-using DalriRa.App.VOs;
 
 namespace DalriRa.App.BLL
 {

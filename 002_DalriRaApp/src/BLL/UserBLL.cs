@@ -6,7 +6,6 @@ using DalriRa.App.HttpClients;
 using DalriRa.App.Log;
 using DalriRa.App.Models;
 using DalriRa.App.Utils;
-using static DalriRa.App.CommonUtils.UserPermissionLimit;
 
 namespace DalriRa.App.BLL
 {

@@ -1,6 +1,4 @@
 using DalriRa.App.Log;
-using DalriRa.CaltadexUtils.ExcelUtility;
-using DalriRa.ConverTools;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

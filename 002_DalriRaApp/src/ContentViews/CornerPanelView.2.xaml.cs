@@ -6,8 +6,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DalriRa.App.ViewModels;
 using DalriRa.App.Models;
-using DalriRa.App.Utilities;
-using DalriRa.App.Resources;
 using Xamarin.Forms.CaltadexMap;
 
 namespace DalriRa.App.ContentViews

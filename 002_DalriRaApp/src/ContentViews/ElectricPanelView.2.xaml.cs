@@ -1,4 +1,3 @@
-using DalriRa.App.Interface;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.ViewModels;
 using System.Collections.Generic;

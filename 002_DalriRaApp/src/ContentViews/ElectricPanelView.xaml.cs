@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using DalriRa.App.Constant;
 using DalriRa.App.FormViews;
 using DalriRa.App.Models;
-using DalriRa.App.ExtensionMethod;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.ViewModels;
 using Xamarin.Forms;

@@ -1,4 +1,3 @@
-using DalriRa.App.Controls;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.ViewModels;

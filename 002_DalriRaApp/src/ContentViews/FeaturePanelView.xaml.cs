@@ -2,10 +2,8 @@ using System;
 using System.Windows.Input;
 using DalriRa.App.Constant;
 using DalriRa.App.FormViews;
-using DalriRa.App.Src.Interface;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.ViewModels;
-using DalriRa.CaltadexMap.MapInterface;
 using Xamarin.Forms.Xaml;
 using SafeCommand = DalriRa.App.ViewModels.SafeCommand;
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;
-using DalriRa.App.Utilities;
 using DalriRa.App.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -7,8 +7,6 @@ using Newtonsoft.Json;
 using Xamarin.Essentials;
 using DalriRa.App.Models;
 using DalriRa.App.ViewModels;
-using DalriRa.App.Common.Helper;
-using Caltadex;
 using DalriRa.App.UIControlViews;
 using System.Runtime.CompilerServices;
 

@@ -1,6 +1,3 @@
-using DalriRa.App.ContentPages;
-using DalriRa.App.Helpers;
-using DalriRa.App.Helpers.Notifier;
 using DalriRa.App.ViewModels;
 using System.Threading.Tasks;
 using Xamarin.Forms;

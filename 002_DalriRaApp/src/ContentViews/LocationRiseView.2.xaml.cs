@@ -2,10 +2,7 @@ using System.Collections.Generic;
 
 using Xamarin.Forms;
 using DalriRa.App.UIControlViews;
-using DalriRa.App.Pages;
-using DalriRa.App.Pages.ViewModels;
 using DalriRa.App.Utils;
-using DalriRa.App.Utils.Constants;
 
 namespace DalriRa.App.ContentViews
 {

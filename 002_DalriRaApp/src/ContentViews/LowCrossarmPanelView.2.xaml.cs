@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DalriRa.App.Models;
-using DalriRa.App.Models.Enums;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.ViewModels;
 

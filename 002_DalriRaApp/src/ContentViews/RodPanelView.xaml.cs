@@ -4,14 +4,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using DalriRa.App.Constant;
 using DalriRa.App.FormViews;
-using DalriRa.App.Helpers;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;
-using DalriRa.App.UIControlViews.Extensions;
 using DalriRa.App.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Point = DalriRa.App.Models.Point;
 
 namespace DalriRa.App.ContentViews
 {

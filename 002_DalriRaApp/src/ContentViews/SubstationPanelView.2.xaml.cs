@@ -6,7 +6,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DalriRa.App.ViewModels;
 using DalriRa.App.Models;
-using DalriRa.App.DatabaseService;
 
 namespace DalriRa.App.ContentViews
 {

@@ -1,7 +1,5 @@
-using DalriRa.App.Assets;
 using DalriRa.App.Models;
 using DalriRa.App.ViewModels;
-using DalriRaDesktopApp.Utility.CrossPlatform;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -6,8 +6,6 @@ using DalriRa.App.Utils;
 using DalriRa.App.Models;
 using System.Linq;
 using DalriRa.App.CommonUtils;
-using DalriRa.App.DaoUtils;
-using DalriRa.App.Enums;
 using DalriRa.App.Log;
 using DalriRa.App.Config;
 using Xamarin.Essentials;

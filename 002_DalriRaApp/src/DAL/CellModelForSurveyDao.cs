@@ -1,6 +1,5 @@
 using DalriRa.App.Constant;
 using DalriRa.App.Log;
-using DalriRa.App.Logic;
 using DalriRa.App.Models;
 using Newtonsoft.Json;
 using SQLite;

@@ -1,5 +1,4 @@
 using DalriRa.App.Constant;
-using DalriRa.App.Logic;
 using DalriRa.App.Models;
 using Newtonsoft.Json;
 using SQLite;

@@ -1,6 +1,5 @@
 using DalriRa.App.Constant;
 using DalriRa.App.Models;
-using DalriRa.App.Util;
 using SQLite;
 using System;
 using System.Collections.Generic;

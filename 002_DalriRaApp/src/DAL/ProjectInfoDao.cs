@@ -1,5 +1,4 @@
 using DalriRa.App.Models;
-using DalriRa.App.Util;
 using SQLite;
 using static DalriRa.App.Constant.DbEnum;
 

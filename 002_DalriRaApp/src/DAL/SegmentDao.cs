@@ -4,7 +4,6 @@ using System.Linq;
 using DalriRa.App.Constant;
 using SQLite;
 using DalriRa.App.Models;
-using DalriRa.App.Util;
 using DalriRa.App.Log;
 
 namespace DalriRa.App.DAL

@@ -1,7 +1,6 @@
 using DalriRa.App.Constant;
 using SQLite;
 using DalriRa.App.Models;
-using DalriRa.App.Util;
 
 namespace DalriRa.App.DAL
 {

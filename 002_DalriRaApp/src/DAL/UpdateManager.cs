@@ -3,11 +3,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using DalriRa.App.Data;
 using DalriRa.App.Log;
 using DalriRa.App.Utils;
 using DalriRa.App.Models;
-using DalriRa.App.Exceptions;
 
 namespace DalriRa.App.DAL
 {

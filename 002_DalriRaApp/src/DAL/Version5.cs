@@ -1,8 +1,6 @@
 using System;
 using DalriRa.App.Models;
-using DalriRa.App.Util;
 using SQLite;
-using DalriRa.App.Resources;
 using DalriRa.App.Log;
 
 namespace DalriRa.App.DAL

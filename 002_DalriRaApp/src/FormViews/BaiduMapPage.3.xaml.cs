@@ -2,13 +2,8 @@ using DalriRa.App.CommonUtils;
 using DalriRa.App.ContentViews;
 using DalriRa.App.Events;
 using DalriRa.App.FormViews;
-using DalriRa.App.LocationTracker;
-using DalriRa.App.LocationTracker.Services;
-using DalriRa.App.LocationTracker.Xamarin;
 using DalriRa.App.Log;
-using DalriRa.App.Messages;
 using DalriRa.App.Models;
-using DalriRa.App.Ntrip;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
@@ -19,14 +14,9 @@ using System.Collections.Generic;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
-using DalriRa.App.BLL.Facade;
 using Device = Xamarin.Forms.Device;
-using DalriRa.App.WirewayPlugin;
-using DalriRa.DevInf;
-using DalriRa.App.UIControlViews.Base;
 using System.Timers;
 using Plugin.Connectivity;
-using DalriRa.App.ExceptionHandling;
 using BrataLix.ContentViews;
 
 namespace DalriRa.App.FormViews

@@ -1,20 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using DalriRa.App.FormViews.UINew.GasTap;
-using DalriRa.App.FormViews.UINew.Meter;
-using DalriRa.App.FormViews.UINew.PipeLine;
-using DalriRa.App.Luban;
-using DalriRa.App.Map.Model;
 using DalriRa.App.Models;
-using DalriRa.App.Services;
-using DalriRa.App.ToolClass;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.ViewModels;
-using DalriRa.App.ViewModels.CameraViewModel;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using Xamarin.Forms.Map;
 using Xamarin.Forms.Xaml;
 
 namespace DalriRa.App.FormViews

@@ -1,10 +1,8 @@
 namespace DalriRa.App.FormViews
 {
-    using global::DalriRa.App.Configs;
     using global::DalriRa.App.Events;
     using global::DalriRa.App.Models;
     using global::DalriRa.App.ViewModels;
-    using global::DalriRa.App.ViewModels.Icon;
     using Microsoft.AppCenter.Analytics;
     using System.Security.Cryptography;
     using Xamarin.Forms;

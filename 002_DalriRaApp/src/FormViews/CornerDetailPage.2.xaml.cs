@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using DalriRa.App.Helpers;
 using DalriRa.App.Models;
 using DalriRa.App.ViewModels;
 using Xamarin.Forms;

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using DalriRa.App.Models.Enums;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
 using Xamarin.Forms;

@@ -1,9 +1,7 @@
 using DalriRa.App.ViewModels;
 using DalriRa.App.FormViews;
 using Xamarin.Forms;
-using DalriRa.App.Messages;
 using Xamarin.Forms.Xaml;
-using DalriRa.App.Models.POCO;
 using DalriRa.App.Utils;
 
 namespace DalriRa.App.FormViews

@@ -1,19 +1,8 @@
 using Xamarin.Forms;
 using DalriRa.App.Utils;
-using DalriRa.App.FormViews.Notify;
-using DalriRa.App.Application;
-using DalriRa.App.DbManage.Project;
-using DalriRa.App.Exceptions.ExFile;
-using DalriRa.App.Resource;
 using Xamarin.Essentials;
 using ICSharpCode.SharpZipLib.Zip;
 using DalriRa.App.ViewModels;
-using DalriRa.App.ViewModels.Files;
-using DalriRa.App.Communication.NetworkAssess;
-using DalriRa.App.Exceptions.ExApi.DownFile;
-using DalriRa.App.Exceptions.ExResponse;
-using DalriRa.App.Exceptions.External;
-using DalriRa.App.Exceptions.ExNetwork.Storage;
 using Plugin.Connectivity;
 
 namespace DalriRa.App.FormViews

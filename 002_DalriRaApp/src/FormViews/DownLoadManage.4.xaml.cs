@@ -3,11 +3,8 @@ using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DalriRa.App.BLL;
-using DalriRa.App.BLL.Repositories;
 using DalriRa.App.ViewModels;
-using DalriRa.App.Entity.JsonEntity.TaskEntity;
 using System.Collections.ObjectModel;
-using DalriRa.Mobile.Util.Translation;
 using DalriRa.App.Gestures;
 
 namespace DalriRa.App.FormViews

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using DalriRa.App.Models;
-using DalriRa.App.Tools;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.ViewModels;
 using Xamarin.Forms;

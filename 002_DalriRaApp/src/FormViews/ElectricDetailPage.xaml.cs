@@ -1,4 +1,3 @@
-using DalriRa.App.Localization;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;

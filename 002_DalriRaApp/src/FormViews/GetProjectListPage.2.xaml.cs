@@ -1,12 +1,7 @@
 using DalriRa.App.Models;
-using DalriRa.App.Models.BusinessContract;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
-using DalriRa.BaseLibrary.Common;
-using DalriRa.BaseLibrary.Http;
-using DalriRa.SqliteDataBase.Request;
-using DalriRa.SqliteDataBase.Service;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,3 @@
-using DalriRa.App.Enum;
-using DalriRa.App.Model;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
 using Xamarin.Forms;

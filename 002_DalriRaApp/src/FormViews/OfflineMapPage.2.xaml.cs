@@ -1,13 +1,7 @@
 using System;
-using DalriRa.App.SServices;
-using DalriRa.App.HairQuasy;
 using DalriRa.App.ViewModels;
-using FormsAppBase.AppBase.Repository;
-using FormsAppBase.AppBase.ViewModel;
 using Plugin.Connectivity;
 using Xamarin.Forms;
-using Xamarin.Forms.BigTed;
-using Xamarin.Forms.MyGeneral.Widgets;
 using Xamarin.Forms.Xaml;
 
 namespace DalriRa.App.FormViews

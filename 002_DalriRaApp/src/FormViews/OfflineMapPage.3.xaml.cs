@@ -1,4 +1,3 @@
-using DalriRa.App.Manager;
 using DalriRa.App.Models;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;

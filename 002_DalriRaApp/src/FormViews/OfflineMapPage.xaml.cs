@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.Constant;
-using DalriRa.App.FormViews.Map;
 using DalriRa.App.Models;
 using DalriRa.App.ViewModels;
 using Xamarin.Forms;

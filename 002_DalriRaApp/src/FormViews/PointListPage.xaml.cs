@@ -2,7 +2,7 @@ using DalriRa.App.CommonUtils;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.ViewModels;
-using DalriRa.App.ViewModels.EventSource;
+using static DalriRa.App.ViewModels.EventSource;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,10 +1,6 @@
 using DalriRa.App.FormViews;
-using DalriRa.App.FormViews.Project;
 using DalriRa.App.Gestures;
 using DalriRa.App.Models;
-using DalriRa.App.Resources;
-using DalriRa.App.Service;
-using DalriRa.App.Service.Common;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
 using Xamarin.Forms;

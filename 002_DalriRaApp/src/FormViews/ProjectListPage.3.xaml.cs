@@ -1,5 +1,3 @@
-using DalriRa.App.DB;
-using DalriRa.App.Providers;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
 using Microsoft.AppCenter.Analytics;
@@ -7,7 +5,6 @@ using Newtonsoft.Json;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static DalriRa.App.Utils.Permissions;
 
 namespace DalriRa.App.FormViews
 {

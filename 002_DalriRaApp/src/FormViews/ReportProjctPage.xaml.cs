@@ -1,6 +1,4 @@
 using DalriRa.App.Models;
-using DalriRa.App.ModelSQLite;
-using DalriRa.App.SubmitData;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
 using System.Linq;

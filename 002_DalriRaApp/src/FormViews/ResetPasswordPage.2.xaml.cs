@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 using DalriRa.App.ViewModels;
 using CommonServiceLocator;
-using DalriRa.App.CustomEvents;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
 

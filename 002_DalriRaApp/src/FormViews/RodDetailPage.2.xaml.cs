@@ -8,7 +8,6 @@ using Xamarin.Forms.Xaml;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.ViewModels;
-using DalriRa.App.ValueConverters;
 
 namespace DalriRa.App.FormViews
 {

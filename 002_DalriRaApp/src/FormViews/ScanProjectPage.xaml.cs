@@ -5,7 +5,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ZXing;
 using DalriRa.App.ViewModels;
-using DalriRa.CaltadexData.XmlModel;
 
 namespace DalriRa.App.FormViews
 {

@@ -1,4 +1,3 @@
-using DalriRa.App.FuncPages;
 using DalriRa.App.Utils;
 using System;
 using Xamarin.Forms;

@@ -1,10 +1,7 @@
 using DalriRa.App.Constant;
-using DalriRa.App.Database;
-using DalriRa.App.Entity;
 using DalriRa.App.Gestures;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
-using DalriRa.App.ViewModels.Message;
 using Xamarin.Forms;
 using Image = Xamarin.Forms.Image;
 using Xamarin.Forms.CaltadexMap;

@@ -1,6 +1,4 @@
-using DalriRa.App.Enitiys;
 using DalriRa.App.Constant;
-using DalriRa.App.Controllers;
 using DalriRa.App.UIControlView;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;

@@ -1,6 +1,3 @@
-using DalriRa.App.Models.Errors;
-using DalriRa.App.Models.User;
-using DalriRa.App.Services.Http;
 using DalriRa.App.ViewModels;
 using System.Threading.Tasks;
 using Xamarin.Forms;

@@ -8,7 +8,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.Constant;
-using DalriRa.App.ErrorHandling;
 using DalriRa.App.Log;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;

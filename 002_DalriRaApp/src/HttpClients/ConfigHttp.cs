@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using DalriRa.App.BLL;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.Constant;
-using DalriRa.App.ErrorHandling;
 using DalriRa.App.Log;
 using DalriRa.App.Models;
 using DalriRa.App.Utils;

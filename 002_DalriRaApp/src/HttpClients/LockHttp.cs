@@ -2,7 +2,6 @@ using System;
 using DalriRa.App.BLL;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.Constant;
-using DalriRa.App.ErrorHandling;
 using DalriRa.App.Log;
 using DalriRa.App.Models;
 using DalriRa.App.Utils;

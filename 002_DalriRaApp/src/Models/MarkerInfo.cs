@@ -1,4 +1,3 @@
-using DalriRa.App.DaoServ.Managers;
 using System;
 using Xamarin.Forms.CaltadexMap;
 using SQLite;

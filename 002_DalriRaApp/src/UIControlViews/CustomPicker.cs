@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Common.CommonUtils.Exceptions;
 using DalriRa.App.ViewModels;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlView;
 using DalriRa.App.CommonUtils;
 using Xamarin.Forms;
 using System.Threading.Tasks;
-using Common.CommonUtils.Logs;
 using DalriRa.App.Utils;
 using DalriRa.App.Effects;
 

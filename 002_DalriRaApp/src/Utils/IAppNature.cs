@@ -1,4 +1,3 @@
-using DalriRa.App.CustomExceptions;
 
 namespace DalriRa.App.Utils
 {

@@ -7,13 +7,11 @@ using DalriRa.App.BnsCommand;
 using DalriRa.App.BLL;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.Constant;
-using DalriRa.App.Controls;
 using DalriRa.App.Events;
 using DalriRa.App.FormViews;
 using DalriRa.App.Log;
 using DalriRa.App.Models;
 using DalriRa.App.CrossModal;
-using DalriRa.App.MapInfo;
 
 namespace DalriRa.App.ViewModels
 {

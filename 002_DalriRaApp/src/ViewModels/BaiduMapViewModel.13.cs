@@ -6,15 +6,11 @@ using System.Runtime.CompilerServices;
 using DalriRa.App.BnsCommand;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.Constant;
-using DalriRa.App.Dal;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
 using Xamarin.Forms.CaltadexMap;
 using Xamarin.Forms;
-using DalriRa.App.UIControlsCustomised;
-using DalriRa.App.Views.ControlView;
-using DalriRa.App.Properties;
 using Xamarin.Forms.Internals;
 
 namespace DalriRa.App.ViewModels

@@ -1,6 +1,5 @@
 #define DEVELOPSWITCH
 
-using DalriRa.App.AppService;
 using DalriRa.App.BLL;
 using DalriRa.App.BnsCommand;
 using DalriRa.App.CommonUtils;
@@ -19,9 +18,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Reflection;
-using DalriRa.App.Models.DataTableInfo;
-using DalriRa.App.Constant.LinqMSql;
-using DalriRa.App.Models.SQLite;
 
 namespace DalriRa.App.ViewModels
 {

@@ -2,7 +2,6 @@ using DalriRa.App.CommonUtils;
 using DalriRa.App.CrossModal;
 using DalriRa.App.DAL;
 using DalriRa.App.Events;
-using DalriRa.App.Management;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;
 using Plugin.Connectivity;
@@ -19,8 +18,6 @@ using Xamarin.Forms.CaltadexMap;
 using DalriRa.App.Utils;
 using DalriRa.App.BnsCommand;
 using DalriRa.App.BLL;
-using MainTainUnionBLL;
-using MainTainUnionModels;
 
 namespace DalriRa.App.ViewModels
 {

@@ -10,11 +10,9 @@ using DalriRa.App.BLL;
 using DalriRa.App.Events;
 using DalriRa.App.Models;
 using DalriRa.App.FormViews;
-using DalriRa.App.Events.EventArgs;
 using DalriRa.App.BnsCommand;
 using DalriRa.App.Log;
 using DalriRa.App.CommonUtils;
-using DalriRa.Framework.BooBase;
 
 namespace DalriRa.App.ViewModels
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DalriRa.App.BLL;
-using DalriRa.App.Commands;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.Constant;
 using DalriRa.App.Events;

@@ -2,8 +2,6 @@ using System;
 using Xamarin.Forms;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.Constant;
-using DalriRa.App.InteractService;
-using DalriRa.App.InteractService.Entity;
 using DalriRa.App.Models;
 using DalriRa.App.BLL;
 using DalriRa.App.FormViews;
@@ -12,7 +10,6 @@ using System.Linq;
 using Xamarin.Forms.CaltadexMap;
 using DalriRa.App.CrossModal;
 using DalriRa.App.Events;
-using DalriRa.Log;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 

@@ -1,4 +1,3 @@
-using DalriRa.App.Common;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.Events;
 using DalriRa.App.FormViews;

@@ -6,7 +6,6 @@ using Xamarin.Forms.CaltadexMap;
 using DalriRa.App.FormViews;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;
-using DalriRa.App.UIControls;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.Log;
 using DalriRa.App.BLL;

@@ -1,5 +1,4 @@
 using DalriRa.App.BLL;
-using DalriRa.App.Extensions;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.CrossModal;
 using DalriRa.App.DAL;

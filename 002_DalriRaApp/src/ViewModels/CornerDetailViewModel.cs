@@ -6,7 +6,6 @@ using DalriRa.App.FormViews;
 using DalriRa.App.HttpClients;
 using DalriRa.App.Log;
 using DalriRa.App.Models;
-using DalriRa.App.Models.Enums;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
 using Newtonsoft.Json;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.IO;
 
 using DalriRa.App.Models;
-using DalriRa.App.Components;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.DAL;
 using DalriRa.App.BLL;

@@ -17,10 +17,8 @@ using DalriRa.App.UIControlViews;
 using DalriRa.App.HttpClients;
 using Xamarin.Essentials;
 using System.Text.RegularExpressions;
-using ExcelMapper;
 using ZXing.Mobile;
 using DalriRa.App.Log;
-using DalriRa.App.Common;
 using Newtonsoft.Json;
 
 namespace DalriRa.App.ViewModels

@@ -7,8 +7,8 @@ using DalriRa.App.Log;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
-using ICSharpCode.ZipLib.Checksum;
-using ICSharpCode.ZipLib.Zip;
+using ICSharpCode.SharpZipLib.Checksum;
+using ICSharpCode.SharpZipLib.Zip;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
 using NPOI.XWPF.UserModel;
@@ -1244,8 +1244,8 @@ namespace DalriRa.App.ViewModels {
             return totalSize;
         }
 
-        private static void PutEncryptedZipEntry(string entryName, Stream entryData, ICSharpCode.EncryptedZipLib.Zip.ZipOutputStream outStream, ICSharpCode.EncryptedZipLib.Checksum.Crc32 crc) {
-            var entry = new ICSharpCode.EncryptedZipLib.Zip.ZipEntry(entryName) {
+        private static void PutEncryptedZipEntry(string entryName, Stream entryData, ICSharpCode.SharpZipLib.Zip.ZipOutputStream outStream, ICSharpCode.SharpZipLib.Checksum.Crc32 crc) {
+            var entry = new ICSharpCode.SharpZipLib.Zip.ZipEntry(entryName) {
                 DateTime = DateTime.Now,
                 Size = entryData.Length
             };
@@ -1263,11 +1263,11 @@ namespace DalriRa.App.ViewModels {
             outStream.CloseEntry();
         }
 
-        private static void PutEncryptedZipEntryForText(string entryName, string text, ICSharpCode.EncryptedZipLib.Zip.ZipOutputStream outStream, ICSharpCode.EncryptedZipLib.Checksum.Crc32 crc) {
+        private static void PutEncryptedZipEntryForText(string entryName, string text, ICSharpCode.SharpZipLib.Zip.ZipOutputStream outStream, ICSharpCode.SharpZipLib.Checksum.Crc32 crc) {
             var readText = text.Replace("\n", "\r\n");// 防止用户输入换行没替换
             var encoding = new UTF8Encoding(encoderShouldEmitUTF8Identifier: true);
             var byteText = encoding.GetBytes(readText);
-            var entry = new ICSharpCode.EncryptedZipLib.Zip.ZipEntry(entryName) {
+            var entry = new ICSharpCode.SharpZipLib.Zip.ZipEntry(entryName) {
                 DateTime = DateTime.Now,
                 Size = byteText.Length
             };
@@ -1328,7 +1328,7 @@ namespace DalriRa.App.ViewModels {
                     var originJson = string.Empty;
 
                     try {
-                        ICSharpCode.EncryptedZipLib.Checksum.Crc32 crc = new ICSharpCode.EncryptedZipLib.Checksum.Crc32();
+                        ICSharpCode.SharpZipLib.Checksum.Crc32 crc = new ICSharpCode.SharpZipLib.Checksum.Crc32();
                         int entryCount = 0;
                         originJson = JsonConvert.SerializeObject(surveyRm, Formatting.None, setting);
 
@@ -1347,7 +1347,7 @@ namespace DalriRa.App.ViewModels {
                         // Every branch below writes ENTRY_NAME_OF_SURVEY_DATA_FOR_IMPORT once and
                         // ENTRY_NAME_OF_SURVEY_DATA once, so a package that is built without error
                         // holds at least two entries.
-                        using (var outStream = new ICSharpCode.EncryptedZipLib.Zip.ZipOutputStream(File.Create(singCacheFile))) {
+                        using (var outStream = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(singCacheFile))) {
                             var surveyIds = new List<string>() { surveyModel.Surveyid };
                             var pointAttachList = _attachmentBll.GetAttachmentInfo(surveyIds);
 
@@ -1478,7 +1478,7 @@ namespace DalriRa.App.ViewModels {
 
         private void ExportProjectPic(PointInfoModel model, SurveyModel surveyModel,
             Dictionary<string, List<AttachmentInfo>> attachGroups, AttachmentInfo pointAttach,
-            string reformDir, ICSharpCode.EncryptedZipLib.Zip.ZipOutputStream outStream, ICSharpCode.EncryptedZipLib.Checksum.Crc32 crc) {
+            string reformDir, ICSharpCode.SharpZipLib.Zip.ZipOutputStream outStream, ICSharpCode.SharpZipLib.Checksum.Crc32 crc) {
             string pointName = GetPointName(model,
                 surveyModel.Points.FindAll((arg) => arg.Type == model.Type).IndexOf(model));
             if (string.IsNullOrEmpty(pointName))

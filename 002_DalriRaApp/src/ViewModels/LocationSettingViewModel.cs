@@ -1,5 +1,4 @@
 using DalriRa.App.BnsCommand;
-using DalriRa.App.Dal;
 using DalriRa.App.Models;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,12 +1,8 @@
-using DalriRa.App.AppCenter;
 using DalriRa.App.BLL;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.Constant;
-using DalriRa.App.Contract;
 using DalriRa.App.Log;
 using DalriRa.App.Models;
-using DalriRa.App.Views;
-using DalriRa.App.Web;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

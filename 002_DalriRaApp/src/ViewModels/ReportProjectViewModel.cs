@@ -1,6 +1,5 @@
 using DalriRa.App.BLL;
 using DalriRa.App.CommonUtils;
-using DalriRa.App.Crash;
 using DalriRa.App.CrossModal;
 using DalriRa.App.HttpClients;
 using DalriRa.App.Log;

@@ -1,6 +1,5 @@
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;
-using DalriRa.App.Views;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;

@@ -1,9 +1,7 @@
 using DalriRa.App.BLL;
 using DalriRa.App.CommonUtils;
-using DalriRa.App.CustomException;
 using DalriRa.App.Events;
 using DalriRa.App.FormViews;
-using DalriRa.App.LogUtils;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;

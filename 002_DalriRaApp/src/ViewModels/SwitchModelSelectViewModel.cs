@@ -1,6 +1,5 @@
 using DalriRa.App.FormViews;
 using DalriRa.App.Models;
-using DalriRa.App.Utils.AppEvent;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;

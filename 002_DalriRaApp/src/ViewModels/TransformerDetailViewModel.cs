@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 using DalriRa.App.Utils;
-using DalriRa.App.Utils.AppEvent;
 using System.IO;
 using Xamarin.Forms.CaltadexMap;
 using System;

@@ -6,7 +6,6 @@ using DalriRa.App.BLL;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.CrossModal;
 using DalriRa.App.DAL;
-using DalriRa.App.Exception;
 using DalriRa.App.HttpClients;
 using DalriRa.App.Log;
 using DalriRa.App.Models;

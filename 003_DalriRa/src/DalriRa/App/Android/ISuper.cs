@@ -2,7 +2,7 @@ using Android.Views;
 using System.Collections.Generic;
 using Xamarin.Forms;
 
-namespace DalriRa.App.Android
+namespace DalriRa.App.Droid
 {
     /// <summary>
     /// Callbacks for tap and long-press stages on a touch view.
