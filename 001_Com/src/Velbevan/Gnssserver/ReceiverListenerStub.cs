@@ -6,7 +6,6 @@ namespace Com.Velbevan.Gnssserver
 {
     public abstract partial class ReceiverListenerStub : Android.OS.Binder, IReceiverListener
     {
-        [Register("com/velbevan/gnssserver/IReceiverListener$Stub$Proxy", DoNotGenerateAcw = true)]
 
         public partial class Proxy : Java.Lang.Object, IReceiverListener
         {

@@ -12,7 +12,7 @@ namespace Com.Amap.Api.Maps.Model
     /// one, which lets Java call their overrides.
     /// </summary>
     [Register("com/amap/api/maps/model/GroundOverlayOptionsCreator", DoNotGenerateAcw = true)]
-    public class GroundOverlayOptionsCreator : Java.Lang.Object, IParcelableCreator
+    public unsafe class GroundOverlayOptionsCreator : Java.Lang.Object, IParcelableCreator
     {
         [Register("CONTENT_DESCRIPTION")]
         public const int ContentDescription = 0;

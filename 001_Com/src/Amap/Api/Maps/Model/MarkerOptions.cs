@@ -10,7 +10,7 @@ namespace Com.Amap.Api.Maps.Model {
 	/// subclassed from Java.
 	/// </summary>
 	[global::Android.Runtime.Register ("com/amap/api/maps/model/MarkerOptions", DoNotGenerateAcw=true)]
-	public sealed class MarkerOptions : global::Com.Amap.Api.Maps.Model.BaseOptions, global::Android.OS.IParcelable, global::Java.Lang.ICloneable {
+	public sealed unsafe class MarkerOptions : global::Com.Amap.Api.Maps.Model.BaseOptions, global::Android.OS.IParcelable, global::Java.Lang.ICloneable {
 		/// <summary>
 		/// JNI class handle for the Java type, resolved lazily through _members; it hides the base
 		/// class_ref so lookups from this type use MarkerOptions rather than BaseOptions.

@@ -3,7 +3,6 @@ using Android.Runtime;
 
 namespace Com.Renlera.Amap.Mapcore.Interfaces {
 
-	[global::Android.Runtime.Register ("com/renlera/amap/mapcore/interfaces/IAMap", DoNotGenerateAcw=true)]
 	internal partial class IAMapInvoker : Java.Lang.Object, global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap {
 		/// <summary>
 		/// Each Get...Handler method returns the delegate that Java calls for the matching

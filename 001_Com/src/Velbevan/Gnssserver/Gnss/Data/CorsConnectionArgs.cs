@@ -11,7 +11,7 @@ namespace Com.Velbevan.Gnssserver.Gnss.Data
     /// class that must already exist in the app under exactly this JNI name.
     /// </summary>
     [Register("com/velbevan/gnssserver/gnss/data/CorsConnectionArgs", DoNotGenerateAcw = true)]
-    public class CorsConnectionArgs: Java.Lang.Object, IParcelable
+    public unsafe class CorsConnectionArgs: Java.Lang.Object, IParcelable
     {
         /// <summary>
         /// Every member lookup below goes through this table and is resolved by JNI name and

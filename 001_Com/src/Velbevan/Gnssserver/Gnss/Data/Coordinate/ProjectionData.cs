@@ -162,7 +162,7 @@ namespace Com.Velbevan.Gnssserver.Gnss.Data.Coordinate {
 		/// </summary>
 		[global::Android.Runtime.Register (".ctor", "(IDDDDDDDDDID)V", "")]
     public unsafe ProjectionData (int p0, double p1, double p2, double p3, double p4, double p5, double p6, double p7, double p8, double p9, int p10, double p11)
-			: base (IntPtr.Zero, JniHandleOwnership.DoNotTakeOwnership)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// The handle is already set when the runtime is activating this object for an existing
 			// Java instance. Creating a second Java object here would leave the managed peer
@@ -203,7 +203,7 @@ namespace Com.Velbevan.Gnssserver.Gnss.Data.Coordinate {
 
 		[global::Android.Runtime.Register (".ctor", "(Lcom/velbevan/gnssserver/gnss/data/coordinate/ProjectionData;)V", "")]
     public unsafe ProjectionData (global::Com.Velbevan.Gnssserver.Gnss.Data.Coordinate.ProjectionData p0)
-			: base (IntPtr.Zero, JniHandleOwnership.DoNotTakeOwnership)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero) {
 				// This keeps the argument's wrapper reachable on the early-return path too,
@@ -229,7 +229,7 @@ namespace Com.Velbevan.Gnssserver.Gnss.Data.Coordinate {
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
 		public unsafe ProjectionData ()
-			: base (IntPtr.Zero, JniHandleOwnership.DoNotTakeOwnership)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;
@@ -249,7 +249,7 @@ namespace Com.Velbevan.Gnssserver.Gnss.Data.Coordinate {
 		/// </summary>
 		[global::Android.Runtime.Register (".ctor", "(Landroid/os/Parcel;)V", "")]
 		protected unsafe ProjectionData (global::Android.OS.Parcel p0)
-			: base (IntPtr.Zero, JniHandleOwnership.DoNotTakeOwnership)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero) {
 				GC.KeepAlive (p0);

@@ -8,7 +8,7 @@ namespace Com.Velbevan.Gnssserver.Gnss.Data.Receiver
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.velbevan.gnssserver.gnss.data.receiver']/class[@name='EnumRecordTimeLenght']"
 	[global::Android.Runtime.Register ("com/velbevan/gnssserver/gnss/data/receiver/EnumRecordTimeLenght", DoNotGenerateAcw=true)]
-	public sealed class EnumRecordTimeLenght : global::Java.Lang.Enum {
+	public sealed unsafe class EnumRecordTimeLenght : global::Java.Lang.Enum {
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.velbevan.gnssserver.gnss.data.receiver']/class[@name='EnumRecordTimeLenght']/field[@name='TIME_12H']"
 		[Register ("TIME_12H")]
 		public static global::Com.Velbevan.Gnssserver.Gnss.Data.Receiver.EnumRecordTimeLenght Time12h {

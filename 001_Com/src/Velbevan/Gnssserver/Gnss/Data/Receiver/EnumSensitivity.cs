@@ -8,7 +8,7 @@ namespace Com.Velbevan.Gnssserver.Gnss.Data.Receiver
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.velbevan.gnssserver.gnss.data.receiver']/class[@name='EnumSensitivity']"
 	[global::Android.Runtime.Register ("com/velbevan/gnssserver/gnss/data/receiver/EnumSensitivity", DoNotGenerateAcw=true)]
-	public sealed class EnumSensitivity : global::Java.Lang.Enum {
+	public sealed unsafe class EnumSensitivity : global::Java.Lang.Enum {
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.velbevan.gnssserver.gnss.data.receiver']/class[@name='EnumSensitivity']/field[@name='RADIO_SENSITIVITY_HIGH']"
 		[Register ("RADIO_SENSITIVITY_HIGH")]
 		public static global::Com.Velbevan.Gnssserver.Gnss.Data.Receiver.EnumSensitivity RadioSensitivityHigh {

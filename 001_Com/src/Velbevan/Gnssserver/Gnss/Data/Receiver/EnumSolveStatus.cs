@@ -8,7 +8,7 @@ namespace Com.Velbevan.Gnssserver.Gnss.Data.Receiver
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.velbevan.gnssserver.gnss.data.receiver']/class[@name='EnumSolveStatus']"
 	[global::Android.Runtime.Register ("com/velbevan/gnssserver/gnss/data/receiver/EnumSolveStatus", DoNotGenerateAcw=true)]
-	public sealed class EnumSolveStatus : global::Java.Lang.Enum {
+	public sealed unsafe class EnumSolveStatus : global::Java.Lang.Enum {
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.velbevan.gnssserver.gnss.data.receiver']/class[@name='EnumSolveStatus']/field[@name='SOLVE_STATUS_BASE_RIGHT']"
 		[Register ("SOLVE_STATUS_BASE_RIGHT")]
 		public static global::Com.Velbevan.Gnssserver.Gnss.Data.Receiver.EnumSolveStatus SolveStatusBaseRight {

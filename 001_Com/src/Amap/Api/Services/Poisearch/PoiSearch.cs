@@ -1,0 +1,73 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Amap.Api.Services.Poisearch
+{
+	[global::Android.Runtime.Register ("com/amap/api/services/poisearch/PoiSearch", DoNotGenerateAcw=true)]
+	public partial class PoiSearch : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/amap/api/services/poisearch/PoiSearch", typeof (PoiSearch));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected PoiSearch (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		[Register ("com/amap/api/services/poisearch/PoiSearch$OnPoiSearchListener", "", "Com.Amap.Api.Services.Poisearch.PoiSearch/IOnPoiSearchListenerInvoker")]
+		public partial interface IOnPoiSearchListener : IJavaObject, IJavaPeerable {
+		}
+
+		[global::Android.Runtime.Register ("com/amap/api/services/poisearch/PoiSearch$Query", DoNotGenerateAcw=true)]
+		public partial class Query : global::Java.Lang.Object {
+			static readonly JniPeerMembers _members = new XAPeerMembers ("com/amap/api/services/poisearch/PoiSearch$Query", typeof (Query));
+
+			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+				get { return _members; }
+			}
+
+			protected override IntPtr ThresholdClass {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return _members.ManagedPeerType; }
+			}
+
+			protected Query (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+			{
+			}
+		}
+
+		[global::Android.Runtime.Register ("com/amap/api/services/poisearch/PoiSearch$SearchBound", DoNotGenerateAcw=true)]
+		public partial class SearchBound : global::Java.Lang.Object {
+			static readonly JniPeerMembers _members = new XAPeerMembers ("com/amap/api/services/poisearch/PoiSearch$SearchBound", typeof (SearchBound));
+
+			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+				get { return _members; }
+			}
+
+			protected override IntPtr ThresholdClass {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return _members.ManagedPeerType; }
+			}
+
+			protected SearchBound (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+			{
+			}
+		}
+	}
+}

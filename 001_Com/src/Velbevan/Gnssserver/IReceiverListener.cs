@@ -1,0 +1,10 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Velbevan.Gnssserver
+{
+	[Register ("com/velbevan/gnssserver/ReceiverListener", "", "Com.Velbevan.Gnssserver.IReceiverListenerInvoker")]
+	public partial interface IReceiverListener : IJavaObject, IJavaPeerable {
+	}
+}
