@@ -14,7 +14,7 @@ namespace DalriRa.App.CommonUtils
 
 {
 
-    public class ReflexUtils
+    public static class ReflexUtils
 
     {
 
@@ -22,7 +22,7 @@ namespace DalriRa.App.CommonUtils
         /// Copies every runtime property value of the parent object onto the child, which must have
         /// the same properties, or SetValue throws.
         /// </summary>
-        public static TChild ObjectAttrMapping<TChild, TFather>(TChild tChild, TFather tFather)
+        public static TChild ObjectAttrMapping<TChild, TFather>(this TChild tChild, TFather tFather)
 
         {
 
@@ -58,7 +58,7 @@ namespace DalriRa.App.CommonUtils
         /// Fills a member named after the enum value only when it is empty, taking the first option
         /// from the metadata group named in its attribute.
         /// </summary>
-        public static void UpdateMemberValue(object model, System.Enum type, IEnumerable<PropertyInfo> modelMembers, Dictionary<string, List<PullDownListEntity>> metaDataByGroup, bool isForcedInitial = false)
+        public static void UpdateMemberValue(this object model, System.Enum type, IEnumerable<PropertyInfo> modelMembers, Dictionary<string, List<PullDownListEntity>> metaDataByGroup, bool isForcedInitial = false)
 
         {
 

@@ -48,6 +48,23 @@ namespace DalriRa.App.Constant
         public const string SubstationNameKEY = "SUBSTATION_NAME";
         public const string LowCrossarmKEY = "LOW_CROSSARM_CODE";
         public const string FeatureNameKEY = "FEATURE_NAME";
+        public const string TypeRod = Rod;
+        public const string TypeFeature = Feature;
+        public const string TypeTransformer = Transformer;
+        public const string TypeCorner = Corner;
+        public const string TypeHouse = House;
+        public const string TypeCrossarm = Crossarm;
+        public const string CrossArm = Crossarm;
+        public const string TypeSubstation = Substation;
+        public const string SubstationKey = SubstationNameKEY;
+        public const string IDKey = "ID";
+        public const string ParentKey = "PARENT";
+        public const string CodeKey = "CODE";
+        public const string DistanceKey = "DISTANCE";
+        public const string SuerytimeKey = "SUREY_TIME";
+        public const string StartIdKeyUpper = "START_ID";
+        public const string EndIdKeyUpper = "END_ID";
+        public const string HasTransformKeyUpper = "HAS_TRANSFORMER";
         public const string PointMetaFormat = "{0}Meta";
         public const string SelectedImageNameFormat = "{0}_ed";
         /// <summary>

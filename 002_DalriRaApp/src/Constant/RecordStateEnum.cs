@@ -10,6 +10,10 @@ namespace DalriRa.App.Constant
         //删除
         Delete=2,
         //撤销
-        Revoke=3
+        Revoke=3,
+        正常 = Normal,
+        物理删除 = Delete,
+        Deleted = Delete,
+        EditRecord = Normal
     }
 }

@@ -8,6 +8,9 @@ namespace DalriRa.App.Constant
         //普通
         Normal= 0,
         //已改造
-        Reformed= 1
+        Reformed= 1,
+        New = Normal,
+        Reform = Reformed,
+        Light = Reformed
     }
 }

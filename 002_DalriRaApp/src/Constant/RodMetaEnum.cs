@@ -23,6 +23,13 @@ namespace DalriRa.App.Constant
         RodMaterial,
         [MetaType("GTGD")]
         RodHeight,
+        // 以下名称即点位字段 Key，无元数据类型
+        ROD_CODE,
+        ROD_TYPE,
+        ROD_STATE,
+        SWITCHGEAR_TYPE,
+        PARENT,
+        DISTANCE,
 
     }
 }

@@ -6,7 +6,7 @@ using System.Reflection;
 
 namespace DalriRa.App.Models
 {
-    public class DynamicModelUtils
+    public static class DynamicModelUtils
     {
         /// <summary>
         /// 根据模型属性值获得指定属性值
@@ -17,7 +17,7 @@ namespace DalriRa.App.Models
         /// <param name="property"></param>
         /// <param name="fieldProperty"></param>
         /// <returns></returns>
-        public static string GetFieldValueByProperty<T>(List<T> list, string propertyValue, string property = "Key", string fieldProperty = "FormValue") where T : new()
+        public static string GetFieldValueByProperty<T>(this List<T> list, string propertyValue, string property = "Key", string fieldProperty = "FormValue") where T : new()
         {
             // When nothing matches, the value is read from a new T().
             T model = GetDynamicModelByProperty<T>(list, propertyValue, property);
@@ -33,7 +33,7 @@ namespace DalriRa.App.Models
         /// <param name="propertyValue"></param>
         /// <param name="property"></param>
         /// <returns></returns>
-        public static T GetDynamicModelByProperty<T>(List<T> list, string propertyValue, string property = "Key") where T : new()
+        public static T GetDynamicModelByProperty<T>(this List<T> list, string propertyValue, string property = "Key") where T : new()
         {
             // Any exception, such as a null propertyValue or a missing property, is logged and a
             // new T is returned.
@@ -78,7 +78,7 @@ namespace DalriRa.App.Models
         /// <param name="propertyValue"></param>
         /// <param name="property"></param>
         /// <returns></returns>
-        public static List<T> GetDynamicModelListByProperty<T>(List<T> list, string propertyValue, string property = "Key") where T : new()
+        public static List<T> GetDynamicModelListByProperty<T>(this List<T> list, string propertyValue, string property = "Key") where T : new()
         {
             // Returns every match in list order, ignoring case; exceptions are not caught here, so
             // propertyValue must not be null.

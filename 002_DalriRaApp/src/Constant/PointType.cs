@@ -1,0 +1,15 @@
+namespace DalriRa.App.Constant
+{
+    /// <summary>
+    /// 点位类型值（与 PointTypeConsts 相同）
+    /// </summary>
+    public static class PointType
+    {
+        public const string rod = PointTypeConsts.Rod;
+        public const string electric = PointTypeConsts.Electric;
+        public const string cable = PointTypeConsts.Cable;
+        public const string house = PointTypeConsts.House;
+        public const string corner = PointTypeConsts.Corner;
+        public const string crossarm = PointTypeConsts.Crossarm;
+    }
+}

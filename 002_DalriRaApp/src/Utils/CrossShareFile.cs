@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace DalriRa.App.Utils
+{
+    public static class CrossShareFile
+    {
+        public static IShareFile Instance()
+        {
+            return DependencyService.Get<IShareFile>();
+        }
+    }
+}
