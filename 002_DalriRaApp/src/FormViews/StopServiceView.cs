@@ -1,5 +1,4 @@
 using DalriRa.App.Constant;
-using DalriRa.App.UIControlView;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;

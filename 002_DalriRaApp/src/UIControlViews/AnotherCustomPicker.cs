@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.Models;
-using DalriRa.App.UIControlView;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
 using Xamarin.Forms;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DalriRa.App.ViewModels;
 using DalriRa.App.Models;
-using DalriRa.App.UIControlView;
 using DalriRa.App.CommonUtils;
 using Xamarin.Forms;
 using System.Threading.Tasks;

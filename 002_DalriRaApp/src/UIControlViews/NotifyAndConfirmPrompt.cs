@@ -101,7 +101,7 @@ namespace DalriRa.App.UIControlViews
             promptBoxRelativeLayout.CloseOnClickOutSide = true;
             promptBoxRelativeLayout.PanelX = ((int)AppNatureProxy.GetInstance().GetAppScreenWidth() - promptBoxRelativeLayout.PanelWidth) / 2;
             promptBoxRelativeLayout.PanelY = ((int)AppNatureProxy.GetInstance().GetContentHeight() - promptBoxRelativeLayout.panelHeight) / 2;
-            promptBoxRelativeLayout.Panel = new DalriRa.App.UIControlView.PromptBoxLayout();
+            promptBoxRelativeLayout.Panel = new PromptBoxLayout();
 
             // Closing is driven by IsVisible going false, whether from a button or an overlay tap.
             // It detaches the box and releases the lock. An overlay tap never completes the task

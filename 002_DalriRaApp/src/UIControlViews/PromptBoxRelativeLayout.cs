@@ -148,7 +148,7 @@ namespace DalriRa.App.UIControlViews
         /// beforehand, because the tap-to-close handler is attached only if it is already true at
         /// this point.
         /// </summary>
-        public static BindableProperty PanelProperty = BindableProperty.Create("Panel", typeof(DalriRa.App.UIControlView.PromptBoxLayout), typeof(PromptBoxRelativeLayout), default(DalriRa.App.UIControlView.PromptBoxLayout), BindingMode.TwoWay,
+        public static BindableProperty PanelProperty = BindableProperty.Create("Panel", typeof(PromptBoxLayout), typeof(PromptBoxRelativeLayout), default(PromptBoxLayout), BindingMode.TwoWay,
            propertyChanged: (bindable, oldValue, newValue) =>
            {
                var ctrl = (PromptBoxRelativeLayout)bindable;
@@ -174,18 +174,18 @@ namespace DalriRa.App.UIControlViews
                    Constraint.RelativeToParent((parent) => { return parent.Y; }),
                    Constraint.RelativeToParent((parent) => { return parent.Width; }),
                    Constraint.RelativeToParent((parent) => { return parent.Height; }));
-               ctrl.Panel = (DalriRa.App.UIControlView.PromptBoxLayout)newValue;
+               ctrl.Panel = (PromptBoxLayout)newValue;
            });
 
         /// <summary>
         /// Each assignment adds the value as another child. The overlay's order relative to the
         /// panel depends on whether the property-changed callback runs before this Add.
         /// </summary>
-        public DalriRa.App.UIControlView.PromptBoxLayout Panel
+        public PromptBoxLayout Panel
         {
             get
             {
-                return (DalriRa.App.UIControlView.PromptBoxLayout)GetValue(PanelProperty);
+                return (PromptBoxLayout)GetValue(PanelProperty);
             }
             set
             {

@@ -14,7 +14,7 @@ namespace DalriRa.App.UIControlViews
     /// file exists a tap-to-play duration label, and when the file is gone a "lost recording"
     /// marker.
     /// </summary>
-    public class RecordButton : RelativeLayout
+    public class RecordButton : Xamarin.Forms.RelativeLayout
     {
         private int _maxRecorderTimeSpan = 45;
         private string _recorderFileType = "aac";

@@ -61,7 +61,7 @@ namespace DalriRa.App.UIControlViews
                 ((int)AppNatureProxy.GetInstance().GetAppScreenWidth() - promptBoxRelativeLayout.PanelWidth) / 2;
             promptBoxRelativeLayout.PanelY =
                 ((int)AppNatureProxy.GetInstance().GetContentHeight() - promptBoxRelativeLayout.panelHeight) / 2;
-            promptBoxRelativeLayout.Panel = new UIControlView.PromptBoxLayout();
+            promptBoxRelativeLayout.Panel = new PromptBoxLayout();
             // Hiding the panel, whether by confirm or by tapping outside, detaches it, drops the
             // reference and frees the lock for the next call.
             promptBoxRelativeLayout.PropertyChanged += (sender, e) =>

@@ -1,0 +1,9 @@
+namespace DalriRa.App.Gestures
+{
+    /// <summary>
+    /// Two fingers turned around each other on the control.
+    /// </summary>
+    public class RotateEventArgs : BaseGestureEventArgs
+    {
+    }
+}
