@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using DalriRa.App.Gestures;
+using DalriRa.App.UIControlViews;
+using Xamarin.Forms;
+using Xunit;
+
+namespace DalriRa.Tests
+{
+    // Touches reach gesture-aware controls through GestureHandler's platform entries.
+    public class GestureTests
+    {
+        [Fact]
+        public void TapRunsTappedCommandWithTheEventOrItsParameter()
+        {
+            object received = null;
+            var button = new DalriRa.App.Gestures.Button { TappedCommand = new Command(p => received = p) };
+
+            Assert.True(GestureHandler.Tap(button));
+            Assert.Same(button, Assert.IsAssignableFrom<TapEventArgs>(received).Sender);
+
+            button.TappedCommandParameter = "item";
+            GestureHandler.Tap(button);
+            Assert.Equal("item", received);
+        }
+
+        [Fact]
+        public void SwipeLeftRaisesSwipeLeftOnly()
+        {
+            var seen = new List<string>();
+            var view = new ViewGestures();
+            view.SwipeLeft += (s, e) => seen.Add("left");
+            view.SwipeRight += (s, e) => seen.Add("right");
+            view.Tap += (s, e) => seen.Add("tap");
+
+            GestureHandler.Swipe(view, Direction.Left);
+
+            Assert.Equal(new[] { "left" }, seen);
+        }
+
+        [Fact]
+        public void LongPressRaisesPressingThenPressed()
+        {
+            var seen = new List<string>();
+            var grid = new DalriRa.App.Gestures.Grid();
+            grid.LongPressing += (s, e) => seen.Add("pressing");
+            grid.LongPressed += (s, e) => seen.Add("pressed");
+            grid.Tapping += (s, e) => seen.Add("tap");
+
+            GestureHandler.LongPress(grid);
+
+            Assert.Equal(new[] { "pressing", "pressed" }, seen);
+        }
+    }
+}
