@@ -1,3 +1,4 @@
+using DalriRa.App.DAL;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
@@ -259,6 +260,10 @@ namespace DalriRa.App.FormViews
             }
             return Application.Current.Resources[key];
         }
+
+        private object CreateGroupHeaderCell() => CreateUpperProjectTemplate().CreateContent();
+
+        private object CreateProjectCell() => new rw { root = this }.LoadDataTemplate();
 
         #endregion
 

@@ -10,6 +10,8 @@ namespace DalriRa.App.FormViews
 	{
 		private sealed partial class rw
 		{
+			internal GetProjectListPage root;
+
 			/// <summary>
 			/// Builds one project row as a ViewCell; each call makes fresh views, so rows share no
 			/// controls. Layout: a two-column outer grid whose first row holds the content and

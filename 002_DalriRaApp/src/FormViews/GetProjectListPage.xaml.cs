@@ -6,6 +6,7 @@ using DalriRa.App.ViewModels;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
+using SelectionChangedEventArgs = DalriRa.App.UIControlViews.SelectionChangedEventArgs;
 
 namespace DalriRa.App.FormViews
 {

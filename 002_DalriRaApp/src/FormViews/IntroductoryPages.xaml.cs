@@ -22,7 +22,6 @@ using DalriRa.App.Models;
 
 namespace DalriRa.App.FormViews
 {
-    [XamlFilePath("FormViews/User/IntroductoryPages.xaml")]
     public partial class IntroductoryPages : BaseContentPage
     {
         EntryModeEnum _initType;

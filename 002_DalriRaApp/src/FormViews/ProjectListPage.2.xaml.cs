@@ -18,7 +18,7 @@ namespace DalriRa.App.FormViews
         protected void initProjectGroupTempleteBySearchCondition()
         {
             //项目顶级组模版
-            lvProjectList.GroupHeaderTemplate = new DataTemplate(() =>
+            dataGrid.GroupHeaderTemplate = new DataTemplate(() =>
             {
                 // A new header view is built each time the template is instantiated, so each group
                 // gets its own controls and bindings.

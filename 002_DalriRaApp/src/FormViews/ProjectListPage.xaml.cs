@@ -12,11 +12,11 @@ namespace DalriRa.App.FormViews
     using System.Linq;
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
+    using SelectionChangedEventArgs = DalriRa.App.UIControlViews.SelectionChangedEventArgs;
 
     /// <summary>
     /// Project三级列表界面
     /// </summary>
-    [XamlFilePath("FormViews/Project/ProjectListPage.xaml")]
     public partial class ProjectListPage : BaseContentPage
     {
         #region 字段
@@ -38,6 +38,7 @@ namespace DalriRa.App.FormViews
         {
             //初始化xaml界面
             this.InitializeComponent();
+            this.initProjectGroupTempleteBySearchCondition();
             //检查当前网络是否可用
             if (!CrossConnectivity.Current.IsConnected)
             {

@@ -11,17 +11,23 @@ namespace DalriRa.App.FormViews
     /// <summary>
     /// 找回密码
     /// </summary>
+#if false // repeats the attribute of ResetPasswordPage.xaml.cs
     [XamlCompilation(XamlCompilationOptions.Compile)]
+#endif
     public partial class ResetPasswordPage : BaseContentPage
     {
+        private RelativeLayout HeadLayout;
+
         /// <summary>
         /// Builds the whole layout in code; bindings resolve against whatever BindingContext the
         /// page is given, so every field and button stays empty until a view model is set.
         /// </summary>
+#if false // repeats the constructor of ResetPasswordPage.xaml.cs, which also binds the view model
         public ResetPasswordPage()
         {
             InitializeComponent();
         }
+#endif
 
         /// <summary>
         /// Header, form and button bar are placed by RelativeLayout offsets: the form starts at 50

@@ -11,7 +11,6 @@ namespace DalriRa.App.FormViews
     /// <summary>
     /// 设置
     /// </summary>
-    [Xamarin.Forms.Xaml.XamlFilePath("FormViews/User/SettingPage.xaml")]
     public partial class SettingPage : BaseContentPage
     {
         /// <summary>

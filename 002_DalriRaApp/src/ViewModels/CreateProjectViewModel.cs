@@ -26,12 +26,12 @@ namespace DalriRa.App.ViewModels
 
         public SafeCommand SureCommand => new SafeCommand(SureHandle);
 
-        public CreateProjectPageModel pageModel { set; get; }
+        public ProjectCreation pageModel { set; get; }
         private IProjectBLL projectBLL = ProjectBLL.GetInstance();
 
         public CreateProjectViewModel()
         {
-            pageModel = new CreateProjectPageModel();
+            pageModel = new ProjectCreation();
         }
 
         /// <summary>
