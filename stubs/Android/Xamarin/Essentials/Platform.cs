@@ -6,11 +6,12 @@ namespace Xamarin.Essentials
 {
     public static partial class Platform
     {
-        public static Activity CurrentActivity { get; private set; }
+        /// <summary>The activity on top, as the phone's activity callbacks report it.</summary>
+        public static Activity CurrentActivity => Phone.CurrentActivity;
 
         public static void Init(Activity activity, Bundle bundle)
         {
-            CurrentActivity = activity;
+            Phone.CurrentActivity = activity;
         }
     }
 }

@@ -43,7 +43,7 @@ namespace DalriRa.App.Andrioid
         protected override void OnDraw(Canvas canvas)
         {
             base.OnDraw(canvas);
-            Rect rec = new Rect();
+            Android.Graphics.Rect rec = new Android.Graphics.Rect();
             GetDrawingRect(rec);
             Paint paint = new Paint(PaintFlags.AntiAlias);
             // FillAndStroke fills the whole rounded rectangle with BorderColor as well as stroking

@@ -6,6 +6,7 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using DalriRa.App.Andrioid;
+using BrataLix.Droid;
 using DalriRa.App.UIControlViews;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;

@@ -6,7 +6,7 @@ using System;
 using System.IO;
 using Xamarin.Forms;
 using DalriRa.App.CrossModal.Droid;
-using BrataLix.XamModal.Interface;
+using BrataLix.Droid;
 using Android.Graphics;
 
 namespace DalriRa.App.CrossModal.Droid

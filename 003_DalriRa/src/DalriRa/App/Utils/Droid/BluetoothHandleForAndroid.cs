@@ -1,6 +1,5 @@
 using Android.Bluetooth;
 using Android.Content;
-using Caltadex.Driver.Droid;
 using DalriRa.App.Log;
 using Java.Lang.Reflect;
 using Java.Util;

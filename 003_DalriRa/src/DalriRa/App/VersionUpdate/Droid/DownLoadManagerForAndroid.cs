@@ -25,7 +25,7 @@ namespace DalriRa.App.VersionUpdate.Droid
     {
         private static ILogger Logger = LoggerFactory.GetLogger(typeof(DownLoadManagerForAndroid));
 
-        private NotificationManager notificationManager = Application.Context.GetSystemService(Context.NotificationService) as NotificationManager;
+        private NotificationManager notificationManager = Android.App.Application.Context.GetSystemService(Context.NotificationService) as NotificationManager;
         private static Activity currentActivity;
         private ProgressDialog progressDialog = null;
 

@@ -1,0 +1,144 @@
+// Stand-in for Android.App's dialogs: a plain stand-in of the phone's dialogs. A dialog shows the texts
+// of its views; an alert dialog waits for one of its buttons (Phone.AnswerAlert).
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.App
+{
+    public partial class Dialog : Java.Lang.Object
+    {
+        static long handles;
+
+        public Dialog(Context context)
+        {
+            Context = context;
+            Window = new Window(context);
+            Handle = new IntPtr(System.Threading.Interlocked.Increment(ref handles));
+        }
+
+        public Context Context { get; }
+
+        public Window Window { get; }
+
+        /// <summary>Zero once the dialog is disposed.</summary>
+        public IntPtr Handle { get; private set; }
+
+        protected bool Cancelable { get; private set; } = true;
+
+        public bool RequestWindowFeature(int featureId) => true;
+
+        public void SetCancelable(bool flag) => Cancelable = flag;
+
+        public void SetContentView(View view) => Window.SetContentView(view);
+
+        static readonly List<Dialog> showing = new List<Dialog>();
+
+        /// <summary>The dialogs on the screen, oldest first.</summary>
+        public static List<Dialog> Showing { get { lock (showing) return new List<Dialog>(showing); } }
+
+        public string Text => string.Join(" ", TextView.TextsOf(Window.DecorView));
+
+        public bool IsShowing
+        {
+            get { lock (showing) return showing.Contains(this); }
+            private set { lock (showing) { showing.Remove(this); if (value) showing.Add(this); } }
+        }
+
+        public virtual void Show()
+        {
+            IsShowing = true;
+            Phone.Show("dialog", Text);
+        }
+
+        public virtual void Dismiss() => IsShowing = false;
+
+        public void Hide() => IsShowing = false;
+
+        public void Cancel() => Dismiss();
+
+        protected override void Dispose(bool disposing)
+        {
+            Handle = IntPtr.Zero;
+            IsShowing = false;
+            base.Dispose(disposing);
+        }
+    }
+
+    public partial class AlertDialog : Dialog
+    {
+        protected string title, message;
+        protected readonly List<(string text, EventHandler<DialogClickEventArgs> handler)> buttons = new List<(string, EventHandler<DialogClickEventArgs>)>();
+
+        public AlertDialog(Context context) : base(context) { }
+
+        public void SetTitle(string title) => this.title = title;
+
+        public void SetMessage(string message) => this.message = message;
+
+        public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => buttons.Add((text, handler));
+
+        public override void Show()
+        {
+            base.Show();
+            var alert = new PhoneAlert { Title = title, Message = message, Buttons = buttons.ConvertAll(b => b.text) };
+            alert.Answer = chosen =>
+            {
+                var i = alert.Buttons.IndexOf(chosen);
+                if (i >= 0) buttons[i].handler?.Invoke(this, new DialogClickEventArgs(-1 - i));
+                Dismiss();
+            };
+            Phone.ShowAlert("alert", alert);
+        }
+
+        public partial class Builder : Java.Lang.Object
+        {
+            readonly AlertDialog dialog;
+
+            public Builder(Context context) { dialog = new AlertDialog(context); }
+
+            public Builder SetTitle(string title) { dialog.SetTitle(title); return this; }
+
+            public Builder SetMessage(string message) { dialog.SetMessage(message); return this; }
+
+            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton(text, handler); return this; }
+
+            public AlertDialog Show() { dialog.Show(); return dialog; }
+        }
+    }
+
+    public enum ProgressDialogStyle
+    {
+        Spinner = 0,
+        Horizontal = 1
+    }
+
+    public partial class ProgressDialog : AlertDialog
+    {
+        int progress;
+
+        public ProgressDialog(Context context) : base(context) { }
+
+        public int Max { get; set; }
+
+        public int Progress
+        {
+            get { return progress; }
+            set { progress = value; }
+        }
+
+        public void SetProgressNumberFormat(string format) { }
+
+        public void SetProgressStyle(ProgressDialogStyle style) { }
+
+        public override void Show()
+        {
+            if (buttons.Count > 0)
+                base.Show();
+            else
+                Phone.Show("progress", message + " " + Progress + "/" + Max);
+        }
+    }
+}
