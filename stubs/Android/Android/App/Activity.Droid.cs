@@ -40,6 +40,8 @@ namespace Android.App
 
         public virtual void OnBackPressed() => Finish();
 
+        protected virtual void OnNewIntent(Android.Content.Intent intent) { }
+
         // What the phone's system calls, in this order, to run the activity.
         public void PerformCreate(Bundle savedInstanceState)
         {
@@ -48,6 +50,13 @@ namespace Android.App
         }
 
         public void PerformStart() => OnStart();
+
+        /// <summary>An intent for the running activity, as another app of the phone hands it on.</summary>
+        public void PerformNewIntent(Android.Content.Intent intent)
+        {
+            Intent = intent;
+            OnNewIntent(intent);
+        }
 
         public void PerformResume()
         {

@@ -11,6 +11,8 @@ namespace Android.Net
 
         public static Uri FromFile(Java.IO.File file) => new Uri("file://" + file.AbsolutePath);
 
+        public string Path => new System.Uri(value).LocalPath;
+
         public string Scheme => value.Contains(":") ? value.Substring(0, value.IndexOf(':')) : null;
 
         public override string ToString() => value;

@@ -53,3 +53,11 @@ namespace Java.IO
         public void Close() => stream.Dispose();
     }
 }
+
+namespace Java.IO
+{
+    public partial class FileNotFoundException : IOException
+    {
+        public FileNotFoundException(string message) : base(message) { }
+    }
+}

@@ -1,0 +1,62 @@
+using Android.App;
+using Android.Content;
+using Android.OS;
+using DalriRa.App;
+using DalriRa.App.Andrioid;
+using DalriRa.App.CrossModal;
+using DalriRa.App.CrossModal.Droid;
+using DalriRa.App.Log;
+using DalriRa.App.Log.Droid;
+using DalriRa.App.Uitls;
+using DalriRa.App.Utils;
+using DalriRa.App.Utils.Droid;
+using DalriRa.App.VersionUpdate.Droid;
+using Xamarin.Forms;
+using Xamarin.Forms.CaltadexMap;
+using Xamarin.Forms.Platform.Android;
+
+namespace BrataLix.Droid
+{
+    /// <summary>
+    /// The start: the app's services are registered before anything logs, then the app is loaded.
+    /// </summary>
+    [Activity(MainLauncher = true)]
+    public class MainActivity : FormsAppCompatActivity
+    {
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            Forms.Init(this, savedInstanceState);
+
+            DependencyService.Register<ILogerFileHandler, LogFileHandlerForAndroid>();
+            DependencyService.Register<IAppNature, AppNatureForAndroid>();
+            DependencyService.Register<IDeviceEnvironment, DeviceEnvironmentForAndroid>();
+            DependencyService.Register<ISharedPreferences, SharedPreferencesForAndroid>();
+            DependencyService.Register<IBluetoothProxy, BluetoothHandleForAndroid>();
+            DependencyService.Register<IBluetoothPermission, BluetoothPermission>();
+            DependencyService.Register<IMediaHandleProxy, MediaHandleForAndroid>();
+            DependencyService.Register<IDownLoadManager, DownLoadManagerForAndroid>();
+            DependencyService.Register<IModalView, ModalViewAndroidImplementation>();
+            DependencyService.Register<IEncryptUtils, EncryptUtils>();
+            DependencyService.Register<IFilePathUtils, FilePathUtils>();
+            DependencyService.Register<ISerializeUserDataUtils, SerializeUserDataUtils>();
+
+            AppNatureForAndroid.SetObjectContext();
+            DownLoadManagerForAndroid.SetContext(this);
+            FormsCaltadexMap.Init();
+
+            LoadApplication(new App());
+            if (Intent?.Data != null) OnNewIntent(Intent);
+        }
+
+        /// <summary>
+        /// A file shared into the app is handed to it by name and content.
+        /// </summary>
+        protected override void OnNewIntent(Intent intent)
+        {
+            base.OnNewIntent(intent);
+            if (intent.Data != null)
+                ((App)Xamarin.Forms.Application.Current).TryImportFileForAndroid(System.IO.Path.GetFileName(intent.Data.Path), ContentResolver.OpenInputStream(intent.Data));
+        }
+    }
+}
