@@ -1,6 +1,6 @@
 using DalriRa.App.Constant;
 using Xamarin.Essentials;
-using Xamarin.Forms.BoowayMap;
+using Xamarin.Forms.CaltadexMap;
 using System.IO;
 using System.Reflection;
 using System.Collections.Generic;

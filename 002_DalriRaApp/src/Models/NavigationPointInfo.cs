@@ -1,6 +1,6 @@
 using SQLite;
 using System;
-using Xamarin.Forms.BoowayMap;
+using Xamarin.Forms.CaltadexMap;
 
 namespace DalriRa.App.Models
 {

@@ -1,7 +1,7 @@
 using SQLite;
 using System;
 using Xamarin.Forms;
-using Xamarin.Forms.BoowayMap;
+using Xamarin.Forms.CaltadexMap;
 
 namespace DalriRa.App.Models
 {

@@ -9,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
-using Xamarin.Forms.BoowayMap;
+using Xamarin.Forms.CaltadexMap;
 
 namespace DalriRa.App.ViewModels
 {
