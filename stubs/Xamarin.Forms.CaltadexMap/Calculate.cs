@@ -1,5 +1,4 @@
-// Stand-in for the map library's coordinate services (Xamarin.Forms.CaltadexMap): distances on the WGS84
-// ellipsoid and the conversions between WGS84, GCJ02 and BD09.
+// Stand-in for the map library's coordinate services (Xamarin.Forms.CaltadexMap): distances on the WGS84 ellipsoid and the WGS84/GCJ02/BD09 conversions.
 using System;
 
 namespace Xamarin.Forms.CaltadexMap

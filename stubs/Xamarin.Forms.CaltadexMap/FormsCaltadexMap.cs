@@ -1,4 +1,4 @@
-// Stand-in for the map library's start-up (Xamarin.Forms.CaltadexMap): registers its services with DependencyService.
+// Stand-in for the map library's start-up (Xamarin.Forms.CaltadexMap): Init registers the services the app gets from DependencyService.
 using System;
 using System.IO;
 
@@ -22,7 +22,6 @@ namespace Xamarin.Forms.CaltadexMap
             DependencyService.Register<IInitialFormsMapCoordType, InitialFormsMapCoordType>();
             DependencyService.Register<IOfflineMap, OfflineMap>();
             DependencyService.Register<ITileCacheManager, TileCacheManager>();
-            DependencyService.Register<IRouteSearchService, RouteSearchService>();
         }
     }
 }

@@ -1,5 +1,4 @@
-// Stand-in for the map library's Map view (Xamarin.Forms.CaltadexMap): it holds what is drawn on the map and
-// raises the map's events; drawing it is the platform's job, which calls the Send* methods below.
+// Stand-in for the map library's Map view (Xamarin.Forms.CaltadexMap): it holds what is on the map and raises its events; the platform draws it and calls the Send* methods.
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;

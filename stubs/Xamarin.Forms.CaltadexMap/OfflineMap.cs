@@ -1,7 +1,4 @@
-// Stand-in for the map library's offline maps (Xamarin.Forms.CaltadexMap): the packages on offer are the files
-// of a folder of this machine (DataFolder/offline/source: a file "<id>_<name>.<ext>" is a city, a folder
-// "<id>_<name>" a province holding its cities), and downloading one copies it into DataFolder/offline/installed.
-// The vendor's package server is not rebuilt.
+// Stand-in for the map library's offline maps (Xamarin.Forms.CaltadexMap): packages on offer are files of a folder of this machine, downloading copies them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -121,6 +118,10 @@ namespace Xamarin.Forms.CaltadexMap
         void Remove(int id);
     }
 
+    /// <summary>
+    /// The packages on offer are in DataFolder/offline/source: a file "&lt;id&gt;_&lt;name&gt;.&lt;ext&gt;" is a city, a folder
+    /// "&lt;id&gt;_&lt;name&gt;" a province holding its cities. Downloading one copies it into DataFolder/offline/installed.
+    /// </summary>
     public class OfflineMap : IOfflineMap
     {
         private const int Chunk = 64 * 1024;

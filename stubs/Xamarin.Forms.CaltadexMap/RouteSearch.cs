@@ -1,5 +1,4 @@
-// Stand-in for the map library's route search (Xamarin.Forms.CaltadexMap): straightening pins along a fitted
-// line is computed here; snapping them to roads is the map vendor's online service and is not rebuilt.
+// Stand-in for the map library's route search (Xamarin.Forms.CaltadexMap): the straight-line fit is computed here, road snapping (the vendor's online service) is not rebuilt.
 using System;
 using System.Collections.Generic;
 using System.Linq;
