@@ -41,6 +41,7 @@ namespace Java.Interop
 		static readonly Dictionary<string, JavaMember> members = new Dictionary<string, JavaMember> ();
 		static readonly Dictionary<IntPtr, IJavaObject> peers = new Dictionary<IntPtr, IJavaObject> ();
 		static Dictionary<string, List<Type>> registered;
+		static int scanned;
 		static long next = 0x1000;
 
 		static IntPtr Add (object o)
@@ -94,9 +95,11 @@ namespace Java.Interop
 		public static IEnumerable<Type> TypesOf (string jniName)
 		{
 			lock (sync) {
-				if (registered == null) {
+				var assemblies = AppDomain.CurrentDomain.GetAssemblies ();
+				if (registered == null || scanned != assemblies.Length) {
 					registered = new Dictionary<string, List<Type>> ();
-					foreach (var a in AppDomain.CurrentDomain.GetAssemblies ()) {
+					scanned = assemblies.Length;
+					foreach (var a in assemblies) {
 						Type[] ts;
 						try { ts = a.GetTypes (); } catch (ReflectionTypeLoadException e) { ts = e.Types.Where (t => t != null).ToArray (); }
 						foreach (var t in ts)
