@@ -265,7 +265,7 @@ namespace Java.Interop
 				}
 				if (args.Length == 0)
 					return holder.TryGetValue (key, out var v) ? v : null;
-				bool builder = ret == "L" + (self?.Class ?? cls).Name + ";";
+				bool builder = self != null && (ret == "L" + self.Class.Name + ";" || ret == "L" + cls.Name + ";");
 				if (args.Length == 1 && (ret == "V" || builder || key != name))
 					holder [key] = args [0];
 				return builder ? target : null;
