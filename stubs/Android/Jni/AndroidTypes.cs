@@ -7,7 +7,7 @@ using Java.Interop;
 
 namespace Android.OS
 {
-	public sealed partial class Parcel : Java.Lang.Object
+	public partial class Parcel : Java.Lang.Object
 	{
 		internal Parcel (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
@@ -42,7 +42,7 @@ namespace Android.OS
 		protected Binder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
-	public sealed partial class Bundle : Java.Lang.Object
+	public partial class Bundle : Java.Lang.Object
 	{
 	}
 
@@ -60,7 +60,7 @@ namespace Android.App
 
 namespace Android.Graphics
 {
-	public sealed partial class Bitmap : Java.Lang.Object
+	public partial class Bitmap : Java.Lang.Object
 	{
 	}
 
@@ -82,15 +82,15 @@ namespace Android.Views
 		}
 	}
 
-	public abstract partial class ViewGroup : View
+	public partial class ViewGroup : View
 	{
 	}
 
-	public sealed partial class MotionEvent : Java.Lang.Object
+	public partial class MotionEvent : Java.Lang.Object
 	{
 	}
 
-	public abstract partial class LayoutInflater : Java.Lang.Object
+	public partial class LayoutInflater : Java.Lang.Object
 	{
 	}
 }
@@ -111,7 +111,7 @@ namespace Android.Util
 
 namespace Android.Opengl
 {
-	public partial class GLSurfaceView : Android.Views.View
+	public partial class GLSurfaceView : Java.Lang.Object
 	{
 		public partial interface IRenderer : IJavaObject, IJavaPeerable
 		{
@@ -153,7 +153,7 @@ namespace Javax.Microedition.Khronos.Opengles
 
 namespace Javax.Microedition.Khronos.Egl
 {
-	public abstract partial class EGLConfig : Java.Lang.Object
+	public partial class EGLConfig : Java.Lang.Object
 	{
 	}
 }
