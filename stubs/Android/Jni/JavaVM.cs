@@ -203,7 +203,7 @@ namespace Java.Interop
 
 		public static object Convert (object value, Type type)
 		{
-			if (value == null || value is IntPtr && type != typeof (IntPtr))
+			if (value == null || (value is IntPtr) != (type == typeof (IntPtr)))
 				return type.IsValueType ? Activator.CreateInstance (type) : null;
 			if (type.IsInstanceOfType (value))
 				return value;
