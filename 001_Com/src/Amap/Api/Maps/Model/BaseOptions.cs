@@ -6,64 +6,38 @@ using Java.Interop;
 
 namespace Com.Amap.Api.Maps.Model
 {
-	[global::Android.Runtime.Register ("com/amap/api/maps/model/BaseOptions", DoNotGenerateAcw=true)]
+	[Register ("com/amap/api/maps/model/BaseOptions", DoNotGenerateAcw=true)]
 	public abstract partial class BaseOptions : Java.Lang.Object, IParcelable, ICloneable
 	{
-		static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("com/amap/api/maps/model/BaseOptions", typeof (BaseOptions));
-
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/amap/api/maps/model/BaseOptions", typeof (BaseOptions));
 
 		protected BaseOptions (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
 
 		public virtual unsafe global::Com.Amap.Api.Maps.Model.BaseOptions.BaseUpdateFlags UpdateFlags {
-			[global::Android.Runtime.Register ("getUpdateFlags", "()Lcom/amap/api/maps/model/BaseOptions$BaseUpdateFlags;", "")]
+			[Register ("getUpdateFlags", "()Lcom/amap/api/maps/model/BaseOptions$BaseUpdateFlags;", "")]
 			get {
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("getUpdateFlags.()Lcom/amap/api/maps/model/BaseOptions$BaseUpdateFlags;", this, null);
 				return global::Java.Lang.Object.GetObject<global::Com.Amap.Api.Maps.Model.BaseOptions.BaseUpdateFlags> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
-		[global::Android.Runtime.Register ("resetUpdateFlags", "()V", "")]
+		[Register ("resetUpdateFlags", "()V", "")]
 		public virtual unsafe void ResetUpdateFlags ()
 		{
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("resetUpdateFlags.()V", this, null);
 		}
 
-		[global::Android.Runtime.Register ("clone", "()Ljava/lang/Object;", "")]
+		[Register ("clone", "()Ljava/lang/Object;", "")]
 		public virtual unsafe object Clone ()
 		{
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("clone.()Ljava/lang/Object;", this, null);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
-		[global::Android.Runtime.Register ("com/amap/api/maps/model/BaseOptions$BaseUpdateFlags", DoNotGenerateAcw=true)]
+		[Register ("com/amap/api/maps/model/BaseOptions$BaseUpdateFlags", DoNotGenerateAcw=true)]
 		public partial class BaseUpdateFlags : global::Java.Lang.Object {
-			static readonly JniPeerMembers _members = new XAPeerMembers ("com/amap/api/maps/model/BaseOptions$BaseUpdateFlags", typeof (BaseUpdateFlags));
-
-			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-				get { return _members; }
-			}
-
-			protected override IntPtr ThresholdClass {
-				get { return _members.JniPeerType.PeerReference.Handle; }
-			}
-
-			protected override global::System.Type ThresholdType {
-				get { return _members.ManagedPeerType; }
-			}
-
 			protected BaseUpdateFlags (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 			{
 			}

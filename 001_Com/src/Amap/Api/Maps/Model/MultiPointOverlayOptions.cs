@@ -6,20 +6,6 @@ namespace Com.Amap.Api.Maps.Model
 {
 	[global::Android.Runtime.Register ("com/amap/api/maps/model/MultiPointOverlayOptions", DoNotGenerateAcw=true)]
 	public partial class MultiPointOverlayOptions : global::Java.Lang.Object {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/amap/api/maps/model/MultiPointOverlayOptions", typeof (MultiPointOverlayOptions));
-
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		protected MultiPointOverlayOptions (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}

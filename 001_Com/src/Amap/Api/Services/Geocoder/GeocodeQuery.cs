@@ -6,20 +6,6 @@ namespace Com.Amap.Api.Services.Geocoder
 {
 	[global::Android.Runtime.Register ("com/amap/api/services/geocoder/GeocodeQuery", DoNotGenerateAcw=true)]
 	public partial class GeocodeQuery : global::Java.Lang.Object {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/amap/api/services/geocoder/GeocodeQuery", typeof (GeocodeQuery));
-
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		protected GeocodeQuery (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}

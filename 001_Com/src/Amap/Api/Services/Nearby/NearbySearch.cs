@@ -6,20 +6,6 @@ namespace Com.Amap.Api.Services.Nearby
 {
 	[global::Android.Runtime.Register ("com/amap/api/services/nearby/NearbySearch", DoNotGenerateAcw=true)]
 	public partial class NearbySearch : global::Java.Lang.Object {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/amap/api/services/nearby/NearbySearch", typeof (NearbySearch));
-
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		protected NearbySearch (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
@@ -30,20 +16,6 @@ namespace Com.Amap.Api.Services.Nearby
 
 		[global::Android.Runtime.Register ("com/amap/api/services/nearby/NearbySearch$NearbyQuery", DoNotGenerateAcw=true)]
 		public partial class NearbyQuery : global::Java.Lang.Object {
-			static readonly JniPeerMembers _members = new XAPeerMembers ("com/amap/api/services/nearby/NearbySearch$NearbyQuery", typeof (NearbyQuery));
-
-			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-				get { return _members; }
-			}
-
-			protected override IntPtr ThresholdClass {
-				get { return _members.JniPeerType.PeerReference.Handle; }
-			}
-
-			protected override global::System.Type ThresholdType {
-				get { return _members.ManagedPeerType; }
-			}
-
 			protected NearbyQuery (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 			{
 			}

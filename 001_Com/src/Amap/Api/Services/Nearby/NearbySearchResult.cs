@@ -6,20 +6,6 @@ namespace Com.Amap.Api.Services.Nearby
 {
 	[global::Android.Runtime.Register ("com/amap/api/services/nearby/NearbySearchResult", DoNotGenerateAcw=true)]
 	public partial class NearbySearchResult : global::Java.Lang.Object {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/amap/api/services/nearby/NearbySearchResult", typeof (NearbySearchResult));
-
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		protected NearbySearchResult (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}

@@ -6,20 +6,6 @@ namespace Com.Amap.Api.Services.Poisearch
 {
 	[global::Android.Runtime.Register ("com/amap/api/services/poisearch/PoiResult", DoNotGenerateAcw=true)]
 	public partial class PoiResult : global::Java.Lang.Object {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/amap/api/services/poisearch/PoiResult", typeof (PoiResult));
-
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		protected PoiResult (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}

@@ -6,20 +6,6 @@ namespace Com.Amap.Api.Services.Poisearch
 {
 	[global::Android.Runtime.Register ("com/amap/api/services/poisearch/PoiSearch", DoNotGenerateAcw=true)]
 	public partial class PoiSearch : global::Java.Lang.Object {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/amap/api/services/poisearch/PoiSearch", typeof (PoiSearch));
-
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		protected PoiSearch (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
@@ -30,20 +16,6 @@ namespace Com.Amap.Api.Services.Poisearch
 
 		[global::Android.Runtime.Register ("com/amap/api/services/poisearch/PoiSearch$Query", DoNotGenerateAcw=true)]
 		public partial class Query : global::Java.Lang.Object {
-			static readonly JniPeerMembers _members = new XAPeerMembers ("com/amap/api/services/poisearch/PoiSearch$Query", typeof (Query));
-
-			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-				get { return _members; }
-			}
-
-			protected override IntPtr ThresholdClass {
-				get { return _members.JniPeerType.PeerReference.Handle; }
-			}
-
-			protected override global::System.Type ThresholdType {
-				get { return _members.ManagedPeerType; }
-			}
-
 			protected Query (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 			{
 			}
@@ -51,20 +23,6 @@ namespace Com.Amap.Api.Services.Poisearch
 
 		[global::Android.Runtime.Register ("com/amap/api/services/poisearch/PoiSearch$SearchBound", DoNotGenerateAcw=true)]
 		public partial class SearchBound : global::Java.Lang.Object {
-			static readonly JniPeerMembers _members = new XAPeerMembers ("com/amap/api/services/poisearch/PoiSearch$SearchBound", typeof (SearchBound));
-
-			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-				get { return _members; }
-			}
-
-			protected override IntPtr ThresholdClass {
-				get { return _members.JniPeerType.PeerReference.Handle; }
-			}
-
-			protected override global::System.Type ThresholdType {
-				get { return _members.ManagedPeerType; }
-			}
-
 			protected SearchBound (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 			{
 			}

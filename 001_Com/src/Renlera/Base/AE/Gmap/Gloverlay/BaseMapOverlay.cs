@@ -8,18 +8,6 @@ namespace Com.Renlera.Base.AE.Gmap.Gloverlay
 	public partial class BaseMapOverlay : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/renlera/base/ae/gmap/gloverlay/BaseMapOverlay", typeof (BaseMapOverlay));
 
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		protected BaseMapOverlay (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}

@@ -6,20 +6,6 @@ namespace Com.Renlera.Base.AE.Gmap.Gloverlay
 {
 	[global::Android.Runtime.Register ("com/renlera/base/ae/gmap/gloverlay/GLOverlayBundle", DoNotGenerateAcw=true)]
 	public partial class GLOverlayBundle : global::Java.Lang.Object {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/renlera/base/ae/gmap/gloverlay/GLOverlayBundle", typeof (GLOverlayBundle));
-
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		protected GLOverlayBundle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}

@@ -6,20 +6,6 @@ namespace Com.Velbevan.Gnssserver.Gnss.Data.Device
 {
 	[global::Android.Runtime.Register ("com/velbevan/gnssserver/gnss/data/device/EnumSpecialMark", DoNotGenerateAcw=true)]
 	public partial class EnumSpecialMark : global::Java.Lang.Enum {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/velbevan/gnssserver/gnss/data/device/EnumSpecialMark", typeof (EnumSpecialMark));
-
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		protected EnumSpecialMark (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}

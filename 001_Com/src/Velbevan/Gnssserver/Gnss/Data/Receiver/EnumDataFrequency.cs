@@ -6,20 +6,6 @@ namespace Com.Velbevan.Gnssserver.Gnss.Data.Receiver
 {
 	[global::Android.Runtime.Register ("com/velbevan/gnssserver/gnss/data/receiver/EnumDataFrequency", DoNotGenerateAcw=true)]
 	public partial class EnumDataFrequency : global::Java.Lang.Enum {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/velbevan/gnssserver/gnss/data/receiver/EnumDataFrequency", typeof (EnumDataFrequency));
-
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		protected EnumDataFrequency (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}

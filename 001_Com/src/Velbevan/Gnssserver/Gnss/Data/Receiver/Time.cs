@@ -6,20 +6,6 @@ namespace Com.Velbevan.Gnssserver.Gnss.Data.Receiver
 {
 	[global::Android.Runtime.Register ("com/velbevan/gnssserver/gnss/data/receiver/Time", DoNotGenerateAcw=true)]
 	public partial class Time : global::Java.Lang.Object {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/velbevan/gnssserver/gnss/data/receiver/Time", typeof (Time));
-
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		protected Time (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
