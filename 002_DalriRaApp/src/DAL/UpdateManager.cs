@@ -71,7 +71,8 @@ namespace DalriRa.App.DAL
 					}
 
 					// Steps run in list order, so the list must stay sorted by Version. A step's
-					// number is recorded only after it returns true.
+					// number is recorded as DBVersion only after it returns true, so a finished step
+					// does not run again.
 					foreach (IVersion iVersion in versionList)
 					{
 						if (version < iVersion.Version)
@@ -80,7 +81,7 @@ namespace DalriRa.App.DAL
 							{
 								return false;
 							}
-							SetDBVersion(conn, iVersion.Version, DB_UPDATE);
+							SetDBVersion(conn, iVersion.Version, DB_VERSION);
 						}
 					}
 					Logger.Logger_Info(string.Format("Method:UpdateManager.Update()third,Details:DBFile{0} Backup And Update Version to {1} Finished", dbFilePath, versionList.Count - 1));

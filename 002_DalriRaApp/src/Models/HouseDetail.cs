@@ -81,7 +81,7 @@ namespace DalriRa.App.Models
                 p.houseTableDetail.MainId = p.MainId;
                 // Goes through the table's implicit conversion, and its cells follow the house
                 // cells.
-                list.AddRange(p.houseTableDetail);
+                list.AddRange((List<CellModelInfoForPoint>)p.houseTableDetail);
             }
             else
             {

@@ -15,25 +15,25 @@ namespace DalriRa.App.Log.Droid
         public void LoggerMessage(Type classType, string message)
         {
             string content = OrganizeLogContent(classType, message);
-            LogFile(content, LogLevel.Debug.ToString());
+            LogFile(content, LogLevel.DEBUG.ToString());
         }
 
         public void LoggerMessageInfo(Type classType, string message)
         {
             string content = OrganizeLogContent(classType, message);
-            LogFile(content, LogLevel.Info.ToString());
+            LogFile(content, LogLevel.INFO.ToString());
         }
 
         public void LoggerMessageWarning(Type classType, string message)
         {
             string content = OrganizeLogContent(classType, message);
-            LogFile(content, LogLevel.Warning.ToString());
+            LogFile(content, LogLevel.WARN.ToString());
         }
 
         public void LoggerMessageException(Type classType, Exception ex)
         {
             string content = OrganizeLogContent(classType, ex);
-            LogFile(content, LogLevel.Error.ToString());
+            LogFile(content, LogLevel.ERROR.ToString());
         }
 
         private void LogFile(string content, string logFileType)

@@ -71,10 +71,10 @@ namespace DalriRa.App.Utils.Droid
 			var dbFileName = string.Empty;
 			switch (dbEnum)
 			{
-				case DbEnum.PROGRAM:
+				case DbEnum.Survey:
 					dbFileName = System.IO.Path.Combine(GetPathFromInput(dbPath, userId), "db.db3");
 					break;
-				case DbEnum.CONFIG:
+				case DbEnum.Config:
 					dbFileName = System.IO.Path.Combine(GetPathFromInput(dbPath, userId), "configdb.db3");
 					break;
 			}
