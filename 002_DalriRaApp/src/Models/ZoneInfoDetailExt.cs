@@ -20,6 +20,9 @@ namespace DalriRa.App.Models
         private bool _isEnabled = true;
         public bool IsEnabled { get { return _isEnabled; } set { _isEnabled = value; OnPropertyChanged("IsEnabled"); } }
 
+        private bool _isShowCheckBox;
+        public bool IsShowCheckBox { get { return _isShowCheckBox; } set { _isShowCheckBox = value; OnPropertyChanged("IsShowCheckBox"); } }
+
         private bool _isLastItem;
         public bool IsLastItem { get { return _isLastItem; } set { _isLastItem = value; OnPropertyChanged("IsLastItem"); } }
     }
