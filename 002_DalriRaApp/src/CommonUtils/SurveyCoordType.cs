@@ -1,12 +1,12 @@
 namespace DalriRa.App.CommonUtils
 {
     /// <summary>
-    /// 工区坐标系（COORD_TYPE 字段值）
+    /// 勘察信息 COORD_TYPE 字段的取值（新建台区默认为 "1"，即 WGS84）
     /// </summary>
-    public enum SurveyCoordType
+    public static class SurveyCoordType
     {
-        WGS84,
-        GCJ02,
-        BD09
+        public const string WGS84 = "1";
+        public const string GCJ02 = "2";
+        public const string BD09 = "3";
     }
 }

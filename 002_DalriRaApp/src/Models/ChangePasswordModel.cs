@@ -1,29 +1,30 @@
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 
 namespace DalriRa.App.Models
 {
     /// <summary>
-    /// 修改密码页面的输入和提示
+    /// 修改密码页的输入与提示
     /// </summary>
     public class ChangePasswordModel : INotifyPropertyChanged
     {
-        public string OldPassword { get; set; }
+        private string _oldPassword;
+        public string OldPassword { get { return _oldPassword; } set { _oldPassword = value; OnPropertyChanged("OldPassword"); } }
 
-        public string NewPassword { get; set; }
+        private string _newPassword;
+        public string NewPassword { get { return _newPassword; } set { _newPassword = value; OnPropertyChanged("NewPassword"); } }
 
-        public string EnsureNewPassword { get; set; }
+        private string _ensureNewPassword;
+        public string EnsureNewPassword { get { return _ensureNewPassword; } set { _ensureNewPassword = value; OnPropertyChanged("EnsureNewPassword"); } }
 
-        private string alertMesssage;
-        public string AlertMesssage { get { return alertMesssage; } set { alertMesssage = value; OnPropertyChanged(); } }
+        private string _alertMesssage;
+        public string AlertMesssage { get { return _alertMesssage; } set { _alertMesssage = value; OnPropertyChanged("AlertMesssage"); } }
 
-        private Color alertMessageColor;
-        public Color AlertMessageColor { get { return alertMessageColor; } set { alertMessageColor = value; OnPropertyChanged(); } }
+        private Color _alertMessageColor;
+        public Color AlertMessageColor { get { return _alertMessageColor; } set { _alertMessageColor = value; OnPropertyChanged("AlertMessageColor"); } }
 
         public event PropertyChangedEventHandler PropertyChanged;
-
-        private void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        protected virtual void OnPropertyChanged(string propertyName)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }

@@ -1,43 +1,45 @@
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 
 namespace DalriRa.App.Models
 {
     /// <summary>
-    /// 找回密码页面的输入和两个按钮的状态
+    /// 找回密码页的输入与按钮状态
     /// </summary>
     public class ResetPasswordModel : INotifyPropertyChanged
     {
-        public string LoginName { get; set; }
+        private string _loginName;
+        public string LoginName { get { return _loginName; } set { _loginName = value; OnPropertyChanged("LoginName"); } }
 
-        public string MessCode { get; set; }
+        private string _messCode;
+        public string MessCode { get { return _messCode; } set { _messCode = value; OnPropertyChanged("MessCode"); } }
 
-        public string NewPassword { get; set; }
+        private string _newPassword;
+        public string NewPassword { get { return _newPassword; } set { _newPassword = value; OnPropertyChanged("NewPassword"); } }
 
-        public string EnsureNewPassword { get; set; }
+        private string _ensureNewPassword;
+        public string EnsureNewPassword { get { return _ensureNewPassword; } set { _ensureNewPassword = value; OnPropertyChanged("EnsureNewPassword"); } }
 
-        private string sendCodeBtnText;
-        public string SendCodeBtnText { get { return sendCodeBtnText; } set { sendCodeBtnText = value; OnPropertyChanged(); } }
+        private string _sendCodeBtnText;
+        public string SendCodeBtnText { get { return _sendCodeBtnText; } set { _sendCodeBtnText = value; OnPropertyChanged("SendCodeBtnText"); } }
 
-        private Color sendCodeBtnColor;
-        public Color SendCodeBtnColor { get { return sendCodeBtnColor; } set { sendCodeBtnColor = value; OnPropertyChanged(); } }
+        private Color _sendCodeBtnColor;
+        public Color SendCodeBtnColor { get { return _sendCodeBtnColor; } set { _sendCodeBtnColor = value; OnPropertyChanged("SendCodeBtnColor"); } }
 
-        private bool sendCodeBtnEnabled = true;
-        public bool SendCodeBtnEnabled { get { return sendCodeBtnEnabled; } set { sendCodeBtnEnabled = value; OnPropertyChanged(); } }
+        private bool _sendCodeBtnEnabled;
+        public bool SendCodeBtnEnabled { get { return _sendCodeBtnEnabled; } set { _sendCodeBtnEnabled = value; OnPropertyChanged("SendCodeBtnEnabled"); } }
 
-        private string submitBtnText;
-        public string SubmitBtnText { get { return submitBtnText; } set { submitBtnText = value; OnPropertyChanged(); } }
+        private string _submitBtnText;
+        public string SubmitBtnText { get { return _submitBtnText; } set { _submitBtnText = value; OnPropertyChanged("SubmitBtnText"); } }
 
-        private Color submitBtnColor;
-        public Color SubmitBtnColor { get { return submitBtnColor; } set { submitBtnColor = value; OnPropertyChanged(); } }
+        private Color _submitBtnColor;
+        public Color SubmitBtnColor { get { return _submitBtnColor; } set { _submitBtnColor = value; OnPropertyChanged("SubmitBtnColor"); } }
 
-        private bool submitBtnEnabled = true;
-        public bool SubmitBtnEnabled { get { return submitBtnEnabled; } set { submitBtnEnabled = value; OnPropertyChanged(); } }
+        private bool _submitBtnEnabled;
+        public bool SubmitBtnEnabled { get { return _submitBtnEnabled; } set { _submitBtnEnabled = value; OnPropertyChanged("SubmitBtnEnabled"); } }
 
         public event PropertyChangedEventHandler PropertyChanged;
-
-        private void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        protected virtual void OnPropertyChanged(string propertyName)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }

@@ -3,12 +3,11 @@ using System.Collections.Generic;
 namespace DalriRa.App.Models
 {
     /// <summary>
-    /// 工程列表的搜索条件：搜索关键字和组合筛选的选中项
+    /// 工程列表的查询条件：关键字与各筛选项（字段名 → 值）
     /// </summary>
     public class SearchConditionPara
     {
-        public string SearchKey { get; set; } = string.Empty;
-
+        public string SearchKey { get; set; }
         public Dictionary<string, string> SelectItems { get; set; } = new Dictionary<string, string>();
     }
 }

@@ -31,7 +31,8 @@ namespace DalriRa.App.Utils
         {
             if (string.IsNullOrEmpty(userId)) return false;
             string dbFile = DeviceEnvironmentProxy.GetInstance().GetAppDataBaseFileName(userId, DbEnum.Survey);
-            string name = (string.IsNullOrEmpty(projectId) ? "db" : projectId) + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".db3";
+            // 备份名为非数字前缀加时间，异常报告页按此取出备份时间
+            string name = "db_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".db3";
             return CopyFile(dbFile, Path.Combine(Path.GetDirectoryName(dbFile), name));
         }
 
