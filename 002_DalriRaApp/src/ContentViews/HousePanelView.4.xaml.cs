@@ -20,9 +20,7 @@ namespace DalriRa.App.ContentViews
 
         async void Handle_Tapped_1(System.Object sender, System.EventArgs e)
         {
-            var modelRes = MessagingCenter.SendWithResult<HouseDetailViewModel>(this,
-                NotifierConstants.HouseSelectswitchHousePanelMessage,
-                a => a, a => a.pageModel, a => a.pageModel.House);
+            var modelRes = new { Output = viewModel?.pageModel?.House };
             // Stop before prompting if the lookup yields no house, or if the confirmation is
             // declined or not answered within 5000 ms.
             if(modelRes.Output==null || !await localNotifier.Notify(LocalNotifierNotification.Builder.SetTitle("迁入住户").
@@ -32,9 +30,7 @@ namespace DalriRa.App.ContentViews
             {
                 return;
             }
-            await MessagingCenter.SendWithResult<HouseDetailViewModel>(this,
-                NotifierConstants.ChangeHouseMessage,
-                p =>
+            await new System.Func<HouseDetailViewModel, Task<bool>>(p =>
                 {
                     var source = new TaskCompletionSource<bool>();
                     // Only a true result fades the panel and re-enables map taps, so a rejected
@@ -55,24 +51,20 @@ namespace DalriRa.App.ContentViews
                     // callback instead of a return value.
                     p.MoveToHouseTask(remoteNotificationResultCompleted);
                     return source.Task;
-                });
+                })(viewModel);
 
         }
 
         async void Handle_Tapped_2(System.Object sender, System.EventArgs e)
         {
-            var modelRes = MessagingCenter.SendWithResult<HouseDetailViewModel>(this,
-                NotifierConstants.HouseDetailPanelMessage,
-                a => a, a => a.pageModel, a => a.pageModel.House);
+            var modelRes = new { Output = viewModel?.pageModel?.House };
             if (modelRes.Output==null || !await localNotifier.Notify(LocalNotifierNotification.Builder.SetTitle("新建户")
                 .SetMessage("将该户与原户进行拆分，记录核实结果")
                 .SetIcon(NotificationIcon.Alert).Show(), 5000))
             {
                 return;
             }
-            await MessagingCenter.SendWithResult<HouseDetailViewModel>(this,
-                NotifierConstants.ChangeHouseMessage,
-                p =>
+            await new System.Func<HouseDetailViewModel, Task<bool>>(p =>
                 {
                     var source = new TaskCompletionSource<bool>();
                     async void remoteNotificationResultCompleted(bool result)
@@ -96,7 +88,7 @@ namespace DalriRa.App.ContentViews
                     }
                     p.NewHouseTask(remoteNotificationResultCompleted);
                     return source.Task;
-                });
+                })(viewModel);
         }
     }
 }

@@ -13,8 +13,8 @@ namespace DalriRa.App.UIControlViews
     public class AidedNavigationLayout : StackLayout
     {
         public static new readonly BindableProperty ItemsSourceProperty =
-           BindableProperty.Create(name: nameof(ItemsSource),
-               propertyType: typeof(ObservableCollection<AidedNavigationDetail>),
+           BindableProperty.Create(propertyName: nameof(ItemsSource),
+               returnType: typeof(ObservableCollection<AidedNavigationDetail>),
                declaringType: typeof(AidedNavigationLayout), defaultValue: null,
                defaultBindingMode: BindingMode.TwoWay,
                propertyChanged: OnItemsSourceChanged);

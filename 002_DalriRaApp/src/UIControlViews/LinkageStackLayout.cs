@@ -14,8 +14,8 @@ namespace DalriRa.App.UIControlViews
     public class LinkageStackLayout : StackLayout
     {
         public static new readonly BindableProperty ItemsSourceProperty =
-            BindableProperty.Create(name: nameof(ItemsSource),
-                propertyType: typeof(List<LinkageModel>),
+            BindableProperty.Create(propertyName: nameof(ItemsSource),
+                returnType: typeof(List<LinkageModel>),
                 declaringType: typeof(LinkageStackLayout), defaultValue: null,
                 defaultBindingMode: BindingMode.TwoWay,
                 propertyChanged: OnItemsSourceChanged);
@@ -25,8 +25,8 @@ namespace DalriRa.App.UIControlViews
         /// exist, so set it after ItemsSource.
         /// </summary>
         public static new readonly BindableProperty ItemsDataProperty =
-            BindableProperty.Create(name: nameof(ItemsData),
-                propertyType: typeof(Dictionary<string, string>),
+            BindableProperty.Create(propertyName: nameof(ItemsData),
+                returnType: typeof(Dictionary<string, string>),
                 declaringType: typeof(LinkageStackLayout), defaultValue: null,
                 defaultBindingMode: BindingMode.TwoWay,
                 propertyChanged: OnItemsDataChanged);

@@ -241,8 +241,8 @@ namespace DalriRa.App.UIControlViews
             };
             // Both sources are created once per dialog. The tap handler tells the state apart by
             // comparing against these same instances.
-            ImageSource uncheckedImage = ImageSource.FromResource("BrataLix.Images.unchecked.png", null);
-            ImageSource checkedIamge = ImageSource.FromResource("BrataLix.Images.checked.png", null);
+            ImageSource uncheckedImage = ImageSource.FromResource("BrataLix.Images.unchecked.png");
+            ImageSource checkedIamge = ImageSource.FromResource("BrataLix.Images.checked.png");
 
             var image = new Image
             {
