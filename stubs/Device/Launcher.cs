@@ -33,7 +33,8 @@ namespace Device
         public Launcher(string storage, string host)
         {
             Phone.Storage = storage;
-            if (host != null) DalriRa.App.Config.AppVersionConfig.HOST = host;
+            if (host != null)
+                System.Type.GetType("DalriRa.App.Config.AppVersionConfig, BrataLix", true).GetField("HOST").SetValue(null, host);
             Phone.Shown += (kind, text) =>
             {
                 if (kind == "killed" || kind == "finish") Killed = true;

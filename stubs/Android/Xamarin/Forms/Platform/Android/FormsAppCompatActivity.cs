@@ -18,6 +18,7 @@ namespace Xamarin.Forms.Platform.Android
         {
             this.application = application;
             Application.Current = application;
+            application.DescendantAdded += (s, e) => Platform.Enable(e.Element);
             application.PropertyChanged += (s, e) =>
             {
                 if (e.PropertyName == nameof(Application.MainPage))

@@ -27,9 +27,17 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
 
+        /// <summary>Elements on the platform measure, lay out and show their dialogs.</summary>
+        internal static void Enable(Element root)
+        {
+            foreach (var e in Descendants(root))
+                if (e is VisualElement ve) ve.IsPlatformEnabled = true;
+        }
+
         internal static void ShowPage(Page page)
         {
             if (page == null) return;
+            Enable(page);
             page.Layout(Screen);
             page.SendAppearing();
         }
@@ -42,7 +50,7 @@ namespace Xamarin.Forms.Platform.Android
             var modal = page.Navigation.ModalStack.LastOrDefault();
             if (modal != null)
             {
-                if (modal.Bounds.Width <= 0) modal.Layout(Screen);
+                if (modal.Bounds.Width <= 0) { Enable(modal); modal.Layout(Screen); }
                 page = modal;
             }
             while (true)
@@ -81,8 +89,15 @@ namespace Xamarin.Forms.Platform.Android
                 }
                 if (element is VisualElement ve && GetRenderer(ve) == null)
                 {
-                    var renderer = CreateRendererWithContext(ve, Forms.Context);
-                    if (renderer != null) SetRenderer(ve, renderer);
+                    try
+                    {
+                        var renderer = CreateRendererWithContext(ve, Forms.Context);
+                        if (renderer != null) SetRenderer(ve, renderer);
+                    }
+                    catch (Exception e)
+                    {
+                        Phone.Show("crash", e.ToString());
+                    }
                 }
             }
         }
