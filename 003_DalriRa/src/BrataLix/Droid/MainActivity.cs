@@ -40,6 +40,10 @@ namespace BrataLix.Droid
             DependencyService.Register<IEncryptUtils, EncryptUtils>();
             DependencyService.Register<IFilePathUtils, FilePathUtils>();
             DependencyService.Register<ISerializeUserDataUtils, SerializeUserDataUtils>();
+            DependencyService.Register<IStorage, StorageForAndroid>();
+            DependencyService.Register<IQuitAppService, QuitAppServiceForAndroid>();
+            DependencyService.Register<IShareFile, ShareFileForAndroid>();
+            DependencyService.Register<IOrientationSensors, OrientationSensorsForAndroid>();
 
             AppNatureForAndroid.SetObjectContext();
             DownLoadManagerForAndroid.SetContext(this);

@@ -45,3 +45,24 @@ namespace Android.OS
     {
     }
 }
+
+namespace Android.OS
+{
+    /// <summary>The free room of the file system that holds a path.</summary>
+    public partial class StatFs : Java.Lang.Object
+    {
+        readonly System.IO.DriveInfo drive;
+
+        public StatFs(string path)
+        {
+            var full = System.IO.Path.GetFullPath(path);
+            drive = System.Linq.Enumerable.First(System.Linq.Enumerable.OrderByDescending(
+                System.Linq.Enumerable.Where(System.IO.DriveInfo.GetDrives(), d => full.StartsWith(d.RootDirectory.FullName)),
+                d => d.RootDirectory.FullName.Length));
+        }
+
+        public long AvailableBytes => drive.AvailableFreeSpace;
+
+        public long TotalBytes => drive.TotalSize;
+    }
+}

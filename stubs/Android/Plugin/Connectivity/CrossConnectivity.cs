@@ -1,4 +1,5 @@
-// Stand-in for the Android side of Plugin.Connectivity: the phone's network is this machine's.
+// Stand-in for the Android side of Plugin.Connectivity: the phone's network is this machine's (its own
+// loopback counts, as the server stand-in listens there).
 using System;
 using System.Net.NetworkInformation;
 using Plugin.Connectivity.Abstractions;
@@ -25,7 +26,7 @@ namespace Plugin.Connectivity
                 ConnectivityChanged?.Invoke(this, new ConnectivityChangedEventArgs { IsConnected = e.IsAvailable });
         }
 
-        public bool IsConnected => NetworkInterface.GetIsNetworkAvailable();
+        public bool IsConnected => System.Array.Exists(NetworkInterface.GetAllNetworkInterfaces(), n => n.OperationalStatus == OperationalStatus.Up);
 
         public event ConnectivityChangedEventHandler ConnectivityChanged;
     }

@@ -1,0 +1,10 @@
+namespace DalriRa.App.Utils.Droid
+{
+    public class QuitAppServiceForAndroid : IQuitAppService
+    {
+        public void QuitApplication()
+        {
+            Android.OS.Process.KillProcess(Android.OS.Process.MyPid());
+        }
+    }
+}
