@@ -17,6 +17,9 @@ using IGestureAwareControl = DalriRa.App.Gestures.IGestureAwareControl;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using FormsPlatform = Xamarin.Forms.Platform.Android.Platform;
+using Map = Xamarin.Forms.CaltadexMap.Map;
+using MapCoordinate = Xamarin.Forms.CaltadexMap.Coordinate;
+using Pin = Xamarin.Forms.CaltadexMap.Pin;
 
 namespace Device
 {
@@ -24,6 +27,8 @@ namespace Device
     {
         readonly List<string> shown = new List<string>();
         List<(string text, Element element)> items = new List<(string, Element)>();
+        // The pins of the maps on the screen, by the element that stands for them in the list.
+        readonly Dictionary<Element, (Map map, Pin pin)> pins = new Dictionary<Element, (Map, Pin)>();
 
         public Activity Activity { get; private set; }
 
@@ -120,12 +125,16 @@ namespace Device
             {
                 var page = TopPage;
                 items = new List<(string, Element)>();
+                pins.Clear();
+                sbLines.Clear();
                 if (page == null) { sb.AppendLine("(no page)"); return; }
                 FormsPlatform.AttachRenderers(page);
                 sb.AppendLine("== " + (string.IsNullOrEmpty(page.Title) ? page.GetType().Name : page.Title) + " ==");
                 Collect(page, page.Bounds);
                 for (int i = 0; i < items.Count; i++)
                     sb.AppendLine((i + 1) + ". " + items[i].text);
+                foreach (var line in sbLines)
+                    sb.AppendLine("   " + line);
                 foreach (var dialog in Dialog.Showing)
                     if (!(dialog is AlertDialog))
                         sb.AppendLine("[dialog] " + dialog.Text);
@@ -181,12 +190,41 @@ namespace Device
                 case ListView list:
                     CollectRows(list, view);
                     return;
+                case Map map:
+                    CollectMap(map);
+                    return;
             }
             if (element is ImageButton imageButton)
                 Add("[image " + imageButton.Source + "]", imageButton);
             foreach (var child in ((IElementController)element).LogicalChildren.ToList())
                 Collect(child, view);
         }
+
+        /// <summary>A map shows as its pins (which can be tapped, held and dragged), lines and texts.</summary>
+        void CollectMap(Map map)
+        {
+            Add("<map " + At(map.Center) + " zoom " + map.ZoomLevel + ">", map);
+            foreach (var pin in map.Pins.ToList())
+            {
+                var stand = new Label();
+                pins[stand] = (map, pin);
+                Add("(pin) " + pin.Title + " @ " + At(pin.Coordinate), stand);
+            }
+            foreach (var line in map.Polylines.ToList())
+                sbLines.Add("(line) " + line.Title + ": " + string.Join(" - ", line.Points.Select(At)));
+            foreach (var text in map.Texts.ToList())
+                sbLines.Add("(text) " + text.Content + " @ " + At(text.Coordinate));
+        }
+
+        readonly List<string> sbLines = new List<string>();
+
+        static string At(MapCoordinate c) =>
+            c.Latitude.ToString("F6", System.Globalization.CultureInfo.InvariantCulture) + "," + c.Longitude.ToString("F6", System.Globalization.CultureInfo.InvariantCulture);
+
+        static MapCoordinate ParseAt(string lat, string lon) =>
+            new MapCoordinate(double.Parse(lat, System.Globalization.CultureInfo.InvariantCulture), double.Parse(lon, System.Globalization.CultureInfo.InvariantCulture));
+
+        Map FirstMap() => (Map)items.FirstOrDefault(i => i.element is Map).element ?? throw new ArgumentException("no map on the screen");
 
         void CollectRows(ListView list, Rectangle view)
         {
@@ -244,6 +282,19 @@ namespace Device
                 switch (words[0])
                 {
                     case "screen": break;
+                    case "tap" when words.Length == 4 && words[1] == "map":
+                        OnMain(() => { Screen(); FirstMap().SendTap(ParseAt(words[2], words[3])); });
+                        break;
+                    case "hold" when words.Length == 4 && words[1] == "map":
+                        OnMain(() => { Screen(); FirstMap().SendLongClicked(ParseAt(words[2], words[3])); });
+                        break;
+                    case "drag" when words.Length == 4:
+                        OnMain(() =>
+                        {
+                            if (!pins.TryGetValue(Find(words[1]), out var drag) || !drag.pin.Draggable) throw new ArgumentException(words[1] + " is no pin that drags");
+                            drag.pin.DragTo(ParseAt(words[2], words[3]));
+                        });
+                        break;
                     case "tap": OnMain(() => Tap(Find(rest))); break;
                     case "hold": OnMain(() => Hold(Find(rest))); break;
                     case "swipe": Swipe(words[1], words.Length > 2 ? words[2] : null); break;
@@ -281,6 +332,7 @@ namespace Device
 
         void Tap(Element element)
         {
+            if (pins.TryGetValue(element, out var p)) { p.map.SendTap(p.pin.Coordinate); return; }
             for (var e = element; e != null; e = e.Parent)
             {
                 switch (e)
@@ -328,6 +380,7 @@ namespace Device
 
         void Hold(Element element)
         {
+            if (pins.TryGetValue(element, out var p)) { p.map.SendLongClicked(p.pin.Coordinate); return; }
             for (var e = element; e != null; e = e.Parent)
             {
                 if (e is IGestureAwareControl control && GestureHandler.LongPress(control)) return;

@@ -47,7 +47,7 @@ namespace BrataLix.Droid
 
             AppNatureForAndroid.SetObjectContext();
             DownLoadManagerForAndroid.SetContext(this);
-            FormsCaltadexMap.Init();
+            FormsCaltadexMap.Init(Xamarin.Essentials.FileSystem.AppDataDirectory);
 
             LoadApplication(new App());
             if (Intent?.Data != null) OnNewIntent(Intent);
