@@ -1,39 +1,151 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Android.App;
+using DalriRa.App.BLL;
+using DalriRa.App.DAL;
 using DalriRa.App.Models;
+using DalriRa.App.Utils;
+using DalriRa.App.Utils.Droid;
+using SQLite;
+using Xamarin.Forms;
 using Xunit;
 
 namespace DalriRa.Tests
 {
-    // The project list (job 9) and the map page (job 20) read a zone through its cells, stored
-    // under the keys that CreateProjectViewModel writes.
-    public class FoundationTests
+    // The services that the data jobs reach, registered as the start registers them, over a
+    // survey database of user "u1" in the phone's storage.
+    public class FoundationFixture
     {
-        private static CellModelInfoForZone Cell(string key, string value, string label = null)
+        public FoundationFixture()
         {
-            return new CellModelInfoForZone { Id = key, MainId = "z1", Key = key, FormValue = value, FormLabel = label };
+            Phone.Storage = Path.Combine(Path.GetTempPath(), "dalrira-found-" + Guid.NewGuid().ToString("N"));
+            Forms.Init(new Activity(), null);
+            DependencyService.Register<IAppNature, AppNatureForAndroid>();
+            DependencyService.Register<IDeviceEnvironment, DeviceEnvironmentForAndroid>();
+            DependencyService.Register<IFilePathUtils, FilePathUtils>();
+            AppNatureForAndroid.SetObjectContext();
+            DataApp.InitLoginUser("u1");
+            DataApp.InitDataBase();
+        }
+    }
+
+    // The project list (job 9), creation by hand (job 10), the finish toggle (job 15), points on
+    // the map (jobs 25, 27) and the database migration at start (job 1).
+    public class FoundationTests : IClassFixture<FoundationFixture>
+    {
+        private static CellModelInfoForZone Cell(string mainId, string key, string value, string option = null)
+        {
+            return new CellModelInfoForZone { Id = Guid.NewGuid().ToString("N"), MainId = mainId, Key = key, FormValue = value, OptionName = option };
         }
 
-        [Fact]
-        public void ZoneCellsReadBackAsZoneDetail()
+        // Writes a project, a zone and its survey the way CreateProjectViewModel.SureHandle does.
+        private static (string zoneId, string surveyId) CreateProjectAndZone(string projectName, string zoneName)
         {
-            ZoneInfoDetail zone = new List<CellModelInfoForZone>
+            var project = new ProjectInfo { Id = Guid.NewGuid().ToString("N"), Checked = true };
+            ProjectInfoDao.Instance().InsertOrReplace(project);
+            CellModelInfoForProjectDao.Instance().InsertAll(new List<CellModelInfoForProject>
             {
-                Cell("ID", "z1"), Cell("NAME", "一号台区", "台区名称"), Cell("MOVING_RANGE", "500"), Cell("VOLTAGE", "2")
-            };
-            Assert.Equal("z1", zone.MainId);
-            Assert.Equal("z1", zone.ProjectId);
-            Assert.Equal("一号台区", zone.ProjectName);
-            Assert.Equal("台区名称", zone.ProjectNameLabel);
-            Assert.Equal("500", zone.MovingRange);
-            Assert.Equal("2", zone.Voltage);
+                new CellModelInfoForProject { Id = Guid.NewGuid().ToString("N"), MainId = project.Id, Key = "ID", FormValue = project.Id },
+                new CellModelInfoForProject { Id = Guid.NewGuid().ToString("N"), MainId = project.Id, Key = "NAME", FormValue = projectName },
+                new CellModelInfoForProject { Id = Guid.NewGuid().ToString("N"), MainId = project.Id, Key = "CREATE_TIME", FormValue = "2026-12-13 10:00:00" },
+            });
+            var zone = new ZoneInfo { Id = Guid.NewGuid().ToString("N"), Checked = true, ProjectId = project.Id, ProjectType = 1 };
+            var survey = new SurveyInfo { Id = Guid.NewGuid().ToString("N"), Checked = 1, ZoneId = zone.Id };
+            ZoneInfoDao.Instance().InsertOrReplace(zone);
+            CellModelInfoForZoneDao.Instance().InsertAll(new List<CellModelInfoForZone>
+            {
+                Cell(zone.Id, "ID", zone.Id), Cell(zone.Id, "NAME", zoneName), Cell(zone.Id, "MOVING_RANGE", "500"),
+            });
+            SurveyInfoDao.Instance().InsertOrReplace(survey);
+            CellModelInfoForZoneDao.Instance().InsertAll(new List<CellModelInfoForZone>
+            {
+                Cell(survey.Id, "ID", survey.Id), Cell(survey.Id, "PROJECT_ID", zone.Id), Cell(survey.Id, "STATE", "5", "KCZT"),
+                Cell(survey.Id, "COORD_TYPE", "1"),
+            });
+            return (zone.Id, survey.Id);
         }
 
-        // State 6 (surveying) can be edited on the map; 7 (finished) is read-only until reopened.
         [Fact]
-        public void OnlyZonesBeingSurveyedAreEditable()
+        public void ProjectAndZoneCreatedThroughTheDaosAreListed()
         {
-            Assert.True(new ZoneInfoDetail { SurveyStateValue = "6" }.SurveyEnable);
-            Assert.False(new ZoneInfoDetail { SurveyStateValue = "7" }.SurveyEnable);
+            var (zoneId, surveyId) = CreateProjectAndZone("工程甲", "一号台区");
+
+            var zone = ProjectBLL.GetInstance().GetALLZoneInfo().Single(z => z.MainId == zoneId);
+            Assert.Equal("工程甲", zone.UpperProjectName);
+            Assert.Equal("一号台区", zone.ProjectName);
+            Assert.Equal("500", zone.MovingRange);
+            Assert.Equal(surveyId, zone.SurveyId);
+            Assert.Equal("5", zone.SurveyStateValue);
+            Assert.Equal("1", zone.SurveyCoordType);
+        }
+
+        [Fact]
+        public void ZoneStateTogglesBetweenSurveyingAndFinished()
+        {
+            var (zoneId, surveyId) = CreateProjectAndZone("工程乙", "二号台区");
+            var bll = ProjectBLL.GetInstance();
+
+            bll.UpdateServeyState(surveyId, "6");
+            Assert.True(bll.GetZoneInfoDetailByMainId(zoneId).SurveyEnable);
+            bll.UpdateServeyState(surveyId, "7");
+            var zone = bll.GetZoneInfoDetailByMainId(zoneId);
+            Assert.Equal("7", zone.SurveyStateValue);
+            Assert.False(zone.SurveyEnable);
+        }
+
+        [Fact]
+        public void PointWithItsCellsIsSavedAndDeleted()
+        {
+            var (_, surveyId) = CreateProjectAndZone("工程丙", "三号台区");
+            var point = new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 1, Type = "rod", SurveyId = surveyId, RecordState = 1, Latitude = 28.7, Longitude = 115.9 };
+            var cells = new List<CellModelInfoForPoint>
+            {
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "ID", FormValue = point.Id },
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "ROD_CODE", FormValue = "Z-1" },
+            };
+            var bll = PointBLL.GetInstance();
+
+            bll.InsertPointInfo(point, cells);
+            Assert.Contains(bll.GetPointInfoBySurveyId(surveyId), p => p.Id == point.Id);
+            Assert.Equal("Z-1", bll.GetPointCodeByMainId(point.Id));
+
+            bll.DeletePointInfoByIds(new List<string> { point.Id });
+            Assert.DoesNotContain(bll.GetPointInfoBySurveyId(surveyId), p => p.Id == point.Id);
+        }
+
+        // An older database (no DBVersion, no RecordState column) is backed up and brought to the
+        // last version once; a later start does not run the steps again.
+        [Fact]
+        public void OldDatabaseIsMigratedOnce()
+        {
+            var env = DeviceEnvironmentProxy.GetInstance();
+            string dbFile = env.GetAppDataBaseFileName("old", DalriRa.App.Constant.DbEnum.Survey);
+            using (var conn = new SQLiteConnection(dbFile))
+            {
+                conn.Execute("CREATE TABLE T_PointInfo (Id varchar primary key, Code integer, Type varchar, SurveyId varchar, Parent varchar)");
+                conn.Execute("INSERT INTO T_PointInfo (Id, Code, Type, SurveyId) VALUES ('p1', 1, 'rod', 's1')");
+                conn.CreateTable<CellModelInfoForPoint>();
+                conn.Insert(new CellModelInfoForPoint { Id = "c1", MainId = "p1", Key = "PARENT", FormValue = "p0" });
+            }
+
+            Assert.True(new UpdateManager().Update());
+            using (var conn = new SQLiteConnection(dbFile))
+            {
+                var point = conn.Query<PointInfo>("select * from T_PointInfo where Id='p1'").Single();
+                Assert.Equal(1, point.RecordState);
+                Assert.Equal("p0", point.Parent);
+                Assert.Equal("8", conn.ExecuteScalar<string>("select ConfigValue from T_DataBaseConfigInfo where ConfigKey='DBVersion'"));
+                conn.Execute("UPDATE T_PointInfo SET Parent='p2' WHERE Id='p1'");
+            }
+            Assert.Single(Directory.GetFiles(Path.GetDirectoryName(dbFile), "update_*.db3"));
+
+            Assert.True(new UpdateManager().Update());
+            using (var conn = new SQLiteConnection(dbFile))
+            {
+                Assert.Equal("p2", conn.ExecuteScalar<string>("select Parent from T_PointInfo where Id='p1'"));
+            }
         }
     }
 }
