@@ -13,14 +13,18 @@ namespace DalriRa.Tests
         public void TapRunsTappedCommandWithTheEventOrItsParameter()
         {
             object received = null;
+            int doubleTaps = 0;
             var button = new DalriRa.App.Gestures.Button { TappedCommand = new Command(p => received = p) };
+            button.DoubleTapped += (s, e) => doubleTaps++;
 
             Assert.True(GestureHandler.Tap(button));
             Assert.Same(button, Assert.IsAssignableFrom<TapEventArgs>(received).Sender);
+            Assert.Equal(0, doubleTaps);
 
             button.TappedCommandParameter = "item";
             GestureHandler.Tap(button);
             Assert.Equal("item", received);
+            Assert.Equal(1, doubleTaps);
         }
 
         [Fact]

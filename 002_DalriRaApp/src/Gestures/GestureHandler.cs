@@ -55,7 +55,7 @@ namespace DalriRa.App.Gestures
         const double SwipeDistance = 100;
 
         readonly IGestureAwareControl control;
-        long lastTapTicks = long.MinValue;
+        long? lastTapTicks;
 
         public GestureHandler(IGestureAwareControl control)
         {
@@ -88,7 +88,7 @@ namespace DalriRa.App.Gestures
             var touches = new[] { touch ?? handler.Centre() };
             var now = Environment.TickCount64;
             var taps = now - handler.lastTapTicks <= DoubleTapMilliseconds ? 2 : 1;
-            handler.lastTapTicks = taps == 2 ? long.MinValue : now;
+            handler.lastTapTicks = taps == 2 ? null : now;
 
             var tap = new TouchTapEventArgs(control, handler.Bounds(), touches, taps);
             bool handled = handler.Raise(handler.Down, DownCommandProperty, DownCommandParameterProperty, new DownUpEventArgs(control, handler.Bounds(), touches));
@@ -108,7 +108,7 @@ namespace DalriRa.App.Gestures
         {
             var handler = control.GestureHandler;
             var touches = new[] { touch ?? handler.Centre() };
-            handler.lastTapTicks = long.MinValue;
+            handler.lastTapTicks = null;
 
             var press = new TouchLongPressEventArgs(control, handler.Bounds(), touches, duration);
             bool handled = handler.Raise(handler.Down, DownCommandProperty, DownCommandParameterProperty, new DownUpEventArgs(control, handler.Bounds(), touches));
@@ -130,7 +130,7 @@ namespace DalriRa.App.Gestures
                 : direction == Direction.Right ? new Point(SwipeDistance, 0)
                 : direction == Direction.Up ? new Point(0, -SwipeDistance)
                 : direction == Direction.Down ? new Point(0, SwipeDistance) : Point.Zero);
-            handler.lastTapTicks = long.MinValue;
+            handler.lastTapTicks = null;
 
             var down = new DownUpEventArgs(control, handler.Bounds(), new[] { start });
             var pan = new TouchPanEventArgs(control, handler.Bounds(), new[] { end }, down);
