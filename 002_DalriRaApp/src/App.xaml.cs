@@ -59,7 +59,7 @@ namespace DalriRa.App
         {
             InitializeComponent();
             // Pause and resume on Android do not raise Disappearing or Appearing events on pages.
-            AppCompatApplication.SendAppearingEventOnResume(AppCompatApplication.SendDisappearingEventOnPause(Application.Current.On<Android>(), false), false);
+            AppCompatApplication.SendAppearingEventOnResume(AppCompatApplication.SendDisappearingEventOnPause(Application.Current.On<Xamarin.Forms.PlatformConfiguration.Android>(), false), false);
 
             ExtractFileToCache("BrataLix.my-bundle.json", "my-bundle.json");
             ExtractFileToCache("BrataLix.Intro.mp4", "Intro.mp4");

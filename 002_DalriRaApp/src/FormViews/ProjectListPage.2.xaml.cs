@@ -5,6 +5,8 @@ using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Grid = Xamarin.Forms.Grid;
+using ViewCell = Xamarin.Forms.ViewCell;
 
 namespace DalriRa.App.FormViews
 {

@@ -72,6 +72,7 @@ namespace DalriRa.App.ViewModels
         /// </summary>
         private bool ValidationDatas()
         {
+            int MoveValue;
             // Checks run in order and stop at the first failure, so the user sees one message at a
             // time.
             if (string.IsNullOrEmpty(pageModel.GetProjectName()))
@@ -124,7 +125,7 @@ namespace DalriRa.App.ViewModels
                 AlertUtils.DisplayAlert(new DisplayToastOptionModel("勘察桩位移动范围不能为空", false));
                 return false;
             }
-            else if (!int.TryParse(pageModel.MovingRange, out int MoveValue))
+            else if (!int.TryParse(pageModel.MovingRange, out MoveValue))
             {
                 AlertUtils.DisplayAlert(new DisplayToastOptionModel("勘察桩位移动范围只能是整数", false));
                 return false;

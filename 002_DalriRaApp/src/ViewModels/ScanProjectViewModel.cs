@@ -39,14 +39,14 @@ namespace DalriRa.App.ViewModels
                 if (zoneIdAndStateList.ContainsKey(zoneId) && zoneIdAndStateList[zoneId] != "5")
                 {
                     await Application.Current.MainPage.DisplayAlert("警告", "本地存在该工程，不能重复获取!", "确定");
-                    Pop(runOnMainTread: true);
+                    Pop(true);
                     return;
                 }
                 // Project and zone rows are saved before the survey rows, which take zoneListDic
                 // as input.
                 ProjectListUtils.SaveProjectZone(zoneListDic, zoneProjectRelation, projectListDic, markerListDic);
                 ProjectListUtils.SaveSurvey(surveyListDic, zoneListDic);
-                Pop(runOnMainTread: true);
+                Pop(true);
             }
             catch (Exception e)
             {

@@ -14,6 +14,7 @@ using System.Linq;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.CaltadexMap;
+using RelativeLayout = Xamarin.Forms.RelativeLayout;
 
 namespace DalriRa.App.ViewModels
 {
@@ -175,7 +176,7 @@ namespace DalriRa.App.ViewModels
         /// </summary>
         private void LongPressing_Handle(Object sender)
         {
-            Page exceptionReportPage = BeanFactory.Instance().GetBean<ExceptionReportPage>(typeof(ExceptionReportPage));
+            ExceptionReportPage exceptionReportPage = BeanFactory.Instance().GetBean<ExceptionReportPage>(typeof(ExceptionReportPage));
             Push(exceptionReportPage, true);
         }
 
