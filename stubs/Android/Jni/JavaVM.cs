@@ -41,6 +41,7 @@ namespace Java.Interop
 		static readonly Dictionary<string, JavaMember> members = new Dictionary<string, JavaMember> ();
 		static readonly Dictionary<IntPtr, IJavaObject> peers = new Dictionary<IntPtr, IJavaObject> ();
 		static Dictionary<string, List<Type>> registered;
+		static int scanned;
 		static long next = 0x1000;
 
 		static IntPtr Add (object o)
@@ -94,9 +95,11 @@ namespace Java.Interop
 		public static IEnumerable<Type> TypesOf (string jniName)
 		{
 			lock (sync) {
-				if (registered == null) {
+				var assemblies = AppDomain.CurrentDomain.GetAssemblies ();
+				if (registered == null || scanned != assemblies.Length) {
 					registered = new Dictionary<string, List<Type>> ();
-					foreach (var a in AppDomain.CurrentDomain.GetAssemblies ()) {
+					scanned = assemblies.Length;
+					foreach (var a in assemblies) {
 						Type[] ts;
 						try { ts = a.GetTypes (); } catch (ReflectionTypeLoadException e) { ts = e.Types.Where (t => t != null).ToArray (); }
 						foreach (var t in ts)
@@ -200,7 +203,7 @@ namespace Java.Interop
 
 		public static object Convert (object value, Type type)
 		{
-			if (value == null || value is IntPtr && type != typeof (IntPtr))
+			if (value == null || (value is IntPtr) != (type == typeof (IntPtr)))
 				return type.IsValueType ? Activator.CreateInstance (type) : null;
 			if (type.IsInstanceOfType (value))
 				return value;
@@ -262,7 +265,7 @@ namespace Java.Interop
 				}
 				if (args.Length == 0)
 					return holder.TryGetValue (key, out var v) ? v : null;
-				bool builder = ret == "L" + (self?.Class ?? cls).Name + ";";
+				bool builder = self != null && (ret == "L" + self.Class.Name + ";" || ret == "L" + cls.Name + ";");
 				if (args.Length == 1 && (ret == "V" || builder || key != name))
 					holder [key] = args [0];
 				return builder ? target : null;
