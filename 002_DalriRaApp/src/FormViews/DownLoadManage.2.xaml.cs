@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using DalriRa.App.ViewModels;
 using DalriRa.App.FormViews;
 using Xamarin.Forms;
@@ -47,7 +48,7 @@ namespace DalriRa.App.FormViews
             };
             RelativeLayout.SetYConstraint(backImage, Constraint.RelativeToParent(parent => parent.Height * 0.5 - 10d));
             RelativeLayout.SetXConstraint(backImage, Constraint.RelativeToParent(parent => parent.Width * 0.05));
-            HeadLayout.Children.Add(backImage);
+            ((IList<View>)HeadLayout.Children).Add(backImage);
 
             var finishButton = new Button
             {
@@ -57,7 +58,7 @@ namespace DalriRa.App.FormViews
             };
             RelativeLayout.SetYConstraint(finishButton, Constraint.RelativeToParent(parent => parent.Height * 0d + 0d));
             finishButton.SetBinding(Button.CommandProperty, "DownLoadFinishCommand");
-            HeadLayout.Children.Add(finishButton);
+            ((IList<View>)HeadLayout.Children).Add(finishButton);
 
             citylist = new Button
             {
@@ -75,7 +76,7 @@ namespace DalriRa.App.FormViews
             RelativeLayout.SetXConstraint(citylist, Constraint.Constant(60d));
             RelativeLayout.SetYConstraint(citylist, Constraint.RelativeToParent(parent => parent.Height * 0d + 5d));
             RelativeLayout.SetWidthConstraint(citylist, Constraint.RelativeToParent(parent => parent.Width * 0.5 - 58d));
-            HeadLayout.Children.Add(citylist);
+            ((IList<View>)HeadLayout.Children).Add(citylist);
 
             loadmanage = new Button
             {
@@ -92,7 +93,7 @@ namespace DalriRa.App.FormViews
             RelativeLayout.SetXConstraint(loadmanage, Constraint.RelativeToParent(parent => parent.Width * 0.5 - 1d));
             RelativeLayout.SetYConstraint(loadmanage, Constraint.RelativeToParent(parent => parent.Height * 0d + 5d));
             RelativeLayout.SetWidthConstraint(loadmanage, Constraint.RelativeToParent(parent => parent.Width * 0.5 - 60d));
-            HeadLayout.Children.Add(loadmanage);
+            ((IList<View>)HeadLayout.Children).Add(loadmanage);
 
             pageGrid.Children.Add(HeadLayout);
 
@@ -114,13 +115,48 @@ namespace DalriRa.App.FormViews
             dataGrid.SetBinding(ListView.ItemsSourceProperty, "OfflineManageList");
             RelativeLayout.SetWidthConstraint(dataGrid, Constraint.RelativeToParent(parent => parent.Width));
             RelativeLayout.SetHeightConstraint(dataGrid, Constraint.RelativeToParent(parent => parent.Height));
-            dataGrid.GroupHeaderTemplate = new DataTemplate(LoadGroupHeaderTemplate);
+            dataGrid.GroupHeaderTemplate = CreateGroupHeaderTemplate();
             dataGrid.ItemTemplate = new DataTemplate(LoadItemTemplate);
-            listLayout.Children.Add(dataGrid);
+            ((IList<View>)listLayout.Children).Add(dataGrid);
 
             pageGrid.Children.Add(listLayout);
 
             Content = pageGrid;
+        }
+
+        /// <summary>
+        /// 离线包行：名称、大小、状态、进度条和操作按钮；长按删除
+        /// </summary>
+        private object LoadItemTemplate()
+        {
+            var cell = new Gestures.ViewCell { Height = 60d };
+            cell.SetBinding(Gestures.ViewCell.LongPressingCommandParameterProperty, ".");
+            cell.LongPressing += LongPressDelete;
+
+            var nameLabel = new Label();
+            nameLabel.SetBinding(Label.TextProperty, "CityName");
+            var sizeLabel = new Label();
+            sizeLabel.SetBinding(Label.TextProperty, "TotalSize", stringFormat: "{0}M");
+            var statusLabel = new Label();
+            statusLabel.SetBinding(Label.TextProperty, "Status");
+            var percentLabel = new Label();
+            percentLabel.SetBinding(Label.TextProperty, "CurrentSize", stringFormat: "{0}%");
+            percentLabel.SetBinding(IsVisibleProperty, "IsShowBar");
+            var bar = new ProgressBar { HeightRequest = 20d };
+            bar.SetBinding(ProgressBar.ProgressProperty, "ProgressSize");
+            bar.SetBinding(IsVisibleProperty, "IsShowBar");
+
+            var actionButton = new Button { BackgroundColor = Color.Transparent, WidthRequest = 40d };
+            actionButton.SetBinding(Button.ImageSourceProperty, "ImagePath", converter: (IValueConverter)Resources["imageConverter"]);
+            actionButton.SetBinding(Button.CommandParameterProperty, ".");
+            actionButton.SetBinding(IsEnabledProperty, "ClickFlag");
+            actionButton.Clicked += OnButtonClicked;
+
+            var row = new StackLayout { Orientation = StackOrientation.Horizontal, Padding = new Thickness(10d, 0d), BackgroundColor = Color.White };
+            row.Children.Add(new StackLayout { HorizontalOptions = LayoutOptions.FillAndExpand, Children = { new StackLayout { Orientation = StackOrientation.Horizontal, Children = { nameLabel, sizeLabel, statusLabel, percentLabel } }, bar } });
+            row.Children.Add(actionButton);
+            cell.View = row;
+            return cell;
         }
     }
 }

@@ -11,6 +11,7 @@ using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.CaltadexMap;
 using Xamarin.Forms.Xaml;
+using Button = Xamarin.Forms.Button;
 
 namespace DalriRa.App.FormViews
 {
@@ -136,7 +137,7 @@ namespace DalriRa.App.FormViews
             var finded = viewModel.OfflineManageList.Cast<OfflineGroup>().SelectMany(groupInfo => groupInfo, (groupInfo, c) => c).FirstOrDefault(c => c.CityId == e.CityID);
             if (finded != null)
             {
-                finded = finded.InitCityStatus(OfflineStatusEnum.Update);
+                finded = UtilsForViewModels.InitCityStatus(finded, OfflineStatusEnum.Update);
             }
         }
 
@@ -151,7 +152,7 @@ namespace DalriRa.App.FormViews
                 return;
             }
 
-            city = city.InitCityStatus(OfflineStatusEnum.Suspend);
+            city = UtilsForViewModels.InitCityStatus(city, OfflineStatusEnum.Suspend);
             offlineMap.Pause(city.CityId);
 
         }
@@ -192,7 +193,7 @@ namespace DalriRa.App.FormViews
                 // reaches Finished; the switch below may then set its status again.
                 if (offlinePackInfo.Ration == 100)
                 {
-                    offlineCity = offlineCity.InitCityStatus(OfflineStatusEnum.Finished);
+                    offlineCity = UtilsForViewModels.InitCityStatus(offlineCity, OfflineStatusEnum.Finished);
                     RemoveToFinished(offlineCity);
                 }
             }
@@ -200,27 +201,27 @@ namespace DalriRa.App.FormViews
             switch (offlinePackInfo.Status)
             {
                 case OfflinePackageStatus.Add:
-                    offlineCity = offlineCity.InitCityStatus(OfflineStatusEnum.WaitDownLoad);
+                    offlineCity = UtilsForViewModels.InitCityStatus(offlineCity, OfflineStatusEnum.WaitDownLoad);
                     break;
                 case OfflinePackageStatus.Pause:
-                    offlineCity = offlineCity.InitCityStatus(OfflineStatusEnum.Suspend);
+                    offlineCity = UtilsForViewModels.InitCityStatus(offlineCity, OfflineStatusEnum.Suspend);
                     break;
                 case OfflinePackageStatus.DownLoad:
-                    offlineCity = offlineCity.InitCityStatus(OfflineStatusEnum.DownLoading);
+                    offlineCity = UtilsForViewModels.InitCityStatus(offlineCity, OfflineStatusEnum.DownLoading);
                     break;
                 case OfflinePackageStatus.None:
                 // Unzip and None are shown as failed together with real failures.
                 case OfflinePackageStatus.Unzip:
                 case OfflinePackageStatus.Exception:
                 case OfflinePackageStatus.Failed:
-                    offlineCity = offlineCity.InitCityStatus(OfflineStatusEnum.Failed);
+                    offlineCity = UtilsForViewModels.InitCityStatus(offlineCity, OfflineStatusEnum.Failed);
                     break;
                 case OfflinePackageStatus.Installing:
-                    offlineCity = offlineCity.InitCityStatus(OfflineStatusEnum.Installing);
+                    offlineCity = UtilsForViewModels.InitCityStatus(offlineCity, OfflineStatusEnum.Installing);
                     RemoveToFinished(offlineCity);
                     break;
                 case OfflinePackageStatus.Finished:
-                    offlineCity = offlineCity.InitCityStatus(OfflineStatusEnum.Finished);
+                    offlineCity = UtilsForViewModels.InitCityStatus(offlineCity, OfflineStatusEnum.Finished);
                     RemoveToFinished(offlineCity);
                     break;
                 default:
@@ -265,7 +266,7 @@ namespace DalriRa.App.FormViews
                     GroupName = city.GroupName,
                     TotalSize = city.TotalSize
                 };
-                addCity = addCity.InitCityStatus(OfflineStatusEnum.Finished);
+                addCity = UtilsForViewModels.InitCityStatus(addCity, OfflineStatusEnum.Finished);
                 viewModel.OfflineManageList.FirstOrDefault(g => g.GroupBindingName == "下载完成").Add(addCity);
             }
         }

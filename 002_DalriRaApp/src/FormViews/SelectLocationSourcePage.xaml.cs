@@ -28,15 +28,15 @@ namespace DalriRa.App.FormViews
 
         private void InitView()
         {
-            // An empty or missing value counts as GaoDe, so GaoDe is ticked by default. Any other
+            // An empty or missing value counts as External (the GaoDe row), as on the map page. Any other
             // stored value matches neither branch and leaves both ticks as they were.
             string sourceType = SharedPreferencesProxy.GetInstance().GetFunc("LocationSourceType");
-            if (string.IsNullOrEmpty(sourceType) || sourceType == LocationSource.GaoDe.ToString())
+            if (string.IsNullOrEmpty(sourceType) || sourceType == LocationSource.External.ToString())
             {
                 GaoDeMapImage.IsVisible = true;
                 MapBoxMapName.IsVisible = false;
             }
-            if (!string.IsNullOrEmpty(sourceType) && sourceType == LocationSource.Mock.ToString())
+            if (!string.IsNullOrEmpty(sourceType) && sourceType == LocationSource.Device.ToString())
             {
                 GaoDeMapImage.IsVisible = false;
                 MapBoxMapName.IsVisible = true;
@@ -59,7 +59,7 @@ namespace DalriRa.App.FormViews
                 // The source name is the first argument and the key second; swapping them would
                 // store under the wrong key. InitView is run right after so the tick follows the
                 // saved value at once.
-                SharedPreferencesProxy.GetInstance().SetFunc(LocationSource.GaoDe.ToString(), "LocationSourceType");
+                SharedPreferencesProxy.GetInstance().SetFunc(LocationSource.External.ToString(), "LocationSourceType");
                 InitView();
             };
             GaoDeMap.GestureRecognizers.Add(tabGesture);
@@ -72,10 +72,10 @@ namespace DalriRa.App.FormViews
             var tabGesture = new TapGestureRecognizer();
             tabGesture.Tapped += (sender, e) =>
             {
-                SharedPreferencesProxy.GetInstance().SetFunc(LocationSource.Mock.ToString(), "LocationSourceType");
+                SharedPreferencesProxy.GetInstance().SetFunc(LocationSource.Device.ToString(), "LocationSourceType");
                 InitView();
             };
-            // The tick for this row is MapBoxMapName, which InitView shows for the Mock source.
+            // The tick for this row is MapBoxMapName, which InitView shows for Device (the Mock row).
             MapBoxMap.GestureRecognizers.Add(tabGesture);
         }
     }

@@ -8,6 +8,15 @@ namespace DalriRa.App.FormViews
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SelectMapPage : BaseContentPage
     {
+        private RelativeLayout HeadLayout;
+        private RelativeLayout GaoDeMap;
+        private RelativeLayout MapBoxMap;
+        private RelativeLayout GuGeMap;
+        private Label LXDT;
+        private Image GaoDeMapImage;
+        private Image MapBoxMapName;
+        private Image GuGeMapName;
+
         /// <summary>
         /// Rows sit at fixed offsets 0, 50 and 100, each 50 high, so listLayout's 150 height must
         /// grow with any added row. The scroll view starts 50 down, under the header.

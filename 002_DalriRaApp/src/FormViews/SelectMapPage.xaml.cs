@@ -30,21 +30,21 @@ namespace DalriRa.App.FormViews
             var mapType = SharedPreferencesProxy.GetInstance().GetFunc("MapType");
             // When nothing is stored yet or the value matches no MapType, none of the branches run
             // and the XAML's initial visibility stays as is.
-            if ((!string.IsNullOrEmpty(mapType)) && (mapType == MapType.AMap.ToString()))
+            if ((!string.IsNullOrEmpty(mapType)) && (mapType == MapType.Hybrid.ToString()))
             {
                 GaoDeMapImage.IsVisible = true;
                 MapBoxMapName.IsVisible = false;
                 GuGeMapName.IsVisible = false;
             }
 
-            if ((!string.IsNullOrEmpty(mapType)) && (mapType == MapType.MapBox.ToString()))
+            if ((!string.IsNullOrEmpty(mapType)) && (mapType == MapType.Satellite.ToString()))
             {
                 GaoDeMapImage.IsVisible = false;
                 MapBoxMapName.IsVisible = true;
                 GuGeMapName.IsVisible = false;
             }
 
-            if ((!string.IsNullOrEmpty(mapType)) && (mapType == MapType.GoogleMap.ToString()))
+            if ((!string.IsNullOrEmpty(mapType)) && (mapType == MapType.GoogleSatellite.ToString()))
             {
                 GaoDeMapImage.IsVisible = false;
                 MapBoxMapName.IsVisible = false;
@@ -64,7 +64,7 @@ namespace DalriRa.App.FormViews
             {
                 // The value comes first and the key second; swapping them stores under the wrong
                 // key.
-                SharedPreferencesProxy.GetInstance().SetFunc(MapType.AMap.ToString(), "MapType");
+                SharedPreferencesProxy.GetInstance().SetFunc(MapType.Hybrid.ToString(), "MapType");
 
                 // Refreshes the check marks straight after saving, so only the tapped row shows as
                 // selected.
@@ -79,7 +79,7 @@ namespace DalriRa.App.FormViews
             var tapGestureRecognizer = new TapGestureRecognizer();
             tapGestureRecognizer.Tapped += (s, e) =>
             {
-                SharedPreferencesProxy.GetInstance().SetFunc(MapType.MapBox.ToString(), "MapType");
+                SharedPreferencesProxy.GetInstance().SetFunc(MapType.Satellite.ToString(), "MapType");
 
                 InitView();
             };
@@ -92,7 +92,7 @@ namespace DalriRa.App.FormViews
             var tapGestureRecognizer = new TapGestureRecognizer();
             tapGestureRecognizer.Tapped += (s, e) =>
             {
-                SharedPreferencesProxy.GetInstance().SetFunc(MapType.GoogleMap.ToString(), "MapType");
+                SharedPreferencesProxy.GetInstance().SetFunc(MapType.GoogleSatellite.ToString(), "MapType");
 
                 InitView();
             };

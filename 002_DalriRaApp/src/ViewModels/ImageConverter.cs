@@ -15,7 +15,7 @@ namespace DalriRa.App.ViewModels
             {
                 return null;
             }
-            ImageSource result = ImageSource.FromResource(path, null);
+            ImageSource result = ImageSource.FromResource(path, typeof(ImageConverter).Assembly);
             return result;
         }
 
