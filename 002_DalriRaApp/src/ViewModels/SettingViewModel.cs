@@ -175,7 +175,7 @@ namespace DalriRa.App.ViewModels
         /// </summary>
         private void LongPressing_Handle(Object sender)
         {
-            Page exceptionReportPage = BeanFactory.Instance().GetBean<ExceptionReportPage>(typeof(ExceptionReportPage));
+            ExceptionReportPage exceptionReportPage = BeanFactory.Instance().GetBean<ExceptionReportPage>(typeof(ExceptionReportPage));
             Push(exceptionReportPage, true);
         }
 
@@ -184,7 +184,7 @@ namespace DalriRa.App.ViewModels
         /// </summary>
         private void Tapping_Handle(Object sender)
         {
-            RelativeLayout o = (sender as TapEventArgs).Sender as RelativeLayout;
+            Xamarin.Forms.RelativeLayout o = (sender as TapEventArgs).Sender as Xamarin.Forms.RelativeLayout;
             var child = o.Children[2] as Label;
 
             if (child != null)

@@ -534,14 +534,14 @@ namespace DalriRa.App.ViewModels
             // 判断原始图片绑定内容中是否包括“addImage”，若包含，则为添加按钮样式，若不包含，则为添加和查看删除样式
             if (image.BindingContext.Equals("BrataLix.Images.addimage.png"))
             {
-                image.Source = ImageSource.FromResource("BrataLix.Images.addimage.png", null);
+                image.Source = ImageSource.FromResource("BrataLix.Images.addimage.png", typeof(UtilsForViewModels).Assembly);
                 image.IsVisible = isVisible;
                 tapGesture.Tapped += addImgTapped;
             }
             else
             {
                 // A missing file shows a placeholder image instead of failing to load.
-                image.Source = FilePathUtilsProxy.GetInstance().IsFileExist(imagePath) ? ImageSource.FromFile(imagePath) : ImageSource.FromResource("BrataLix.Images.brokenimage.png", null);
+                image.Source = FilePathUtilsProxy.GetInstance().IsFileExist(imagePath) ? ImageSource.FromFile(imagePath) : ImageSource.FromResource("BrataLix.Images.brokenimage.png", typeof(UtilsForViewModels).Assembly);
                 tapGesture.Tapped += viewAndDeleteTapped;
             }
             image.GestureRecognizers.Add(tapGesture);
