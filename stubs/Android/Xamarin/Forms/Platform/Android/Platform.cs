@@ -13,6 +13,7 @@ namespace Xamarin.Forms.Platform.Android
     public static partial class Platform
     {
         static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached("Renderer", typeof(IVisualElementRenderer), typeof(Platform), null);
+        static readonly BindableProperty RenderedProperty = BindableProperty.CreateAttached("Rendered", typeof(bool), typeof(Platform), false);
         static readonly BindableProperty ScrollHookedProperty = BindableProperty.CreateAttached("ScrollHooked", typeof(bool), typeof(Platform), false);
 
         /// <summary>The screen left to the app, in dp, below the status bar.</summary>
@@ -31,7 +32,14 @@ namespace Xamarin.Forms.Platform.Android
         internal static void Enable(Element root)
         {
             foreach (var e in Descendants(root))
+            {
                 if (e is VisualElement ve) ve.IsPlatformEnabled = true;
+                if (e is ScrollView scroll && !(bool)scroll.GetValue(ScrollHookedProperty))
+                {
+                    scroll.SetValue(ScrollHookedProperty, true);
+                    ((IScrollViewController)scroll).ScrollToRequested += OnScrollToRequested;
+                }
+            }
         }
 
         internal static void ShowPage(Page page)
@@ -82,13 +90,9 @@ namespace Xamarin.Forms.Platform.Android
         {
             foreach (var element in Descendants(root))
             {
-                if (element is ScrollView scroll && !(bool)scroll.GetValue(ScrollHookedProperty))
+                if (element is VisualElement ve && !(bool)ve.GetValue(RenderedProperty))
                 {
-                    scroll.SetValue(ScrollHookedProperty, true);
-                    ((IScrollViewController)scroll).ScrollToRequested += OnScrollToRequested;
-                }
-                if (element is VisualElement ve && GetRenderer(ve) == null)
-                {
+                    ve.SetValue(RenderedProperty, true);
                     try
                     {
                         var renderer = CreateRendererWithContext(ve, Forms.Context);
