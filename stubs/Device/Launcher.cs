@@ -164,7 +164,7 @@ namespace Device
                     if (!string.IsNullOrEmpty(text)) Add(text, label);
                     return;
                 case Button button:
-                    Add("[" + button.Text + "]", button);
+                    Add("[" + button.Text + "]" + (button.IsEnabled ? "" : " (disabled)"), button);
                     return;
                 case Entry entry:
                     Add("<entry " + entry.Placeholder + ": " + (entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? new string('*', entry.Text.Length) : entry.Text) + ">" + (entry.IsEnabled ? "" : " (disabled)"), entry);

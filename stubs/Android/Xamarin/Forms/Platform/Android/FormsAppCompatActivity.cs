@@ -10,7 +10,7 @@ namespace Xamarin.Forms.Platform.Android
     public partial class FormsAppCompatActivity : Activity
     {
         Application application;
-        bool started;
+        bool started, paused;
 
         public Application Application => application;
 
@@ -75,12 +75,14 @@ namespace Xamarin.Forms.Platform.Android
         protected override void OnResume()
         {
             base.OnResume();
-            if (application?.MainPage != null) application.SendResume();
+            if (paused) application?.SendResume();
+            paused = false;
         }
 
         protected override void OnPause()
         {
             base.OnPause();
+            paused = true;
             application?.SendSleep();
         }
 
