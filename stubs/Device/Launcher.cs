@@ -115,7 +115,16 @@ namespace Device
             }
         }
 
-        public Page TopPage => FormsPlatform.TopPage(Xamarin.Forms.Application.Current);
+        /// <summary>The page that the user sees.</summary>
+        public Page TopPage
+        {
+            get
+            {
+                Page page = null;
+                Phone.Run(() => page = FormsPlatform.TopPage(Xamarin.Forms.Application.Current));
+                return page;
+            }
+        }
 
         /// <summary>The screen as text: the page's title, then its visible parts, numbered.</summary>
         public string Screen()
@@ -123,7 +132,7 @@ namespace Device
             var sb = new StringBuilder();
             Phone.Run(() =>
             {
-                var page = TopPage;
+                var page = FormsPlatform.TopPage(Xamarin.Forms.Application.Current);
                 items = new List<(string, Element)>();
                 pins.Clear();
                 sbLines.Clear();
