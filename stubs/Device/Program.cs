@@ -15,7 +15,15 @@ namespace Device
                 else if (args[i] == "--storage") storage = args[++i];
             }
             var launcher = new Launcher(storage, host);
-            launcher.Start();
+            try
+            {
+                launcher.Start();
+            }
+            catch (InvalidOperationException e)
+            {
+                Console.Error.WriteLine("! " + e.Message);
+                return 1;
+            }
             foreach (var s in launcher.TakeShown()) Console.WriteLine(s);
             Console.Write(launcher.Screen());
             string line;
