@@ -135,6 +135,7 @@ namespace Device
                 var page = FormsPlatform.TopPage(Xamarin.Forms.Application.Current);
                 items = new List<(string, Element)>();
                 pins.Clear();
+                rows.Clear();
                 sbLines.Clear();
                 if (page == null) { sb.AppendLine("(no page)"); return; }
                 FormsPlatform.AttachRenderers(page);
@@ -235,27 +236,49 @@ namespace Device
 
         Map FirstMap() => (Map)items.FirstOrDefault(i => i.element is Map).element ?? throw new ArgumentException("no map on the screen");
 
+        // Where each row on the screen sits in its list: (group, index in the group); group -1 when ungrouped.
+        readonly Dictionary<Cell, (int group, int index)> rows = new Dictionary<Cell, (int, int)>();
+
         void CollectRows(ListView list, Rectangle view)
         {
             var cells = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
-            for (int i = 0; i < cells.Count; i++)
+            if (!list.IsGroupingEnabled)
             {
-                var cell = cells[i];
-                switch (cell)
-                {
-                    case TextCell tc:
-                        Add("- " + tc.Text + (string.IsNullOrEmpty(tc.Detail) ? "" : " | " + tc.Detail), cell);
-                        break;
-                    case ViewCell vc when vc.View != null:
-                        var before = items.Count;
-                        if (vc.View.Width <= 0) vc.View.Layout(new Rectangle(0, 0, list.Width > 0 ? list.Width : view.Width, vc.RenderHeight > 0 ? vc.RenderHeight : 44));
-                        Collect(vc.View, new Rectangle(-1e6, -1e6, 2e6, 2e6));
-                        var texts = items.Skip(before).Select(x => x.text).ToList();
-                        items.RemoveRange(before, items.Count - before);
-                        Add("- " + string.Join(" | ", texts), cell);
-                        break;
-                }
+                for (int i = 0; i < cells.Count; i++)
+                    AddRow(list, cells[i], "- ", view, (-1, i));
+                return;
             }
+            for (int g = 0; g < cells.Count; g++)
+            {
+                var group = cells.GetGroup(g);
+                if (group.HeaderContent != null)
+                    AddRow(list, group.HeaderContent, "# ", view, (g, -1));
+                for (int i = 0; i < group.Count; i++)
+                    AddRow(list, group[i], "- ", view, (g, i));
+            }
+        }
+
+        void AddRow(ListView list, Cell cell, string mark, Rectangle view, (int, int) at)
+        {
+            string text;
+            switch (cell)
+            {
+                case TextCell tc:
+                    text = tc.Text + (string.IsNullOrEmpty(tc.Detail) ? "" : " | " + tc.Detail);
+                    break;
+                case ViewCell vc when vc.View != null:
+                    var before = items.Count;
+                    FormsPlatform.Enable(vc.View);
+                    if (vc.View.Width <= 0) vc.View.Layout(new Rectangle(0, 0, list.Width > 0 ? list.Width : view.Width, vc.RenderHeight > 0 ? vc.RenderHeight : 44));
+                    Collect(vc.View, new Rectangle(-1e6, -1e6, 2e6, 2e6));
+                    text = string.Join(" | ", items.Skip(before).Select(x => x.text));
+                    items.RemoveRange(before, items.Count - before);
+                    break;
+                default:
+                    return;
+            }
+            rows[cell] = at;
+            Add(mark + text, cell);
         }
 
         /// <summary>The element's place on the screen: its bounds through its parents, less what they scrolled.</summary>
@@ -364,9 +387,9 @@ namespace Device
                     case CheckBox cb:
                         cb.IsChecked = !cb.IsChecked;
                         return;
-                    case Cell cell when cell.Parent is ListView list:
-                        var index = ((ITemplatedItemsView<Cell>)list).TemplatedItems.GetGlobalIndexOfItem(cell.BindingContext);
-                        list.NotifyRowTapped(index, cell);
+                    case Cell cell when cell.Parent is ListView list && rows.TryGetValue(cell, out var at):
+                        if (at.group < 0) list.NotifyRowTapped(at.index, cell);
+                        else if (at.index >= 0) list.NotifyRowTapped(at.group, at.index, cell);
                         return;
                     case Picker picker:
                         Phone.Show("picker", picker.Title + ": " + string.Join(" / ", picker.Items));

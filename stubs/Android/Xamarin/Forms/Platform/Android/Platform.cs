@@ -29,7 +29,7 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         /// <summary>Elements on the platform measure, lay out and show their dialogs.</summary>
-        internal static void Enable(Element root)
+        public static void Enable(Element root)
         {
             foreach (var e in Descendants(root))
             {
