@@ -32,7 +32,9 @@ namespace DalriRa.Tests
     }
 
     // The project list (job 9), creation by hand (job 10), the finish toggle (job 15), points on
-    // the map (jobs 25, 27) and the database migration at start (job 1).
+    // the map (jobs 25, 27) and the database migration at start (job 1). Tests that move the
+    // phone's storage share the "Phone" collection, so they do not run side by side.
+    [Collection("Phone")]
     public class FoundationTests : IClassFixture<FoundationFixture>
     {
         private static CellModelInfoForZone Cell(string mainId, string key, string value, string option = null)
