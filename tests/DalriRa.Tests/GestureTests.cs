@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Threading;
+using Android.App;
 using DalriRa.App.Gestures;
 using DalriRa.App.UIControlViews;
 using Xamarin.Forms;
@@ -42,16 +44,19 @@ namespace DalriRa.Tests
         }
 
         [Fact]
-        public void LongPressRaisesPressingThenPressed()
+        public void LongPressRaisesPressingAtOnceAndPressedWhenTheFingerLifts()
         {
+            Forms.Init(new Activity(), null);
             var seen = new List<string>();
+            var lifted = new ManualResetEventSlim();
             var grid = new DalriRa.App.Gestures.Grid();
             grid.LongPressing += (s, e) => seen.Add("pressing");
-            grid.LongPressed += (s, e) => seen.Add("pressed");
+            grid.LongPressed += (s, e) => { seen.Add("pressed"); lifted.Set(); };
             grid.Tapping += (s, e) => seen.Add("tap");
 
-            GestureHandler.LongPress(grid);
-
+            Assert.True(GestureHandler.LongPress(grid, duration: 300));
+            Assert.Equal(new[] { "pressing" }, seen);
+            Assert.True(lifted.Wait(5000));
             Assert.Equal(new[] { "pressing", "pressed" }, seen);
         }
     }

@@ -101,10 +101,11 @@ namespace DalriRa.App.Gestures
         }
 
         /// <summary>
-        /// Platform entry: a finger held the control at touch for duration milliseconds. Raises
-        /// Down, LongPressing, LongPressed and Up.
+        /// Platform entry: a finger pressed the control at touch and held it for duration
+        /// milliseconds. Raises Down and LongPressing now, and LongPressed and Up when the finger
+        /// lifts, through the platform's timer.
         /// </summary>
-        public static bool LongPress(IGestureAwareControl control, Point? touch = null, long duration = 1000)
+        public static bool LongPress(IGestureAwareControl control, Point? touch = null, long duration = 2000)
         {
             var handler = control.GestureHandler;
             var touches = new[] { touch ?? handler.Centre() };
@@ -113,8 +114,13 @@ namespace DalriRa.App.Gestures
             var press = new TouchLongPressEventArgs(control, handler.Bounds(), touches, duration);
             bool handled = handler.Raise(handler.Down, DownCommandProperty, DownCommandParameterProperty, new DownUpEventArgs(control, handler.Bounds(), touches));
             handled |= handler.Raise(handler.LongPressing, LongPressingCommandProperty, LongPressingCommandParameterProperty, press);
-            handled |= handler.Raise(handler.LongPressed, LongPressedCommandProperty, LongPressedCommandParameterProperty, press);
-            handled |= handler.Raise(handler.Up, UpCommandProperty, UpCommandParameterProperty, new DownUpEventArgs(control, handler.Bounds(), touches));
+            handled |= handler.Takes(handler.LongPressed, LongPressedCommandProperty);
+            Device.StartTimer(TimeSpan.FromMilliseconds(duration), () =>
+            {
+                handler.Raise(handler.LongPressed, LongPressedCommandProperty, LongPressedCommandParameterProperty, press);
+                handler.Raise(handler.Up, UpCommandProperty, UpCommandParameterProperty, new DownUpEventArgs(control, handler.Bounds(), touches));
+                return false;
+            });
             return handled;
         }
 
@@ -153,8 +159,10 @@ namespace DalriRa.App.Gestures
             var parameter = bindable.GetValue(parameterProperty) ?? args;
             if (command != null && command.CanExecute(parameter))
                 command.Execute(parameter);
-            return handler != null || command != null;
+            return Takes(handler, commandProperty);
         }
+
+        bool Takes<T>(EventHandler<T> handler, BindableProperty commandProperty) => handler != null || ((BindableObject)control).GetValue(commandProperty) != null;
 
         Rectangle Bounds() => (control as VisualElement)?.Bounds ?? Rectangle.Zero;
 
