@@ -59,7 +59,7 @@ namespace DalriRa.App.FormViews
             getProjectHeightUtils = new StackLayout { Orientation = StackOrientation.Horizontal };
             getProjectHeightUtils.Children.Add(changebleHeight);
             getProjectHeightUtils.Children.Add(getProjectListPageMinimumHeight);
-            GetProjectListPagePromptBox.Children.Add(getProjectHeightUtils);
+            AddChild(GetProjectListPagePromptBox, getProjectHeightUtils);
 
             var mainGrid = new Grid
             {
@@ -96,7 +96,7 @@ namespace DalriRa.App.FormViews
             var backTap = new TapGestureRecognizer();
             backTap.Tapped += HeadBackHandle;
             backImage.GestureRecognizers.Add(backTap);
-            headerLayout.Children.Add(backImage);
+            AddChild(headerLayout, backImage);
 
             var titleLayout = new StackLayout
             {
@@ -118,7 +118,7 @@ namespace DalriRa.App.FormViews
                 FontAttributes = FontAttributes.Bold
             };
             titleLayout.Children.Add(lbl_Title);
-            headerLayout.Children.Add(titleLayout);
+            AddChild(headerLayout, titleLayout);
             mainGrid.Children.Add(headerLayout);
 
             //搜索栏
@@ -139,7 +139,7 @@ namespace DalriRa.App.FormViews
             };
             RelativeLayout.SetWidthConstraint(searchBackground, Constraint.RelativeToParent(parent => parent.Width - 10));
             RelativeLayout.SetXConstraint(searchBackground, Constraint.Constant(5));
-            searchLayout.Children.Add(searchBackground);
+            AddChild(searchLayout, searchBackground);
 
             searchBar = new SearchBar
             {
@@ -158,7 +158,7 @@ namespace DalriRa.App.FormViews
             searchBar.CancelButtonColor = (Color)FindResource("textBaseColor");
             RelativeLayout.SetWidthConstraint(searchBar, Constraint.RelativeToParent(parent => parent.Width));
             RelativeLayout.SetXConstraint(searchBar, Constraint.Constant(0));
-            searchLayout.Children.Add(searchBar);
+            AddChild(searchLayout, searchBar);
             mainGrid.Children.Add(searchLayout);
 
             var spaceLayout = new RelativeLayout();
@@ -192,7 +192,7 @@ namespace DalriRa.App.FormViews
             RelativeLayout.SetHeightConstraint(lv_Project, Constraint.RelativeToParent(parent => parent.Height));
             lv_Project.GroupHeaderTemplate = new DataTemplate(CreateGroupHeaderCell);
             lv_Project.ItemTemplate = new DataTemplate(CreateProjectCell);
-            dataGridView.Children.Add(lv_Project);
+            AddChild(dataGridView, lv_Project);
             contentLayout.Children.Add(dataGridView);
 
             //无数据提示
@@ -218,10 +218,10 @@ namespace DalriRa.App.FormViews
                 VerticalTextAlignment = TextAlignment.Center
             };
             nullTipLayout.Children.Add(nullTipLabel);
-            DataNullView.Children.Add(nullTipLayout);
+            AddChild(DataNullView, nullTipLayout);
             contentLayout.Children.Add(DataNullView);
             mainGrid.Children.Add(contentLayout);
-            GetProjectListPagePromptBox.Children.Add(mainGrid);
+            AddChild(GetProjectListPagePromptBox, mainGrid);
 
             //底部确定按钮
             var bottomLayout = new RelativeLayout();
@@ -236,14 +236,14 @@ namespace DalriRa.App.FormViews
             btn_SubmitOrComfirm.SetBinding(Button.CommandProperty, "SaveDataCommand");
             btn_SubmitOrComfirm.HeightRequest = (double)FindResource("buttomMenuHeight");
             RelativeLayout.SetWidthConstraint(btn_SubmitOrComfirm, Constraint.RelativeToParent(parent => parent.Width));
-            bottomLayout.Children.Add(btn_SubmitOrComfirm);
-            GetProjectListPagePromptBox.Children.Add(bottomLayout);
+            AddChild(bottomLayout, btn_SubmitOrComfirm);
+            AddChild(GetProjectListPagePromptBox, bottomLayout);
 
             compositeSelectorLayout = new CompositeSelectorLayout();
             RelativeLayout.SetXConstraint(compositeSelectorLayout, Constraint.Constant(0));
             RelativeLayout.SetYConstraint(compositeSelectorLayout, Constraint.Constant(100));
             RelativeLayout.SetWidthConstraint(compositeSelectorLayout, Constraint.RelativeToParent(parent => parent.Width));
-            GetProjectListPagePromptBox.Children.Add(compositeSelectorLayout);
+            AddChild(GetProjectListPagePromptBox, compositeSelectorLayout);
 
             Content = GetProjectListPagePromptBox;
         }
@@ -259,6 +259,12 @@ namespace DalriRa.App.FormViews
                 return value;
             }
             return Application.Current.Resources[key];
+        }
+
+        private static void AddChild(RelativeLayout layout, View view)
+        {
+            ICollection<View> children = layout.Children;
+            children.Add(view);
         }
 
         private object CreateGroupHeaderCell() => CreateUpperProjectTemplate().CreateContent();

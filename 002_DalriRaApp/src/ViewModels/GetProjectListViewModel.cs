@@ -1068,7 +1068,7 @@ namespace DalriRa.App.ViewModels {
                                                         entryName, XWPFRelation.HYPERLINK.Relation).Id;
                                                         XWPFHyperlinkRun paragraphRunAudio = paragraph1.CreateHyperlinkRun(id);
                                                         paragraphRunAudio.SetText("录音.mp3");
-                                                        paragraphRunAudio.SetUnderline(UnderlinePatterns.Single);
+                                                        paragraphRunAudio.Underline = UnderlinePatterns.Single;
                                                         pointAudioParagraphRunMap.Add(pointAttach.PointId, paragraphRunAudio);
                                                     }
                                                 }
