@@ -185,7 +185,7 @@ namespace DalriRa.App.ViewModels
         /// </summary>
         private void Tapping_Handle(Object sender)
         {
-            RelativeLayout o = (sender as TapEventArgs).Sender as RelativeLayout;
+            Xamarin.Forms.RelativeLayout o = (sender as TapEventArgs).Sender as Xamarin.Forms.RelativeLayout;
             var child = o.Children[2] as Label;
 
             if (child != null)
