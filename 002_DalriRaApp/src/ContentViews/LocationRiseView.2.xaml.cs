@@ -8,6 +8,11 @@ namespace DalriRa.App.ContentViews
 {
     public partial class LocationRiseView : ContentView
     {
+        private RelativeLayout Row1, Row2, Row3, Row4, Row5;
+        private UserDefinedPicker dwPicker, zwPicker;
+        private Label LocationRisePointTypeSelectdLabel, labelDJ, labelDFS;
+        private UserDefinedEntry entryDJ, entryDFS;
+
         /// <summary>
         /// Reads an application-wide resource; a missing key throws.
         /// </summary>
@@ -71,7 +76,7 @@ namespace DalriRa.App.ContentViews
             itemBackgroundStyle.Setters.Add(new Setter { Property = VisualElement.HeightRequestProperty, Value = 50d });
             itemBackgroundStyle.Setters.Add(new Setter { Property = StackLayout.OrientationProperty, Value = StackOrientation.Horizontal });
             itemBackgroundStyle.Setters.Add(new Setter { Property = StackLayout.SpacingProperty, Value = 0d });
-            itemBackgroundStyle.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(20, 0, 0, 0) });
+            itemBackgroundStyle.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(20, 0, 0, 0) });
             itemBackgroundStyle.Setters.Add(new Setter { Property = RelativeLayout.YConstraintProperty, Value = Constraint.Constant(0) });
             itemBackgroundStyle.Setters.Add(new Setter { Property = RelativeLayout.WidthConstraintProperty, Value = Constraint.RelativeToParent(parent => parent.Width - 20) });
             resources.Add("ItemBackgroundStyle", itemBackgroundStyle);

@@ -129,7 +129,7 @@ namespace DalriRa.App.FormViews
         {
             // Only the label positions of pole-type points follow the point. House labels are
             // moved in UpdateMapTextCode.
-            if (args.PointInfo.Type == PointInfoType.rod || args.PointInfo.Type == PointInfoType.electric || args.PointInfo.Type == PointInfoType.cable || args.PointInfo.Type == PointInfoType.crossarm)//杆塔
+            if (args.PointInfo.Type == PointTypeConsts.Rod || args.PointInfo.Type == PointTypeConsts.Electric || args.PointInfo.Type == PointTypeConsts.Cable || args.PointInfo.Type == PointTypeConsts.Crossarm)//杆塔
             {
                 Xamarin.Forms.CaltadexMap.Text text = mapView.Texts?.FirstOrDefault(p => (string)p.Tag == args.PointInfo.Id);
                 if (text == null) return;
@@ -141,7 +141,7 @@ namespace DalriRa.App.FormViews
         void UpdateMapTextCode(object sender, UpdateMapTextEventArgs args)
         {
 
-            if (args.PointInfo.Type == PointInfoType.house)
+            if (args.PointInfo.Type == PointTypeConsts.House)
             {
                 var cellModels = _pointBll.GetCellModelByMainId(args.PointInfo.Id);
                 // House labels add the meter position and meter count from the cell form data. A
@@ -170,7 +170,7 @@ namespace DalriRa.App.FormViews
             foreach (var item in args.PointCodes)
             {
                 var pin = mapView.Pins.FirstOrDefault(x => x.Info != null && item.Key.Equals(x.Info.Id));
-                if (pin?.Info.Type == PointInfoType.house)
+                if (pin?.Info.Type == PointTypeConsts.House)
                 {
                     var cellModels = _pointBll.GetCellModelByMainId(item.Key);
                     string BIAO_WEI = cellModels.Find(obj => item.Key.Equals(obj.MainId) && CellModelDataMapping.EPITOPES.Equals(obj.Key))?.FormValue;

@@ -226,8 +226,8 @@ namespace DalriRa.App.FormViews
             // other stored value leaves the map's default mode.
             if (Device.RuntimePlatform.Equals(Device.Android))
             {
-                if (SharedPreferencesProxy.GetInstance().GetFunc("LocattionMode").ToUpper() == BrataLix.Follow.ToString().ToUpper())
-                    mapView.CurrentLocationMode = BrataLix.Follow;
+                if (SharedPreferencesProxy.GetInstance().GetFunc("LocattionMode").ToUpper() == LocationMode.Follow.ToString().ToUpper())
+                    mapView.CurrentLocationMode = LocationMode.Follow;
             }
         }
 

@@ -82,9 +82,6 @@ namespace DalriRa.App.FormViews
             this.ParentSelectdLabel.GestureRecognizers.Add(g1);
         }
 
-        public async Task UpdateParentVaule(string id)
-        {
-        }
 
         #endregion
     }

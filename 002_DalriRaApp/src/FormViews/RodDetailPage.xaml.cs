@@ -61,9 +61,6 @@ namespace DalriRa.App.FormViews
             viewModel.isLoadedView = true;
         }
 
-        private async System.Threading.Tasks.Task UpdateParentValue(string id)
-        {
-        }
 
         private void LinkagePickerChanged(object sender, UIControlViews.SelectItemChangedEventArgs e)
         {

@@ -245,7 +245,7 @@ namespace DalriRa.App.ViewModels
                         case "lpLocation":  //通过罗盘定位时的孤立点位
                             // Clears earlier circles before compass placement draws its own.
                             bMapPage.MapView.Circles.Clear();
-                            LPLocationForSimple(item.Value);
+                            LPLocationForSimple(item.Value, double.TryParse(mapPageModel.EntryDJText, out var djvalue) ? djvalue : 0);
                             pointDetailType = PointDetailTypeEnum.SinglePointMode;
                             break;
                     }

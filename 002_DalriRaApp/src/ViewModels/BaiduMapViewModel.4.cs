@@ -587,8 +587,8 @@ namespace DalriRa.App.ViewModels
                 // otherwise, so undo restores the points into the survey mode they were deleted
                 // from.
                 MapEvents.RaiseSetRevokeCommandEventHandler(dictionary, RecordStateEnum.Delete, 
-                    isNextEvent: false, flag: mapPageModel.IsReformSurveyMode ? ReformFlagEnum.Light : ReformFlagEnum.Normal, 
-                    isAutoSave: true, transRodIds, kgParentIds);
+                    isResetCommand: false, reformFlag: mapPageModel.IsReformSurveyMode ? ReformFlagEnum.Light : ReformFlagEnum.Normal, 
+                    isExistence: true, transRodIds, kgParentIds);
             }
             catch (Exception ex)
             {

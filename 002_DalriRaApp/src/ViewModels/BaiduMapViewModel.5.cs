@@ -252,7 +252,7 @@ namespace DalriRa.App.ViewModels
             bMapPage.lazyViewDragRiseView.Value.TranslateTo(0,0,50u);
             mapPageModel.IsDragPointMode = false;
             // Pile code labels are redrawn for every pin that has Info.
-            AddPileCodeText(bMapPage.MapView.Pins.Where(x => x.Info != null).Select(x => x.Info).ToList());
+            AddPileCodeText(bMapPage.MapView.Pins.Where(x => x.Info != null).Select(x => (PointInfo)x.Info).ToList());
             UnBindingViewAndEvent();
 
            //更新拖拽-父子和拖拽-主什么的
@@ -289,7 +289,7 @@ namespace DalriRa.App.ViewModels
             }
                  
             mapPageModel.IsDragPointMode = false;
-            AddPileCodeText(bMapPage.MapView.Pins.Where(x => x.Info != null).Select(x => x.Info).ToList());
+            AddPileCodeText(bMapPage.MapView.Pins.Where(x => x.Info != null).Select(x => (PointInfo)x.Info).ToList());
             UnBindingViewAndEvent();
             var selPin = bMapPage.selectedPin;
             // Put the pin back at its last saved position, then let the drag logic redraw any

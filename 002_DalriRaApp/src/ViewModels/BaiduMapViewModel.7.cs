@@ -44,59 +44,22 @@ namespace DalriRa.App.ViewModels
             bMapPage.MapView.TextImages.Clear();
             MapEvents.RaiseRemoveRangePinEventHandler(pinList);
             //先都清除了小图标再掉头航
-            Device.BeginInvokeOnMainThread(async () =>
+            Device.BeginInvokeOnMainThread(() =>
             {
-                // Only reform mode toggles and refreshes the head point before the points are read
-                // back.
-                if (reformFlag == 1)
-                {   
-                    await _pointBll.ToggleHeadPointAsync(bMapPage.ZoneInfoParamIn.SurveyId, 1);
-                    await _pointBll.RefreshHeadPointAsync(bMapPage.ZoneInfoParamIn.SurveyId, 1);
-                }
-
-                // Only these point types are loaded as pins. Other types, such as feature and
-                // transformer, are left out of this query.
-                var pointInfoList = _pointBll.GetPointInfoByReformFlag(bMapPage.ZoneInfoParamIn.SurveyId, reformFlag, new List<string>() { "rod", "corner", "substation", "lowCrossarm", "fitting", "unknown", "crossarm" });
-                List<string> hiddenPointIds = _pointBll.GetHiddenPointIdsBySurveyId(bMapPage.ZoneInfoParamIn.SurveyId);
-                pinList = _pointBll.ConvertPointInfoToPin(hiddenPointIds, pointInfoList);
-                FilterExsitPointDate(ref pinList);
-                // If any pin is a Place pin, the map centres on the first pin. Otherwise it
-                // centres on the last one. The view uses a 1000 m radius.
-                if (pinList.Any(x => x.PinType == PinType.Place))
+                var pointInfoList = _pointBll.GetPointInfoByReformFlag(bMapPage.ZoneInfoParamIn.SurveyId, reformFlag);
+                var loopDetailList = _loopBll.GetLineDetailsBySurveyId(bMapPage.ZoneInfoParamIn.SurveyId, reformFlag);
+                AddPoints(pointInfoList);
+                AddLines(loopDetailList, pointInfoList);
+                AddPileCodeText(pointInfoList);
+                //加载线段文字
+                AddLinesText(pointInfoList);
+                bMapPage.IsFinishedLoadData = true;
+                // When a point id is passed, the map is centred on that point after loading.
+                if (!string.IsNullOrEmpty(pointListId))
                 {
-                    bMapPage.MapView.MoveToRegion(MapSpan.FromCenterAndRadius(pinList[0].Coordinate, new Distance(1000)));
+                    PointInfo pointInfo = pointInfoList.FirstOrDefault(x => x.Id == pointListId);
+                    if (pointInfo != null) bMapPage.MapView.Center = new Coordinate(pointInfo.Latitude, pointInfo.Longitude);
                 }
-                else
-                {
-                    bMapPage.MapView.MoveToRegion(MapSpan.FromCenterAndRadius(pinList[pinList.Count - 1].Coordinate, new Distance(1000)));
-                }
-                MapEvents.RaiseAddRangePinEventHandler(pinList);
-                //根据点位信息计算分段标识以及线路和跨是否需要颜色区分
-                List<CableTextInfo> distinctCableTextInfoList = SetLoopAndColorIdentificationByPointInfoList(pointInfoList);
-                //绘制导入点数据线路
-                Task.Factory.StartNew(() =>
-                {
-                    // These add events touch map collections, so they are marshalled back to the
-                    // UI thread even though they are queued from a task.
-                    Device.InvokeOnMainThreadAsync(() =>
-                    {
-                        MapEvents.RaiseAddRangeLineEventHandler(pointInfoList);
-                        //重绘线路文字
-                        MapEvents.RasieAddRangeTextUIEventHandler(distinctCableTextInfoList);
-                        //加载线路文字图片
-                        MapEvents.RasieAddRangeTextImageEventHandler(distinctCableTextInfoList);
-                        //加载线段文字
-                        AddLinesText(pointInfoList);
-                        bMapPage.IsFinishedLoadData = true;
-                        // When a point id is passed, a tap on that point is simulated after
-                        // loading. IsShowCallOutInfo is false, so no callout pops up.
-                        if (!string.IsNullOrEmpty(pointListId))
-                        {
-                            PointInfo pointInfo = pointInfoList.FirstOrDefault(x => x.Id == pointListId);
-                            if (pointInfo != null) WeakReferenceMessengerAdapter.Default.Send(new PinTappedEventArgs(new Pin() { Coordinate = new Coordinate(pointInfo.Latitude, pointInfo.Longitude), Address = pointInfo.Id, IsShowCallOutInfo = false }));
-                        }
-                    });
-                });
             });
 
         }
@@ -213,7 +176,7 @@ namespace DalriRa.App.ViewModels
                 {
                     continue;
                 }
-                var segments = cellModelInfoForSegmentList.FindAll(item => item.PointId == endPoint.Id);
+                var segments = cellModelInfoForSegmentList.FindAll(item => item.MainId == endPoint.Id);
                 var annotationText = string.Empty;
                 PointInfo startPointInfo = new PointInfo();
                 string key = string.Empty;
@@ -246,8 +209,8 @@ namespace DalriRa.App.ViewModels
                     // Later segments just append lines to the text.
                     if (i == 0)
                     {
-                        annotationText = cellModelInfoForSegmentList?.FirstOrDefault(item => item.AttrKey == "textDisDTxt")?.FormValue + " m";
-                        var startPointId = cellModelInfoForSegmentList?.FirstOrDefault(item => item.AttrKey == "cunId")?.FormValue;
+                        annotationText = cellModelInfoForSegmentList?.FirstOrDefault(item => item.Key == "textDisDTxt")?.FormValue + " m";
+                        var startPointId = cellModelInfoForSegmentList?.FirstOrDefault(item => item.Key == "cunId")?.FormValue;
                         startPointInfo = pointInfoList.FirstOrDefault(x => x.Id == startPointId);
                         if (startPointInfo == null && !string.IsNullOrEmpty(startPointId))
                         {
@@ -257,14 +220,14 @@ namespace DalriRa.App.ViewModels
                         }
                     }
 
-                    var segmentMetaType = cellModelInfoForSegmentList?.FirstOrDefault(item => item.AttrKey == "segmentMeta")?.FormValue;
+                    var segmentMetaType = cellModelInfoForSegmentList?.FirstOrDefault(item => item.Key == "segmentMeta")?.FormValue;
                     if (segmentMetaType != null)
                     {
                         // Rod points use the "rodX" value and "rodMeta". Other types use the group
                         // chosen above.
                         if (endPoint.Type == "rod")
                         {
-                            annotationText = annotationText + "\n" + cellModelInfoForSegmentList?.FirstOrDefault(item => item.AttrKey == "rodX")?.FormValue;
+                            annotationText = annotationText + "\n" + cellModelInfoForSegmentList?.FirstOrDefault(item => item.Key == "rodX")?.FormValue;
                             annotationText = annotationText + "：" + MetaDataUtils.GetSurveyMetaDataByKey(segmentMetaType, "rodMeta", "XLJH");
                         }
                         else

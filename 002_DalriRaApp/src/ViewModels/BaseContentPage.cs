@@ -27,13 +27,13 @@ namespace DalriRa.App.ViewModels
         public BaseContentPage() : base()
         {
             //解决底部留白
-            Page.SetUseSafeArea(On<iOS>(), true); 
+            Xamarin.Forms.PlatformConfiguration.iOSSpecific.Page.SetUseSafeArea(On<Xamarin.Forms.PlatformConfiguration.iOS>(), true); 
              
             // Every page instance subscribes to the connectivity event, but the handler acts only
             // when this page's exact type is ProjectListPage.
             OnConnectiveChanged();
 
-            NavigationPage.SetHasNavigationBar(this, false);
+            Xamarin.Forms.NavigationPage.SetHasNavigationBar(this, false);
              
             //系统界面操作代理
             _iNavigationExtand = NavigationProxyExtand.GetInstance();

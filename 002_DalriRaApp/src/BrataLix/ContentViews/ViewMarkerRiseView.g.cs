@@ -1,3 +1,5 @@
+using Xamarin.Forms;
+
 namespace BrataLix.ContentViews {
     
     
