@@ -57,7 +57,7 @@ namespace DalriRa.App.BLL
         /// <summary>
         /// Loops attached to a point, with flag selecting the variant.
         /// </summary>
-        List<LoopDetail> GetLoopListInfoByPoint(string mainId, string pointType, bool flag);
+        List<LoopDetail> GetLoopListInfoByPoint(string mainId, string pointType = null, bool flag = false);
 
         /// <summary>
         /// Keeps the start codes on segments in step when a point's code changes.

@@ -402,7 +402,7 @@ namespace DalriRa.App.BLL
         /// <param name="surveyId"></param>
         /// <param name="info"></param>
         /// <returns></returns>
-        List<PointInfo> GetPointInfoByLatLng(string surveyId, PointInfo info, int reformFlag);
+        List<PointInfo> GetPointInfoByLatLng(string surveyId, PointInfo info, int reformFlag = 0);
 
         /// <summary>
 		/// 通过LatLng批量查询
@@ -410,6 +410,6 @@ namespace DalriRa.App.BLL
 		/// <param name="surveyId"></param>
 		/// <param name="infos"></param>
 		/// <returns></returns>
-		List<PointInfo> GetPointInfoByLatLngs(string surveyId, List<PointInfo> infos, int reformFlag);
+		List<PointInfo> GetPointInfoByLatLngs(string surveyId, List<PointInfo> infos, int reformFlag = 0);
     }
 }

@@ -50,7 +50,7 @@ namespace DalriRa.App.BLL
         /// <param name="pointType">调查点类型</param>
         /// <param name="flag">需要继承时是否需要添加空列表</param>
         /// <returns></returns>
-        public List<LoopDetail> GetLoopListInfoByPoint(string mainId, string pointType, bool flag)
+        public List<LoopDetail> GetLoopListInfoByPoint(string mainId, string pointType = null, bool flag = false)
         {
             var result = new List<LoopDetail>();
             var segmentList = CellModelForSegmentDao.Instance().SelectCellModelList(mainId, "loop");

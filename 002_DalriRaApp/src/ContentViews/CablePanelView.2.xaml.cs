@@ -9,14 +9,8 @@ namespace DalriRa.App.ContentViews
     /// </summary>
     public partial class CablePanelView : PointOverview
     {
-        public CablePanelView()
+        private void ParentSelectedLabelTapped(object sender, System.EventArgs e)
         {
-            // Must run first because it creates ParentSelectedLabel, which gets the tap handler
-            // below.
-            InitializeComponent();
-            var parentTap = new TapGestureRecognizer();
-            parentTap.Tapped += (sender, e) =>
-            {
                 // Preselects the entry whose Key matches the cable's current Parent, or passes
                 // null when nothing matches or there is no page model.
                 CustomPicker.GetInstance()
@@ -24,8 +18,6 @@ namespace DalriRa.App.ContentViews
                         UpdateParentValue,
                         viewModel.pageModel?.ParentPicker?.FirstOrDefault(x =>
                             x.Key == viewModel.pageModel.cableDetail.Parent)?.Value);
-            };
-            this.ParentSelectedLabel.GestureRecognizers.Add(parentTap);
         }
     }
 }

@@ -11,7 +11,6 @@ namespace DalriRa.App.ContentViews
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
 
-    [XamlFilePath("ContentViews/CablePanelView.xaml")]
     public partial class CablePanelView : PointOverview
     {
         private CableDetailViewModel viewModel;

@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DalriRa.App.ContentViews
 {
-    [XamlFilePath("ContentViews/FeaturePanelView.xaml")]
     public partial class FeaturePanelView : PointOverview
     {
 

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 namespace DalriRa.App.ContentViews
 {
 
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class HousePanelView : PointOverview
     {
 

@@ -154,7 +154,7 @@ namespace DalriRa.App.ContentViews
                         await UpdateParentValue(selectedValue);
                     });
                 });
-                await NavigationProxyExtand.GetInstance().PushAsync(page);
+                NavigationProxyExtand.GetInstance().PushAsync(page);
             };
             ParentSelectedLabel.GestureRecognizers.Add(parentSelectedLabelTapGestureRecognizer);
         }

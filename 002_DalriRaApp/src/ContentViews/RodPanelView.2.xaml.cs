@@ -11,7 +11,7 @@ namespace DalriRa.App.ContentViews
 {
     public partial class RodPanelView : PointOverview
     {
-        private void OnParentPickerTapped(System.Object sender, EventArgs e)
+        private void ParentSelectedLabel_OnTapped(System.Object sender, EventArgs e)
         {
             // Looks up the display value whose key matches the rod's current parent, so the picker
             // opens with it preselected; null when no entry matches.

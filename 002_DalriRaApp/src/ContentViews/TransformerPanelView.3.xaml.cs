@@ -19,7 +19,7 @@ namespace DalriRa.App.ContentViews
         /// Sets the main rod of the transformer and rebuilds the side-rod choices so the same rod
         /// cannot be both main and side.
         /// </summary>
-        private async Task OnMainRodSelected(string id)
+        private async Task UpdateMainSourceValue(string id)
         {
             if (viewModel.pageModel?.transformerDetail != null)
             {

@@ -1,4 +1,5 @@
 using System.Linq;
+using DalriRa.App.Constant;
 using System.Threading.Tasks;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;

@@ -8,7 +8,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DalriRa.App.FormViews
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CornerDetailPage : SurveyBaseContentPage
     {
         void parentAction(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using DalriRa.App.Constant;
 using System.Threading.Tasks;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
@@ -82,9 +83,6 @@ namespace DalriRa.App.FormViews
             this.ParentSelectdLabel.GestureRecognizers.Add(g1);
         }
 
-        public async Task UpdateParentVaule(string id)
-        {
-        }
 
         #endregion
     }

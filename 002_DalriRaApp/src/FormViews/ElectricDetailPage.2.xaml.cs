@@ -11,7 +11,7 @@ namespace DalriRa.App.FormViews
 {
     public partial class ElectricDetailPage : SurveyBaseContentPage
     {
-        private void ent(System.Object sender, System.EventArgs e)
+        private void OnParentSelectdLabelTapped(System.Object sender, System.EventArgs e)
         {
             // Null when no picker entry has a Key equal to the current Parent, or when pageModel
             // or ParentPicker is null; the picker then opens with no preselection.

@@ -1,4 +1,5 @@
 using DalriRa.App.UIControlViews;
+using DalriRa.App.Constant;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
 using System;
@@ -8,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DalriRa.App.FormViews
 {
-    [XamlFilePath("FormViews/Survey/ElectricDetailPage.xaml")]
     public partial class ElectricDetailPage : SurveyBaseContentPage
     {
         public ElectricDetailViewModel viewModel;
@@ -85,14 +85,6 @@ namespace DalriRa.App.FormViews
             ParentSelectdLabel.GestureRecognizers.Add(tapGesture);
         }
 
-        /// <summary>
-        /// 关联点选择
-        /// </summary>
-        /// <param name="id"></param>
-        private async Task UpdateParentValue(string id)
-        {
-            await viewModel.ShowParentSelectedPage(id);
-        }
 
         #endregion
 

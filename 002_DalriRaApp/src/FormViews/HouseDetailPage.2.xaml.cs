@@ -1,4 +1,5 @@
 using System;
+using DalriRa.App.Constant;
 using System.Linq;
 using System.Threading.Tasks;
 using DalriRa.App.Models;
@@ -95,47 +96,10 @@ namespace DalriRa.App.FormViews
                 // Passes the display value of the current parent so the picker opens on it; stays
                 // null when no parent matches.
                 string stringId = viewModel.pageModel.ParentPicker?.FirstOrDefault(x => x.Key == viewModel.pageModel.House.Parent)?.Value;
-                CustomPicker.GetInstance().InitCustomPicker(HouseDetailPageView, viewModel.pageModel.ParentPicker, UpdateParentValue, stringId);
+                CustomPicker.GetInstance().InitCustomPicker(HouseDetailPageView, viewModel.pageModel.ParentPicker, onPickerChanged, stringId);
             };
 
             this.ParentSelectdLabel.GestureRecognizers.Add(tap);
-        }
-
-        /// <summary>
-        /// 修改地址
-        /// </summary>
-        private async Task UpdateParentValue(string id)
-        {
-            // 修改关键key， 并设置Label显示值，
-            viewModel.pageModel.House.Parent = id;
-
-            // A null or empty id means the parent was cleared, so the label falls back to the
-            // placeholder text.
-            if (!String.IsNullOrEmpty(id))
-            {
-                ItemListEntity entity = await LocalDataDao.Instance().FindLocalData(id);
-                string showSite = await entity.GetAddress();
-                this.ParentSelectdLabel.Text = showSite;
-
-                LocalDataDictinoaryEntity caseClass = await LocalDataDao.Instance().FindLocalDictionaryData(entity.IsHaveDifferentCases);
-                TargetPolymerization targetPolymerization = await TargetPolymerization.InstanceAsync();
-                // The case class value is shown before the parent text only when
-                // IsShowDifferentCases is set; a missing case class leaves an empty prefix.
-                viewModel.Title = viewModel.pageModel.IsShowDifferentCases ? $"{caseClass?.Value} {targetPolymerization.ParentShow(entity, false)}" : $"{targetPolymerization.ParentShow(entity, false)}";
-            }
-            else
-            {
-                this.ParentSelectdLabel.Text = NameConstDefined.PNSPAGE_SELECTPLACEHOLDER;
-
-                TargetPolymerization targetPolymerization = await TargetPolymerization.InstanceAsync();
-                viewModel.Title = targetPolymerization.ParentShow(null, false);
-            }
-
-            // Set to "1" after every parent change, whatever the chosen entity holds.
-            viewModel.pageModel.House.IsHaveDifferentCases = "1";
-
-            // 修改地址，需要重新刷新一些事件
-            viewModel.ParentIdChanged();
         }
 
         /// <summary>

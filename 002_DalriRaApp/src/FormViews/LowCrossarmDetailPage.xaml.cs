@@ -1,4 +1,5 @@
 using System;
+using DalriRa.App.Constant;
 using System.Linq;
 using System.Threading.Tasks;
 using DalriRa.App.Models;
@@ -60,20 +61,10 @@ namespace DalriRa.App.FormViews {
                 // Preselects the entry whose key matches the current parent; a null picker or no
                 // match passes null.
                 var selectValue = viewModel.pageModel.ParentPicker?.FirstOrDefault(x => x.Key == viewModel.pageModel.LowCrossarm.Parent)?.Value;
-                CustomPicker.GetInstance().InitCustomPicker(LowCrossarmDetailPageView, viewModel.pageModel.ParentPicker, UpdateParentValue, selectValue);
+                CustomPicker.GetInstance().InitCustomPicker(LowCrossarmDetailPageView, viewModel.pageModel.ParentPicker, SetIdAsync, selectValue);
             };
             ParentSelectdLabel.GestureRecognizers.Add(ParentTapped);
         }
 
-        /// <summary>
-        /// The groups are refreshed only when the view model reports the parent value was updated.
-        /// </summary>
-        private async Task UpdateParentValue(string id) {
-            //获取数据
-           if ((await viewModel.UpdateParentValue(id))) {
-               //更新记录集
-               UpdateGroupNamesAndQueryCorrs();
-           }
-        }
     }
 }

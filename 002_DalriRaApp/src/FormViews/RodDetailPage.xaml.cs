@@ -1,4 +1,5 @@
 using System;
+using DalriRa.App.Constant;
 using System.Threading.Tasks;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
@@ -59,10 +60,6 @@ namespace DalriRa.App.FormViews
             }
             viewModel.ParentIdChanged();
             viewModel.isLoadedView = true;
-        }
-
-        private async System.Threading.Tasks.Task UpdateParentValue(string id)
-        {
         }
 
         private void LinkagePickerChanged(object sender, UIControlViews.SelectItemChangedEventArgs e)

@@ -273,7 +273,7 @@ namespace DalriRa.App.ViewModels
             }
             if (!string.IsNullOrEmpty(entity.CornerName))
             {
-                if (entity.CornerName.ContainsEmoji())
+                if (UtilsForViewModels.ContainsEmoji(entity.CornerName))
                 {
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel(entity.CornerNameLabel + "不能包含表情符号"));
                     return false;
@@ -385,7 +385,7 @@ namespace DalriRa.App.ViewModels
 
             if (!string.IsNullOrEmpty(entity.Remarks))
             {
-                if (entity.Remarks.ContainsEmoji())
+                if (UtilsForViewModels.ContainsEmoji(entity.Remarks))
                 {
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel(entity.RemarksLabel + "不能包含表情符号"));
                     return false;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using DalriRa.App.Log;
 using Xamarin.Forms;
-using INavigationExtand = DalriRa.App.UIControlViews.INavigationExtand;
+using INavigationExtand = DalriRa.App.ViewModels.INavigationExtand;
 
 namespace DalriRa.App.ViewModels
 {

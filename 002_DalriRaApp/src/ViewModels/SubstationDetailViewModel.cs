@@ -156,16 +156,16 @@ namespace DalriRa.App.ViewModels
             if (bMapPage.baiduMapViewModel.mapPageModel.IsReformSurveyMode)
             {
                 list.Add(new LinkageModel(new LineModel("通道状态", "PASSAGE_STATE", "DLTDZT"), MetaDataUtils.GetSurveyMetaDataByType("substationMeta", "DLTDZT").
-                    FindAll(x => x.Value != "新建"), isNeedShow: ShowFullLinkageInfo));
+                    FindAll(x => x.Value != "新建"), isVisible: ShowFullLinkageInfo));
             }
             else
             {
-                list.Add(new LinkageModel(new LineModel("通道状态", "PASSAGE_STATE", "DLTDZT"), MetaDataUtils.GetSurveyMetaDataByType("substationMeta", "DLTDZT"), isNeedShow: ShowFullLinkageInfo));
+                list.Add(new LinkageModel(new LineModel("通道状态", "PASSAGE_STATE", "DLTDZT"), MetaDataUtils.GetSurveyMetaDataByType("substationMeta", "DLTDZT"), isVisible: ShowFullLinkageInfo));
             }
             list.Add(new LinkageModel(new LineModel("敷设方式", "LAYING_MODE", "FSFS"), MetaDataUtils
                             .GetSurveyMetaDataByType("substationMeta", "FSFS")));
             list.Add(new LinkageModel(new LineModel("排列方式", "CABLE_SORT_MODE", "DLPLFS"), MetaDataUtils.GetSurveyMetaDataByType("substationMeta", "DLPLFS")));
-            list.Add(new LinkageModel(new LineModel("保护方式", "PROTECT_MODE", "BHFS"), MetaDataUtils.GetSurveyMetaDataByType("substationMeta", "BHFS"), isNeedShow: ShowFullLinkageInfo));
+            list.Add(new LinkageModel(new LineModel("保护方式", "PROTECT_MODE", "BHFS"), MetaDataUtils.GetSurveyMetaDataByType("substationMeta", "BHFS"), isVisible: ShowFullLinkageInfo));
             pageModel.PassageModels = list;
         }
         private void InitLinkageLayoutData()
@@ -484,7 +484,7 @@ namespace DalriRa.App.ViewModels
                 // outcome only through param.
                 await Task.Factory.StartNew(() =>
                 {
-                    IList<PointInfo> pointInfoList = _pointBll.BatchInitPointInfo(CurrentPoint, pageModel.destCoorList);
+                    List<PointInfo> pointInfoList = _pointBll.BatchInitPointInfo(CurrentPoint, pageModel.destCoorList);
                     // Only new points are checked for collisions with existing points at any of
                     // the batch coordinates. If any collision is found, nothing is saved.
                     if (!pageModel.substation.isExistence)
