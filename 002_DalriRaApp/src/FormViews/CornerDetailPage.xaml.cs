@@ -1,4 +1,5 @@
 using System;
+using DalriRa.App.Constant;
 using System.Threading.Tasks;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;

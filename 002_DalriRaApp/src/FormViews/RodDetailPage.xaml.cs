@@ -1,4 +1,5 @@
 using System;
+using DalriRa.App.Constant;
 using System.Threading.Tasks;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
@@ -60,7 +61,6 @@ namespace DalriRa.App.FormViews
             viewModel.ParentIdChanged();
             viewModel.isLoadedView = true;
         }
-
 
         private void LinkagePickerChanged(object sender, UIControlViews.SelectItemChangedEventArgs e)
         {
