@@ -9,6 +9,7 @@ using Xunit;
 namespace DalriRa.Tests
 {
     // Touches reach gesture-aware controls through GestureHandler's platform entries.
+    [Collection("Phone")]
     public class GestureTests
     {
         [Fact]
