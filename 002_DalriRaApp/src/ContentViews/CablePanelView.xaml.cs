@@ -11,7 +11,6 @@ namespace DalriRa.App.ContentViews
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
 
-    [XamlFilePath("ContentViews/CablePanelView.xaml")]
     public partial class CablePanelView : PointOverview
     {
         private CableDetailViewModel viewModel;
@@ -114,6 +113,12 @@ namespace DalriRa.App.ContentViews
             TapGestureRecognizer parentRecognizer = new TapGestureRecognizer();
             parentRecognizer.Tapped += this.ParentSelectedLabelTapped;
             this.ParentSelectedLabel.GestureRecognizers.Add(parentRecognizer);
+        }
+
+        private void ParentSelectedLabelTapped(object sender, EventArgs e)
+        {
+            UIControlViews.CustomPicker.GetInstance().InitCustomPicker(this.GetRelativeLayout(), viewModel.pageModel?.ParentPicker, UpdateParentValue,
+                viewModel.pageModel?.ParentPicker?.FirstOrDefault(x => x.Key == viewModel.pageModel.cableDetail.Parent)?.Value);
         }
 
         public async Task UpdateParentValue(string id)

@@ -45,12 +45,14 @@ namespace DalriRa.App.ContentViews
             CornerDetailViewModel.ShowFullLinkageInfo = false;
             // The same view model backs the two connector location modes and this panel, so
             // connector updates made through the base class reach this corner.
-            viewModelForFDSXLocation = viewModelForLPLocation = viewModel =
+            viewModel =
                 new CornerDetailViewModel(pointTypeIn, pointDetailType)
                 {
                     IsSyncSurvey = this.mapViewModel.mapPageModel.IsOpenSyncSurvey
                                    && this.mapViewModel.mapPageModel.IsReformSurveyMode
                 };
+            viewModelForFDSXLocation = viewModel;
+            viewModelForLPLocation = viewModel;
 
             this.BindingContext = viewModel;
             this.UpdateViewStatus(viewModel.pageModel.Corner.isExistence);

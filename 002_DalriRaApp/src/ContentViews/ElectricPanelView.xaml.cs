@@ -12,7 +12,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DalriRa.App.ContentViews
 {
-    [XamlFilePath("ContentViews/ElectricPanelView.xaml")]
     public partial class ElectricPanelView : PointOverview
     {
         private ElectricDetailViewModel viewModel;

@@ -9,7 +9,6 @@ using SafeCommand = DalriRa.App.ViewModels.SafeCommand;
 
 namespace DalriRa.App.ContentViews
 {
-    [XamlFilePath("ContentViews/FeaturePanelView.xaml")]
     public partial class FeaturePanelView : PointOverview
     {
         FeatureDetailViewModel viewModel;

@@ -197,7 +197,7 @@ namespace DalriRa.App.ContentViews
             if (PointDetailType == PointDetailTypeEnum.ViewPointMode) return;
 
             TapGestureRecognizer ScaleTapped = new TapGestureRecognizer();
-            ScaleTapped.Tapped += ParentSelectedLabel_OnTapped;
+            ScaleTapped.Tapped += OnParentPickerTapped;
             (ParentSelectedLabel as View).GestureRecognizers.Add(ScaleTapped);
         }
 

@@ -97,7 +97,7 @@ namespace DalriRa.App.ContentViews
             tap.Tapped += (sender, e) =>
             {
                 var selectIndex = viewModel.pageModel.MainTowerIdPicker?.FirstOrDefault(x => x.Key == viewModel.pageModel.transformerDetail.MainRodId)?.Key;
-                CustomPicker.GetInstance().InitCustomPicker(GetRelativeLayout(), viewModel.pageModel.MainTowerIdPicker, UpdateMainSourceValue, selectIndex);
+                CustomPicker.GetInstance().InitCustomPicker(GetRelativeLayout(), viewModel.pageModel.MainTowerIdPicker, OnMainRodSelected, selectIndex);
             };
             MainTowerSelectdLabel.GestureRecognizers.Add(tap);
         }
