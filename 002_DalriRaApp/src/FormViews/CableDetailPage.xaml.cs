@@ -1,3 +1,4 @@
+using DalriRa.App.Constant;
 using System.Linq;
 using System.Threading.Tasks;
 using DalriRa.App.Models;

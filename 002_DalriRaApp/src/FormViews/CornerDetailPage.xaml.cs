@@ -1,3 +1,4 @@
+using DalriRa.App.Constant;
 using System;
 using System.Threading.Tasks;
 using DalriRa.App.Utils;

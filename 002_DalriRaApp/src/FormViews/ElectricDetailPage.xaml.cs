@@ -1,3 +1,4 @@
+using DalriRa.App.Constant;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
@@ -8,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DalriRa.App.FormViews
 {
-    [XamlFilePath("FormViews/Survey/ElectricDetailPage.xaml")]
     public partial class ElectricDetailPage : SurveyBaseContentPage
     {
         public ElectricDetailViewModel viewModel;
@@ -81,18 +81,10 @@ namespace DalriRa.App.FormViews
         private void InitParentTapped()
         {
             TapGestureRecognizer tapGesture = new TapGestureRecognizer();
-            tapGesture.Tapped += new EventHandler(OnParentSelectdLabelTapped);
+            tapGesture.Tapped += new EventHandler(ent);
             ParentSelectdLabel.GestureRecognizers.Add(tapGesture);
         }
 
-        /// <summary>
-        /// 关联点选择
-        /// </summary>
-        /// <param name="id"></param>
-        private async Task UpdateParentValue(string id)
-        {
-            await viewModel.ShowParentSelectedPage(id);
-        }
 
         #endregion
 

@@ -1,3 +1,4 @@
+using DalriRa.App.Constant;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -66,14 +67,11 @@ namespace DalriRa.App.FormViews {
         }
 
         /// <summary>
-        /// The groups are refreshed only when the view model reports the parent value was updated.
+        /// Sets the chosen parent through SetIdAsync.
         /// </summary>
         private async Task UpdateParentValue(string id) {
             //获取数据
-           if ((await viewModel.UpdateParentValue(id))) {
-               //更新记录集
-               UpdateGroupNamesAndQueryCorrs();
-           }
+           await SetIdAsync(id);
         }
     }
 }

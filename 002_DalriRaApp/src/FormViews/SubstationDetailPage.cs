@@ -40,7 +40,7 @@ namespace DalriRa.App.FormViews
 
                 // New points get no parent picker; the tap handler is attached only when editing
                 // existing points.
-                if (viewModel.pageModel.pointDetailTypeEnum != Constant.DetailTypeEnum.NewPointType)
+                if (viewModel.pageModel.pointDetailTypeEnum != Constant.PointDetailTypeEnum.New)
                 {
                     InitParentTapped();
                 }
@@ -57,40 +57,8 @@ namespace DalriRa.App.FormViews
         void InitParentTapped()
         {
             TapGestureRecognizer parentSelectedLocationGestureRecognizer = new TapGestureRecognizer();
-            parentSelectedLocationGestureRecognizer.Tapped += async (s, e) =>
-            {
-                base.ParentTappped();
-                // The callback is set on each tap so the picker's selection is applied to the
-                // current view model.
-                pageSelectAction = new LinkageSelectAction<string>(async (parentId) =>
-                 {
-                     await this.UpdateParentValue(parentId);
-                 });
-                await Navigation.PushAsync(new PointPickPage(
-                         Constant.LineTypeID,
-                         Constant.ConversionTransformerPhysicalpointType,
-                        PointPickPage.PickModeEnum.OnlySinglePoint,
-                        viewModel.mapHelper.mapPoints,
-                        TaskStatus.NONE,
-                        viewModel.pageModel.substation,
-                        true,
-                        viewModel
-                    ));
-            };
+            parentSelectedLocationGestureRecognizer.Tapped += ParentModify;
             ParentSelectdLabel.GestureRecognizers.Add(parentSelectedLocationGestureRecognizer);
-        }
-
-        private async System.Threading.Tasks.Task UpdateParentValue(string id)
-        {
-            // Only the first non-null result is kept; once the parent physical type is set, later
-            // picks leave it unchanged even if the parent id differs.
-            viewModel.linkageParentPhysicalType ??= uCAssetsDomain.GetPhysicalType(id);
-            // A null id skips the item query, so the previous parent items stay in place while
-            // ParentId is still set to null below.
-            if (id != null)
-                viewModel.parentItems = await uCAssetsDomain.queryPickItemByPointIdFromParentIDAsync(id);
-
-            viewModel.ParentId = id;
         }
     }
 }
