@@ -115,12 +115,6 @@ namespace DalriRa.App.ContentViews
             this.ParentSelectedLabel.GestureRecognizers.Add(parentRecognizer);
         }
 
-        private void ParentSelectedLabelTapped(object sender, EventArgs e)
-        {
-            UIControlViews.CustomPicker.GetInstance().InitCustomPicker(this.GetRelativeLayout(), viewModel.pageModel?.ParentPicker, UpdateParentValue,
-                viewModel.pageModel?.ParentPicker?.FirstOrDefault(x => x.Key == viewModel.pageModel.cableDetail.Parent)?.Value);
-        }
-
         public async Task UpdateParentValue(string id)
         {
 

@@ -197,7 +197,7 @@ namespace DalriRa.App.ContentViews
             if (PointDetailType == PointDetailTypeEnum.ViewPointMode) return;
 
             TapGestureRecognizer ScaleTapped = new TapGestureRecognizer();
-            ScaleTapped.Tapped += OnParentPickerTapped;
+            ScaleTapped.Tapped += ParentSelectedLabel_OnTapped;
             (ParentSelectedLabel as View).GestureRecognizers.Add(ScaleTapped);
         }
 

@@ -23,6 +23,11 @@ namespace DalriRa.App.ContentViews
             InitializeComponent();
         }
 
+        protected override string GetCurrentConnectorId()
+        {
+            return viewModel?.pageModel.transformerDetail.MainRodId;
+        }
+
         public override void OnDisappearing()
         {
             base.OnDisappearing();
@@ -97,7 +102,7 @@ namespace DalriRa.App.ContentViews
             tap.Tapped += (sender, e) =>
             {
                 var selectIndex = viewModel.pageModel.MainTowerIdPicker?.FirstOrDefault(x => x.Key == viewModel.pageModel.transformerDetail.MainRodId)?.Key;
-                CustomPicker.GetInstance().InitCustomPicker(GetRelativeLayout(), viewModel.pageModel.MainTowerIdPicker, OnMainRodSelected, selectIndex);
+                CustomPicker.GetInstance().InitCustomPicker(GetRelativeLayout(), viewModel.pageModel.MainTowerIdPicker, UpdateMainSourceValue, selectIndex);
             };
             MainTowerSelectdLabel.GestureRecognizers.Add(tap);
         }

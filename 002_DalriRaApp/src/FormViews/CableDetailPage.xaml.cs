@@ -1,5 +1,5 @@
-using DalriRa.App.Constant;
 using System.Linq;
+using DalriRa.App.Constant;
 using System.Threading.Tasks;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;

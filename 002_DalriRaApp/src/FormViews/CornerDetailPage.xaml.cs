@@ -1,5 +1,5 @@
-using DalriRa.App.Constant;
 using System;
+using DalriRa.App.Constant;
 using System.Threading.Tasks;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;

@@ -1,5 +1,5 @@
-using DalriRa.App.Constant;
 using DalriRa.App.UIControlViews;
+using DalriRa.App.Constant;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
 using System;
@@ -81,7 +81,7 @@ namespace DalriRa.App.FormViews
         private void InitParentTapped()
         {
             TapGestureRecognizer tapGesture = new TapGestureRecognizer();
-            tapGesture.Tapped += new EventHandler(ent);
+            tapGesture.Tapped += new EventHandler(OnParentSelectdLabelTapped);
             ParentSelectdLabel.GestureRecognizers.Add(tapGesture);
         }
 

@@ -1,5 +1,5 @@
-using DalriRa.App.Constant;
 using System;
+using DalriRa.App.Constant;
 using System.Threading.Tasks;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
@@ -61,7 +61,6 @@ namespace DalriRa.App.FormViews
             viewModel.ParentIdChanged();
             viewModel.isLoadedView = true;
         }
-
 
         private void LinkagePickerChanged(object sender, UIControlViews.SelectItemChangedEventArgs e)
         {

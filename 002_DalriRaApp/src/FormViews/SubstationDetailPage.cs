@@ -1,6 +1,5 @@
 using DalriRa.App.Utils;
 using Xamarin.Forms;
-using static DalriRa.App.UIControlViews.LinkageLayout;
 
 namespace DalriRa.App.FormViews
 {
@@ -60,5 +59,6 @@ namespace DalriRa.App.FormViews
             parentSelectedLocationGestureRecognizer.Tapped += ParentModify;
             ParentSelectdLabel.GestureRecognizers.Add(parentSelectedLocationGestureRecognizer);
         }
+
     }
 }

@@ -40,10 +40,14 @@ namespace BrataLix.Droid
             DependencyService.Register<IEncryptUtils, EncryptUtils>();
             DependencyService.Register<IFilePathUtils, FilePathUtils>();
             DependencyService.Register<ISerializeUserDataUtils, SerializeUserDataUtils>();
+            DependencyService.Register<IStorage, StorageForAndroid>();
+            DependencyService.Register<IQuitAppService, QuitAppServiceForAndroid>();
+            DependencyService.Register<IShareFile, ShareFileForAndroid>();
+            DependencyService.Register<IOrientationSensors, OrientationSensorsForAndroid>();
 
             AppNatureForAndroid.SetObjectContext();
             DownLoadManagerForAndroid.SetContext(this);
-            FormsCaltadexMap.Init();
+            FormsCaltadexMap.Init(Xamarin.Essentials.FileSystem.AppDataDirectory);
 
             LoadApplication(new App());
             if (Intent?.Data != null) OnNewIntent(Intent);
