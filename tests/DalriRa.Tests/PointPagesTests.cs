@@ -37,6 +37,40 @@ namespace DalriRa.Tests
         }
 
         [Fact]
+        public void CableAttributesAreSavedAndShownAgain()
+        {
+            var point = NewPoint("cable", Guid.NewGuid().ToString("N"), 1, 28.71);
+            var cable = CableBLL.GetInstance().GetCableDetailByMainId(point);
+            cable.MainId = cable.PointInfoId = point.Id;
+            cable.CableCode = "L-3";
+            cable.CableType = "2";
+
+            CableBLL.GetInstance().SavePointAndSegment(cable, point, new List<LoopDetail>());
+
+            var shown = CableBLL.GetInstance().GetCableDetailByMainId(point);
+            Assert.True(shown.isExistence);
+            Assert.Equal(("L-3", "2"), (shown.CableCode, shown.CableType));
+        }
+
+        // A house keeps its meter-table values (epitopes, household numbers) beside its own.
+        [Fact]
+        public void HouseAndItsMeterTableAreSavedAndShownAgain()
+        {
+            var point = NewPoint("house", Guid.NewGuid().ToString("N"), 1, 28.72);
+            var house = HouseBLL.GetInstance().GetHouseDetailByMainId(point);
+            house.MainId = house.PointInfoId = point.Id;
+            house.HouseName = "户表1";
+            house.houseTableDetail.Epitopes = "3";
+            house.houseTableDetail.HouseholdNumbers = "12";
+
+            HouseBLL.GetInstance().SavePointAndSegment(house, point, new List<LoopDetail>());
+
+            var shown = HouseBLL.GetInstance().GetHouseDetailByMainId(point);
+            Assert.True(shown.isExistence);
+            Assert.Equal(("户表1", "3", "12"), (shown.HouseName, shown.houseTableDetail.Epitopes, shown.houseTableDetail.HouseholdNumbers));
+        }
+
+        [Fact]
         public void TransformerIsInsertedOnItsMainAndSidePoles()
         {
             var surveyId = Guid.NewGuid().ToString("N");
