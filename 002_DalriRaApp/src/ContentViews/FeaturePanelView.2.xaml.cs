@@ -9,6 +9,7 @@ using Xamarin.Forms.Xaml;
 
 namespace DalriRa.App.ContentViews
 {
+    [XamlFilePath("ContentViews/FeaturePanelView.xaml")]
     public partial class FeaturePanelView : PointOverview
     {
 

@@ -6,6 +6,7 @@ using Xamarin.Forms.Xaml;
 namespace DalriRa.App.ContentViews
 {
 
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class HousePanelView : PointOverview
     {
 
