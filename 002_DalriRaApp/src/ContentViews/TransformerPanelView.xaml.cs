@@ -23,11 +23,6 @@ namespace DalriRa.App.ContentViews
             InitializeComponent();
         }
 
-        protected override string GetCurrentConnectorId()
-        {
-            return viewModel?.pageModel.transformerDetail.MainRodId;
-        }
-
         public override void OnDisappearing()
         {
             base.OnDisappearing();
