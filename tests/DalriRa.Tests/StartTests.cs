@@ -42,7 +42,7 @@ namespace DalriRa.Tests
             throw new TimeoutException("the server stand-in did not start");
         }
 
-        [Fact(Skip = "MainActivity is out of the build until 002's App.xaml.cs compiles")]
+        [Fact]
         public void StartsOnTheIntroAndEntersTheLoginPage()
         {
             var launcher = new Launcher(Temp("phone"), StartServer());
