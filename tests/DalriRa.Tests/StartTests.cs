@@ -10,6 +10,7 @@ using Xunit;
 namespace DalriRa.Tests
 {
     // The start: the app as the launcher starts it (through MainActivity), against the server stand-in.
+    [Collection("Phone")]
     public class StartTests
     {
         static string Temp(string name)
