@@ -23,11 +23,6 @@ namespace DalriRa.App.ContentViews
             InitializeComponent();
         }
 
-        protected override string GetCurrentConnectorId()
-        {
-            return viewModel?.pageModel.transformerDetail.MainRodId;
-        }
-
         public override void OnDisappearing()
         {
             base.OnDisappearing();
@@ -162,11 +157,6 @@ namespace DalriRa.App.ContentViews
                 viewModel.pageModel.transformerDetail.SubRodCode = sideRod.Value;
                 viewModel.pageModel.transformerDetail.Distance = CoordinateUtils.CalCoodinateDistance(mainRod.EndLatLng, sideRod.EndLatLng).ToString();
             }
-        }
-
-        protected override string GetCurrentConnectorId()
-        {
-            return viewModel?.pageModel.transformerDetail.MainRodId;
         }
 
         public override async void BlankArea_OnTapped()
