@@ -40,7 +40,7 @@ namespace DalriRa.App.FormViews
 					Orientation = StackOrientation.Horizontal,
 					Margin = new Thickness(10.0, 10.0, 0.0, 10.0)
 				};
-				stackLayout.BackgroundColor = (Color)((Page)root).Resources["transparentColor"];
+				stackLayout.BackgroundColor = (Color)root.FindResource("transparentColor");
 				Grid grid = new Grid
 				{
 					RowSpacing = 0.0,
@@ -51,7 +51,7 @@ namespace DalriRa.App.FormViews
 				// visible.
 				grid.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsEnabled"));
 				grid.VerticalOptions = LayoutOptions.CenterAndExpand;
-				grid.BackgroundColor = (Color)((Page)root).Resources["transparentColor"];
+				grid.BackgroundColor = (Color)root.FindResource("transparentColor");
 				RowDefinition rowDefinition3 = new RowDefinition
 				{
 					Height = new GridLength(30.0, GridUnitType.Absolute)
@@ -93,7 +93,7 @@ namespace DalriRa.App.FormViews
 				image2.SetBinding(Element.ClassIdProperty, new Binding("MainId"));
 				image2.SetBinding(VisualElement.IsVisibleProperty, new Binding
 				{
-					Converter = (IValueConverter)((Page)root).Resources["oppositeBoolConvert"],
+					Converter = (IValueConverter)root.FindResource("oppositeBoolConvert"),
 					Path = "IsChecked"
 				});
 				Image image4 = new Image
@@ -108,18 +108,18 @@ namespace DalriRa.App.FormViews
 				};
 				image4.SetBinding(VisualElement.IsVisibleProperty, new Binding
 				{
-					Converter = (IValueConverter)((Page)root).Resources["oppositeBoolConvert"],
+					Converter = (IValueConverter)root.FindResource("oppositeBoolConvert"),
 					Path = "IsEnabled"
 				});
-				image4.BackgroundColor = (Color)((Page)root).Resources["transparentColor"];
+				image4.BackgroundColor = (Color)root.FindResource("transparentColor");
 				Label label = new Label
 				{
-					FontSize = (double)((Page)root).Resources["mediumFontSize"],
+					FontSize = (double)root.FindResource("mediumFontSize"),
 					HorizontalOptions = LayoutOptions.StartAndExpand,
 					VerticalOptions = LayoutOptions.CenterAndExpand
 				};
 				label.SetBinding(Label.TextProperty, new Binding("ProjectName"));
-				label.TextColor = (Color)((Page)root).Resources["textBaseColor"];
+				label.TextColor = (Color)root.FindResource("textBaseColor");
 				StackLayout stackLayout2 = new StackLayout
 				{
 					Spacing = 0.0
@@ -129,7 +129,7 @@ namespace DalriRa.App.FormViews
 				stackLayout2.SetValue(Grid.ColumnProperty, 1);
 				Label label2 = new Label
 				{
-					FontSize = (double)((Page)root).Resources["smallFontSize"],
+					FontSize = (double)root.FindResource("smallFontSize"),
 					HorizontalOptions = LayoutOptions.EndAndExpand,
 					VerticalOptions = LayoutOptions.CenterAndExpand,
 					HeightRequest = 46.0,
