@@ -17,6 +17,9 @@ using IGestureAwareControl = DalriRa.App.Gestures.IGestureAwareControl;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using FormsPlatform = Xamarin.Forms.Platform.Android.Platform;
+using Map = Xamarin.Forms.CaltadexMap.Map;
+using MapCoordinate = Xamarin.Forms.CaltadexMap.Coordinate;
+using Pin = Xamarin.Forms.CaltadexMap.Pin;
 
 namespace Device
 {
@@ -24,6 +27,8 @@ namespace Device
     {
         readonly List<string> shown = new List<string>();
         List<(string text, Element element)> items = new List<(string, Element)>();
+        // The pins of the maps on the screen, by the element that stands for them in the list.
+        readonly Dictionary<Element, (Map map, Pin pin)> pins = new Dictionary<Element, (Map, Pin)>();
 
         public Activity Activity { get; private set; }
 
@@ -110,7 +115,16 @@ namespace Device
             }
         }
 
-        public Page TopPage => FormsPlatform.TopPage(Xamarin.Forms.Application.Current);
+        /// <summary>The page that the user sees.</summary>
+        public Page TopPage
+        {
+            get
+            {
+                Page page = null;
+                Phone.Run(() => page = FormsPlatform.TopPage(Xamarin.Forms.Application.Current));
+                return page;
+            }
+        }
 
         /// <summary>The screen as text: the page's title, then its visible parts, numbered.</summary>
         public string Screen()
@@ -118,14 +132,19 @@ namespace Device
             var sb = new StringBuilder();
             Phone.Run(() =>
             {
-                var page = TopPage;
+                var page = FormsPlatform.TopPage(Xamarin.Forms.Application.Current);
                 items = new List<(string, Element)>();
+                pins.Clear();
+                rows.Clear();
+                sbLines.Clear();
                 if (page == null) { sb.AppendLine("(no page)"); return; }
                 FormsPlatform.AttachRenderers(page);
                 sb.AppendLine("== " + (string.IsNullOrEmpty(page.Title) ? page.GetType().Name : page.Title) + " ==");
                 Collect(page, page.Bounds);
                 for (int i = 0; i < items.Count; i++)
                     sb.AppendLine((i + 1) + ". " + items[i].text);
+                foreach (var line in sbLines)
+                    sb.AppendLine("   " + line);
                 foreach (var dialog in Dialog.Showing)
                     if (!(dialog is AlertDialog))
                         sb.AppendLine("[dialog] " + dialog.Text);
@@ -155,7 +174,7 @@ namespace Device
                     if (!string.IsNullOrEmpty(text)) Add(text, label);
                     return;
                 case Button button:
-                    Add("[" + button.Text + "]", button);
+                    Add("[" + button.Text + "]" + (button.IsEnabled ? "" : " (disabled)"), button);
                     return;
                 case Entry entry:
                     Add("<entry " + entry.Placeholder + ": " + (entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? new string('*', entry.Text.Length) : entry.Text) + ">" + (entry.IsEnabled ? "" : " (disabled)"), entry);
@@ -181,6 +200,9 @@ namespace Device
                 case ListView list:
                     CollectRows(list, view);
                     return;
+                case Map map:
+                    CollectMap(map);
+                    return;
             }
             if (element is ImageButton imageButton)
                 Add("[image " + imageButton.Source + "]", imageButton);
@@ -188,27 +210,75 @@ namespace Device
                 Collect(child, view);
         }
 
+        /// <summary>A map shows as its pins (which can be tapped, held and dragged), lines and texts.</summary>
+        void CollectMap(Map map)
+        {
+            Add("<map " + At(map.Center) + " zoom " + map.ZoomLevel + ">", map);
+            foreach (var pin in map.Pins.ToList())
+            {
+                var stand = new Label();
+                pins[stand] = (map, pin);
+                Add("(pin) " + pin.Title + " @ " + At(pin.Coordinate), stand);
+            }
+            foreach (var line in map.Polylines.ToList())
+                sbLines.Add("(line) " + line.Title + ": " + string.Join(" - ", line.Points.Select(At)));
+            foreach (var text in map.Texts.ToList())
+                sbLines.Add("(text) " + text.Content + " @ " + At(text.Coordinate));
+        }
+
+        readonly List<string> sbLines = new List<string>();
+
+        static string At(MapCoordinate c) =>
+            c.Latitude.ToString("F6", System.Globalization.CultureInfo.InvariantCulture) + "," + c.Longitude.ToString("F6", System.Globalization.CultureInfo.InvariantCulture);
+
+        static MapCoordinate ParseAt(string lat, string lon) =>
+            new MapCoordinate(double.Parse(lat, System.Globalization.CultureInfo.InvariantCulture), double.Parse(lon, System.Globalization.CultureInfo.InvariantCulture));
+
+        Map FirstMap() => (Map)items.FirstOrDefault(i => i.element is Map).element ?? throw new ArgumentException("no map on the screen");
+
+        // Where each row on the screen sits in its list: (group, index in the group); group -1 when ungrouped.
+        readonly Dictionary<Cell, (int group, int index)> rows = new Dictionary<Cell, (int, int)>();
+
         void CollectRows(ListView list, Rectangle view)
         {
             var cells = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
-            for (int i = 0; i < cells.Count; i++)
+            if (!list.IsGroupingEnabled)
             {
-                var cell = cells[i];
-                switch (cell)
-                {
-                    case TextCell tc:
-                        Add("- " + tc.Text + (string.IsNullOrEmpty(tc.Detail) ? "" : " | " + tc.Detail), cell);
-                        break;
-                    case ViewCell vc when vc.View != null:
-                        var before = items.Count;
-                        if (vc.View.Width <= 0) vc.View.Layout(new Rectangle(0, 0, list.Width > 0 ? list.Width : view.Width, vc.RenderHeight > 0 ? vc.RenderHeight : 44));
-                        Collect(vc.View, new Rectangle(-1e6, -1e6, 2e6, 2e6));
-                        var texts = items.Skip(before).Select(x => x.text).ToList();
-                        items.RemoveRange(before, items.Count - before);
-                        Add("- " + string.Join(" | ", texts), cell);
-                        break;
-                }
+                for (int i = 0; i < cells.Count; i++)
+                    AddRow(list, cells[i], "- ", view, (-1, i));
+                return;
             }
+            for (int g = 0; g < cells.Count; g++)
+            {
+                var group = cells.GetGroup(g);
+                if (group.HeaderContent != null)
+                    AddRow(list, group.HeaderContent, "# ", view, (g, -1));
+                for (int i = 0; i < group.Count; i++)
+                    AddRow(list, group[i], "- ", view, (g, i));
+            }
+        }
+
+        void AddRow(ListView list, Cell cell, string mark, Rectangle view, (int, int) at)
+        {
+            string text;
+            switch (cell)
+            {
+                case TextCell tc:
+                    text = tc.Text + (string.IsNullOrEmpty(tc.Detail) ? "" : " | " + tc.Detail);
+                    break;
+                case ViewCell vc when vc.View != null:
+                    var before = items.Count;
+                    FormsPlatform.Enable(vc.View);
+                    if (vc.View.Width <= 0) vc.View.Layout(new Rectangle(0, 0, list.Width > 0 ? list.Width : view.Width, vc.RenderHeight > 0 ? vc.RenderHeight : 44));
+                    Collect(vc.View, new Rectangle(-1e6, -1e6, 2e6, 2e6));
+                    text = string.Join(" | ", items.Skip(before).Select(x => x.text));
+                    items.RemoveRange(before, items.Count - before);
+                    break;
+                default:
+                    return;
+            }
+            rows[cell] = at;
+            Add(mark + text, cell);
         }
 
         /// <summary>The element's place on the screen: its bounds through its parents, less what they scrolled.</summary>
@@ -244,6 +314,19 @@ namespace Device
                 switch (words[0])
                 {
                     case "screen": break;
+                    case "tap" when words.Length == 4 && words[1] == "map":
+                        OnMain(() => { Screen(); FirstMap().SendTap(ParseAt(words[2], words[3])); });
+                        break;
+                    case "hold" when words.Length == 4 && words[1] == "map":
+                        OnMain(() => { Screen(); FirstMap().SendLongClicked(ParseAt(words[2], words[3])); });
+                        break;
+                    case "drag" when words.Length == 4:
+                        OnMain(() =>
+                        {
+                            if (!pins.TryGetValue(Find(words[1]), out var drag) || !drag.pin.Draggable) throw new ArgumentException(words[1] + " is no pin that drags");
+                            drag.pin.DragTo(ParseAt(words[2], words[3]));
+                        });
+                        break;
                     case "tap": OnMain(() => Tap(Find(rest))); break;
                     case "hold": OnMain(() => Hold(Find(rest))); break;
                     case "swipe": Swipe(words[1], words.Length > 2 ? words[2] : null); break;
@@ -281,6 +364,7 @@ namespace Device
 
         void Tap(Element element)
         {
+            if (pins.TryGetValue(element, out var p)) { p.map.SendTap(p.pin.Coordinate); return; }
             for (var e = element; e != null; e = e.Parent)
             {
                 switch (e)
@@ -303,9 +387,9 @@ namespace Device
                     case CheckBox cb:
                         cb.IsChecked = !cb.IsChecked;
                         return;
-                    case Cell cell when cell.Parent is ListView list:
-                        var index = ((ITemplatedItemsView<Cell>)list).TemplatedItems.GetGlobalIndexOfItem(cell.BindingContext);
-                        list.NotifyRowTapped(index, cell);
+                    case Cell cell when cell.Parent is ListView list && rows.TryGetValue(cell, out var at):
+                        if (at.group < 0) list.NotifyRowTapped(at.index, cell);
+                        else if (at.index >= 0) list.NotifyRowTapped(at.group, at.index, cell);
                         return;
                     case Picker picker:
                         Phone.Show("picker", picker.Title + ": " + string.Join(" / ", picker.Items));
@@ -328,6 +412,7 @@ namespace Device
 
         void Hold(Element element)
         {
+            if (pins.TryGetValue(element, out var p)) { p.map.SendLongClicked(p.pin.Coordinate); return; }
             for (var e = element; e != null; e = e.Parent)
             {
                 if (e is IGestureAwareControl control && GestureHandler.LongPress(control)) return;
