@@ -6,24 +6,106 @@ using System.Threading.Tasks;
 using Android.App;
 using DalriRa.App.BLL;
 using DalriRa.App.CommonUtils;
+using DalriRa.App.DAL;
+using DalriRa.App.FormViews;
+using DalriRa.App.Models;
 using DalriRa.App.Utils;
-using DalriRa.App.Utils.Droid;
+using DalriRa.App.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.CaltadexMap;
 using Xunit;
 
 namespace DalriRa.Tests
 {
-    // The survey map: the limits a new point must keep (jobs 21, 22) and the Bluetooth GNSS receiver (job 40).
-    public class SurveyMapTests
+    // The app as MainActivity starts it, over a survey database of user "u1" in the phone's storage.
+    public class SurveyMapFixture
     {
-        static SurveyMapTests()
+        public SurveyMapFixture()
         {
-            // what MainActivity does for these services
-            Forms.Init(Android.App.Application.Context, null);
+            Phone.Storage = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dalrira-survey-" + Guid.NewGuid().ToString("N"));
+            new BrataLix.Droid.MainActivity().PerformCreate(null);
             DependencyService.Register<ICalculateUtils, CalculateUtils>();
-            DependencyService.Register<ISharedPreferences, SharedPreferencesForAndroid>();
-            DependencyService.Register<IBluetoothProxy, BluetoothHandleForAndroid>();
+            DataApp.InitLoginUser("u1");
+            DataApp.InitDataBase();
+            UserDataBLL.GetInstance().SaveEntity(new UserDetails { UserId = "u1", RoleType = "正式用户" });
+            // what the start's /checkAppConfig reply leaves behind
+            SharedPreferencesProxy.GetInstance().SetFunc("Follow", "LocattionMode");
+        }
+    }
+
+    // The survey map: a zone opened on the map (job 20), a point placed by long press within the
+    // limits (jobs 21, 22) and the Bluetooth GNSS receiver (job 40).
+    [Collection("Phone")]
+    public class SurveyMapTests : IClassFixture<SurveyMapFixture>
+    {
+        private static CellModelInfoForZone Cell(string mainId, string key, string value, string option = null) =>
+            new CellModelInfoForZone { Id = Guid.NewGuid().ToString("N"), MainId = mainId, Key = key, FormValue = value, OptionName = option };
+
+        // A zone to be surveyed (state 5) within 500 m, with two poles, opened on the map the way
+        // ProjectListPage.DataItemTapped opens it.
+        private static (BaiduMapPage page, List<PointInfo> points) OpenZoneWithTwoPoles()
+        {
+            var zone = new ZoneInfo { Id = Guid.NewGuid().ToString("N"), Checked = true, ProjectId = Guid.NewGuid().ToString("N"), ProjectType = 1 };
+            var survey = new SurveyInfo { Id = Guid.NewGuid().ToString("N"), Checked = 1, ZoneId = zone.Id };
+            ZoneInfoDao.Instance().InsertOrReplace(zone);
+            SurveyInfoDao.Instance().InsertOrReplace(survey);
+            CellModelInfoForZoneDao.Instance().InsertAll(new List<CellModelInfoForZone>
+            {
+                Cell(zone.Id, "ID", zone.Id), Cell(zone.Id, "NAME", "一号台区"), Cell(zone.Id, "MOVING_RANGE", "500"),
+                Cell(survey.Id, "ID", survey.Id), Cell(survey.Id, "PROJECT_ID", zone.Id), Cell(survey.Id, "STATE", "5", "KCZT"), Cell(survey.Id, "COORD_TYPE", "0"),
+            });
+            var points = new List<PointInfo>
+            {
+                new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 1, Type = "rod", SurveyId = survey.Id, RecordState = 1, Latitude = 28.7000, Longitude = 115.98 },
+                new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 2, Type = "rod", SurveyId = survey.Id, RecordState = 1, Latitude = 28.7004, Longitude = 115.98 },
+            };
+            points.ForEach(x => PointInfoDao.Instance().InsertOrReplace(x));
+
+            var detail = ProjectBLL.GetInstance().GetZoneInfoDetailByMainId(zone.Id);
+            BaiduMapPage page = null;
+            Phone.Run(() =>
+            {
+                CoordinateUtils.SetMapCoordType(detail.SurveyCoordType);
+                page = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
+                // the map page is kept between zones: leave the one opened before, as Pop does
+                if (page.baiduMapViewModel != null)
+                {
+                    ((IPageController)page).SendDisappearing();
+                    page.OnPop();
+                }
+                page.ZoneInfoParamIn = detail;
+                page.IsFinishedLoadData = false;
+                page.isEntryFromProject = true;
+                ((IPageController)page).SendAppearing();
+            });
+            for (int i = 0; i < 200 && !page.IsFinishedLoadData; i++) Thread.Sleep(20);
+            return (page, points);
+        }
+
+        [Fact]
+        public void ZoneOpenedOnTheMapShowsItsPointsAndIsBeingSurveyed()
+        {
+            var (page, points) = OpenZoneWithTwoPoles();
+
+            Assert.True(page.IsFinishedLoadData);
+            Assert.All(points, p => Assert.Contains(page.MapView.Pins, pin => pin.Info?.Id == p.Id));
+            Assert.Equal("6", ProjectBLL.GetInstance().GetZoneInfoDetailByMainId(page.ZoneInfoParamIn.MainId).SurveyStateValue);
+        }
+
+        [Fact]
+        public void LongPressPlacesAPointOnlyWithinTheRadius()
+        {
+            var (page, _) = OpenZoneWithTwoPoles();
+            Phone.Run(() => page.centerPin.Coordinate = new Coordinate(28.7002, 115.98));
+            int before = page.MapView.Pins.Count;
+
+            // about 2 km away: refused
+            Phone.Run(() => page.MapView.SendLongClicked(new Coordinate(28.72, 115.98)));
+            Assert.Equal(before, page.MapView.Pins.Count);
+            // about 30 m away: a new point's pin
+            Phone.Run(() => page.MapView.SendLongClicked(new Coordinate(28.7005, 115.98)));
+            Assert.Equal(before + 1, page.MapView.Pins.Count);
+            Assert.Equal(28.7005, MapBaseViewModel.CurrentPoint.Latitude, 6);
         }
 
         [Fact]

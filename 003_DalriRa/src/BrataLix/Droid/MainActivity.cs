@@ -31,7 +31,7 @@ namespace BrataLix.Droid
             DependencyService.Register<ILogerFileHandler, LogFileHandlerForAndroid>();
             DependencyService.Register<IAppNature, AppNatureForAndroid>();
             DependencyService.Register<IDeviceEnvironment, DeviceEnvironmentForAndroid>();
-            DependencyService.Register<ISharedPreferences, SharedPreferencesForAndroid>();
+            DependencyService.Register<DalriRa.App.Utils.ISharedPreferences, SharedPreferencesForAndroid>();
             DependencyService.Register<IBluetoothProxy, BluetoothHandleForAndroid>();
             DependencyService.Register<IBluetoothPermission, BluetoothPermission>();
             DependencyService.Register<IMediaHandleProxy, MediaHandleForAndroid>();
