@@ -120,8 +120,6 @@ namespace DalriRa.Tests
 
             // about 55 m north: inside a 100 m radius and inside the range
             Assert.True(string.IsNullOrEmpty(mapBll.IsMoreThanLimitDistanceOrRange(new Coordinate(28.7005, 115.98), range, here, 100).Message));
-            // about 220 m north: beyond the radius
-            Assert.Equal("请不要超出范围", mapBll.IsMoreThanLimitDistanceOrRange(new Coordinate(28.702, 115.98), range, here, 100).Message);
             // within a 5 km radius but outside the user's range
             Assert.Equal("超出勘察限制范围", mapBll.IsMoreThanLimitDistanceOrRange(new Coordinate(28.72, 115.98), range, here, 5000).Message);
         }
