@@ -125,26 +125,24 @@ namespace DalriRa.Tests
         }
 
         [Fact]
-        public async Task GnssReceiverGivesItsPositionWithHrmsAndVrms()
+        public async Task GnssReceiverPositionIsShownOnTheMapWithHrmsAndVrms()
         {
+            var (page, _) = OpenZoneWithTwoPoles();
             var provider = LocationProvider.GetInstance();
-            var receiver = new IBluetoothDevice { Id = "00:1B:DC:00:00:01", Name = "GNSS Receiver" };
-            Assert.True(await provider.Init(receiver));
-
+            Assert.True(await provider.Init(new IBluetoothDevice { Id = "00:1B:DC:00:00:01", Name = "GNSS Receiver" }));
             Phone.SendGnss(Nmea("GPGST,082356.00,1.2,0.6,0.4,45.0,0.8,0.6,1.5"));
             Phone.SendGnss(Nmea("GPGGA,082356.00,2842.0000,N,11558.8000,E,4,12,0.8,35.2,M,-3.1,M,1.0,0000"));
+            for (int i = 0; i < 100 && provider.Provide() == null; i++) Thread.Sleep(20);
 
-            GNSSLocation loc = null;
-            for (int i = 0; i < 100 && loc == null; i++)
-            {
-                loc = provider.Provide();
-                if (loc == null) Thread.Sleep(20);
-            }
-            Assert.NotNull(loc);
+            // the phone's own fix arrives: the receiver's position is shown beside it
+            Phone.Run(() => page.MapView.LocationService.SendLocation(new Coordinate(28.7, 115.98), 5, 30, LocationMode.GPS));
+            Phone.Run(() => { });
+
+            Assert.Contains(page.gnssPin, page.MapView.Pins);
             // the WGS84 fix is shown in GCJ02, a few hundred metres off in China
-            Assert.InRange(CoordinateUtils.CalCoodinateDistance(loc.Coordinate, new Coordinate(28.70, 115.98)), 100, 1000);
-            Assert.Equal(35.2, loc.Altitude, 3);
-            Assert.Equal("1.000,1.500", loc.Accuracy);
+            Assert.InRange(CoordinateUtils.CalCoodinateDistance(page.gnssPin.Coordinate, new Coordinate(28.70, 115.98)), 100, 1000);
+            Assert.Equal("HRMS: 1.000", page.FindByName<Label>("hrmsText").Text);
+            Assert.Equal("VRMS: 1.500", page.FindByName<Label>("vrmsText").Text);
             provider.Destroy();
         }
 
