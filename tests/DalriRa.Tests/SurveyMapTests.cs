@@ -125,6 +125,19 @@ namespace DalriRa.Tests
         }
 
         [Fact]
+        public void TappedPoleOpensItsPanel()
+        {
+            var (page, points) = OpenZoneWithTwoPoles();
+
+            Phone.Run(() => page.MapView.SendTap(new Coordinate(points[1].Latitude, points[1].Longitude)));
+            Phone.Run(() => { });
+
+            Assert.Equal(points[1].Id, page.selectedPin.Info.Id);
+            Assert.True(page.lazyRodPanelView.IsValueCreated);
+            Assert.Contains(page.lazyRodPanelView.Value, page.parentView.Children);
+        }
+
+        [Fact]
         public async Task GnssReceiverPositionIsShownOnTheMapWithHrmsAndVrms()
         {
             var (page, _) = OpenZoneWithTwoPoles();
