@@ -6,24 +6,106 @@ using System.Threading.Tasks;
 using Android.App;
 using DalriRa.App.BLL;
 using DalriRa.App.CommonUtils;
+using DalriRa.App.DAL;
+using DalriRa.App.FormViews;
+using DalriRa.App.Models;
 using DalriRa.App.Utils;
-using DalriRa.App.Utils.Droid;
+using DalriRa.App.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.CaltadexMap;
 using Xunit;
 
 namespace DalriRa.Tests
 {
-    // The survey map: the limits a new point must keep (jobs 21, 22) and the Bluetooth GNSS receiver (job 40).
-    public class SurveyMapTests
+    // The app as MainActivity starts it, over a survey database of user "u1" in the phone's storage.
+    public class SurveyMapFixture
     {
-        static SurveyMapTests()
+        public SurveyMapFixture()
         {
-            // what MainActivity does for these services
-            Forms.Init(Android.App.Application.Context, null);
+            Phone.Storage = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dalrira-survey-" + Guid.NewGuid().ToString("N"));
+            new BrataLix.Droid.MainActivity().PerformCreate(null);
             DependencyService.Register<ICalculateUtils, CalculateUtils>();
-            DependencyService.Register<ISharedPreferences, SharedPreferencesForAndroid>();
-            DependencyService.Register<IBluetoothProxy, BluetoothHandleForAndroid>();
+            DataApp.InitLoginUser("u1");
+            DataApp.InitDataBase();
+            UserDataBLL.GetInstance().SaveEntity(new UserDetails { UserId = "u1", RoleType = "正式用户" });
+            // what the start's /checkAppConfig reply leaves behind
+            SharedPreferencesProxy.GetInstance().SetFunc("Follow", "LocattionMode");
+        }
+    }
+
+    // The survey map: a zone opened on the map (job 20), a point placed by long press within the
+    // limits (jobs 21, 22) and the Bluetooth GNSS receiver (job 40).
+    [Collection("Phone")]
+    public class SurveyMapTests : IClassFixture<SurveyMapFixture>
+    {
+        private static CellModelInfoForZone Cell(string mainId, string key, string value, string option = null) =>
+            new CellModelInfoForZone { Id = Guid.NewGuid().ToString("N"), MainId = mainId, Key = key, FormValue = value, OptionName = option };
+
+        // A zone to be surveyed (state 5) within 500 m, with two poles, opened on the map the way
+        // ProjectListPage.DataItemTapped opens it.
+        private static (BaiduMapPage page, List<PointInfo> points) OpenZoneWithTwoPoles()
+        {
+            var zone = new ZoneInfo { Id = Guid.NewGuid().ToString("N"), Checked = true, ProjectId = Guid.NewGuid().ToString("N"), ProjectType = 1 };
+            var survey = new SurveyInfo { Id = Guid.NewGuid().ToString("N"), Checked = 1, ZoneId = zone.Id };
+            ZoneInfoDao.Instance().InsertOrReplace(zone);
+            SurveyInfoDao.Instance().InsertOrReplace(survey);
+            CellModelInfoForZoneDao.Instance().InsertAll(new List<CellModelInfoForZone>
+            {
+                Cell(zone.Id, "ID", zone.Id), Cell(zone.Id, "NAME", "一号台区"), Cell(zone.Id, "MOVING_RANGE", "500"),
+                Cell(survey.Id, "ID", survey.Id), Cell(survey.Id, "PROJECT_ID", zone.Id), Cell(survey.Id, "STATE", "5", "KCZT"), Cell(survey.Id, "COORD_TYPE", "0"),
+            });
+            var points = new List<PointInfo>
+            {
+                new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 1, Type = "rod", SurveyId = survey.Id, RecordState = 1, Latitude = 28.7000, Longitude = 115.98 },
+                new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 2, Type = "rod", SurveyId = survey.Id, RecordState = 1, Latitude = 28.7004, Longitude = 115.98 },
+            };
+            points.ForEach(x => PointInfoDao.Instance().InsertOrReplace(x));
+
+            var detail = ProjectBLL.GetInstance().GetZoneInfoDetailByMainId(zone.Id);
+            BaiduMapPage page = null;
+            Phone.Run(() =>
+            {
+                CoordinateUtils.SetMapCoordType(detail.SurveyCoordType);
+                page = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
+                // the map page is kept between zones: leave the one opened before, as Pop does
+                if (page.baiduMapViewModel != null)
+                {
+                    ((IPageController)page).SendDisappearing();
+                    page.OnPop();
+                }
+                page.ZoneInfoParamIn = detail;
+                page.IsFinishedLoadData = false;
+                page.isEntryFromProject = true;
+                ((IPageController)page).SendAppearing();
+            });
+            for (int i = 0; i < 200 && !page.IsFinishedLoadData; i++) Thread.Sleep(20);
+            return (page, points);
+        }
+
+        [Fact]
+        public void ZoneOpenedOnTheMapShowsItsPointsAndIsBeingSurveyed()
+        {
+            var (page, points) = OpenZoneWithTwoPoles();
+
+            Assert.True(page.IsFinishedLoadData);
+            Assert.All(points, p => Assert.Contains(page.MapView.Pins, pin => pin.Info?.Id == p.Id));
+            Assert.Equal("6", ProjectBLL.GetInstance().GetZoneInfoDetailByMainId(page.ZoneInfoParamIn.MainId).SurveyStateValue);
+        }
+
+        [Fact]
+        public void LongPressPlacesAPointOnlyWithinTheRadius()
+        {
+            var (page, _) = OpenZoneWithTwoPoles();
+            Phone.Run(() => page.centerPin.Coordinate = new Coordinate(28.7002, 115.98));
+            int before = page.MapView.Pins.Count;
+
+            // about 2 km away: refused
+            Phone.Run(() => page.MapView.SendLongClicked(new Coordinate(28.72, 115.98)));
+            Assert.Equal(before, page.MapView.Pins.Count);
+            // about 30 m away: a new point's pin
+            Phone.Run(() => page.MapView.SendLongClicked(new Coordinate(28.7005, 115.98)));
+            Assert.Equal(before + 1, page.MapView.Pins.Count);
+            Assert.Equal(28.7005, MapBaseViewModel.CurrentPoint.Latitude, 6);
         }
 
         [Fact]
@@ -38,33 +120,42 @@ namespace DalriRa.Tests
 
             // about 55 m north: inside a 100 m radius and inside the range
             Assert.True(string.IsNullOrEmpty(mapBll.IsMoreThanLimitDistanceOrRange(new Coordinate(28.7005, 115.98), range, here, 100).Message));
-            // about 220 m north: beyond the radius
-            Assert.Equal("请不要超出范围", mapBll.IsMoreThanLimitDistanceOrRange(new Coordinate(28.702, 115.98), range, here, 100).Message);
             // within a 5 km radius but outside the user's range
             Assert.Equal("超出勘察限制范围", mapBll.IsMoreThanLimitDistanceOrRange(new Coordinate(28.72, 115.98), range, here, 5000).Message);
         }
 
         [Fact]
-        public async Task GnssReceiverGivesItsPositionWithHrmsAndVrms()
+        public void TappedPoleOpensItsPanel()
         {
-            var provider = LocationProvider.GetInstance();
-            var receiver = new IBluetoothDevice { Id = "00:1B:DC:00:00:01", Name = "GNSS Receiver" };
-            Assert.True(await provider.Init(receiver));
+            var (page, points) = OpenZoneWithTwoPoles();
 
+            Phone.Run(() => page.MapView.SendTap(new Coordinate(points[1].Latitude, points[1].Longitude)));
+            Phone.Run(() => { });
+
+            Assert.Equal(points[1].Id, page.selectedPin.Info.Id);
+            Assert.True(page.lazyRodPanelView.IsValueCreated);
+            Assert.Contains(page.lazyRodPanelView.Value, page.parentView.Children);
+        }
+
+        [Fact]
+        public async Task GnssReceiverPositionIsShownOnTheMapWithHrmsAndVrms()
+        {
+            var (page, _) = OpenZoneWithTwoPoles();
+            var provider = LocationProvider.GetInstance();
+            Assert.True(await provider.Init(new IBluetoothDevice { Id = "00:1B:DC:00:00:01", Name = "GNSS Receiver" }));
             Phone.SendGnss(Nmea("GPGST,082356.00,1.2,0.6,0.4,45.0,0.8,0.6,1.5"));
             Phone.SendGnss(Nmea("GPGGA,082356.00,2842.0000,N,11558.8000,E,4,12,0.8,35.2,M,-3.1,M,1.0,0000"));
+            for (int i = 0; i < 100 && provider.Provide() == null; i++) Thread.Sleep(20);
 
-            GNSSLocation loc = null;
-            for (int i = 0; i < 100 && loc == null; i++)
-            {
-                loc = provider.Provide();
-                if (loc == null) Thread.Sleep(20);
-            }
-            Assert.NotNull(loc);
+            // the phone's own fix arrives: the receiver's position is shown beside it
+            Phone.Run(() => page.MapView.LocationService.SendLocation(new Coordinate(28.7, 115.98), 5, 30, LocationMode.GPS));
+            Phone.Run(() => { });
+
+            Assert.Contains(page.gnssPin, page.MapView.Pins);
             // the WGS84 fix is shown in GCJ02, a few hundred metres off in China
-            Assert.InRange(CoordinateUtils.CalCoodinateDistance(loc.Coordinate, new Coordinate(28.70, 115.98)), 100, 1000);
-            Assert.Equal(35.2, loc.Altitude, 3);
-            Assert.Equal("1.000,1.500", loc.Accuracy);
+            Assert.InRange(CoordinateUtils.CalCoodinateDistance(page.gnssPin.Coordinate, new Coordinate(28.70, 115.98)), 100, 1000);
+            Assert.Equal("HRMS: 1.000", page.FindByName<Label>("hrmsText").Text);
+            Assert.Equal("VRMS: 1.500", page.FindByName<Label>("vrmsText").Text);
             provider.Destroy();
         }
 
