@@ -1,39 +1,70 @@
 using System;
 using System.Collections.Generic;
 using DalriRa.App.BLL;
+using DalriRa.App.Constant;
+using DalriRa.App.CrossModal;
+using DalriRa.App.CrossModal.Droid;
+using DalriRa.App.FormViews;
+using DalriRa.App.Log;
+using DalriRa.App.Log.Droid;
 using DalriRa.App.Models;
+using DalriRa.App.Utils;
+using DalriRa.App.Utils.Droid;
+using DalriRa.App.ViewModels;
+using Xamarin.Forms;
 using Xunit;
 
 namespace DalriRa.Tests
 {
-    // The point detail pages (jobs 24, 25) save through the type BLLs; what is saved is shown
-    // again when the page is opened for the same point.
+    // The point detail pages (jobs 24, 25): what a page's view model saves for a point of the zone
+    // open on the map is shown again when the page is opened for that point.
     [Collection("Phone")]
     public class PointPagesTests : IClassFixture<FoundationFixture>
     {
+        static BaiduMapPage map;
+
+        // The rest of what MainActivity registers and the app, then the map page opened for a zone
+        // as the project list opens it.
+        static string OpenZoneOnTheMap()
+        {
+            if (map == null)
+            {
+                DependencyService.Register<ILogerFileHandler, LogFileHandlerForAndroid>();
+                DependencyService.Register<ISharedPreferences, SharedPreferencesForAndroid>();
+                DependencyService.Register<IModalView, ModalViewAndroidImplementation>();
+                DependencyService.Register<IEncryptUtils, EncryptUtils>();
+                DependencyService.Register<ISerializeUserDataUtils, SerializeUserDataUtils>();
+                if (Application.Current == null) new DalriRa.App.App();
+                SharedPreferencesProxy.GetInstance().SetFunc("Follow", "LocattionMode");
+                map = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
+            }
+            map.ZoneInfoParamIn = new ZoneInfoDetail { MainId = Guid.NewGuid().ToString("N"), SurveyId = Guid.NewGuid().ToString("N"), SurveyStateValue = "6" };
+            map.isEntryFromProject = true;
+            map.SendAppearing();
+            return map.ZoneInfoParamIn.SurveyId;
+        }
+
         private static PointInfo NewPoint(string type, string surveyId, int code, double lat) =>
             new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = code, Type = type, SurveyId = surveyId, RecordState = 1, Latitude = lat, Longitude = 115.9 };
 
         [Fact]
-        public void RodAttributesAndPhotoAreSavedAndShownAgain()
+        public void RodAttributesAndPhotoAreEnteredSavedAndShownAgain()
         {
-            var point = NewPoint("rod", Guid.NewGuid().ToString("N"), 1, 28.7);
-            var rod = RodBLL.GetInstance().GetRodDetailByMainId(point);
-            Assert.False(rod.isExistence);
-            rod.MainId = rod.PointInfoId = point.Id;
-            rod.Code = "7";
-            rod.RodHeight = "12";
-            rod.RodType = "1";
+            var point = NewPoint("rod", OpenZoneOnTheMap(), 0, 28.7);
+            MapBaseViewModel.CurrentPoint = point;
+            var page = new RodDetailViewModel("0", null, PointDetailTypeEnum.SinglePointMode);
+            var rod = page.pageModel.Rod;
+            (rod.RodHeight, rod.RodMaterial, rod.RodTipDiameter, rod.SortMode, rod.SegmentMode) = ("12", "1", "190", "1", "1");
+            rod.PhotoList = new List<string> { "/photos/a1b2.jpg" };
+            bool saved = false;
+            page.SubmitCommand.Execute(new Next(r => saved = r));
+            Assert.True(saved);
 
-            RodBLL.GetInstance().SavePointAndSegment(rod, point, new List<LoopDetail>());
-            AttachmentBLL.GetInstance().SaveAttachments(point, new Dictionary<string, List<string>> { { "0", new List<string> { "/photos/a1b2.jpg" } } }, new Dictionary<string, string>());
-
-            var shown = RodBLL.GetInstance().GetRodDetailByMainId(point);
-            AttachmentBLL.GetInstance().InitPointAttachmentInfo(shown);
+            MapBaseViewModel.CurrentPoint = point;
+            var shown = new RodDetailViewModel("0", null, PointDetailTypeEnum.SinglePointMode).pageModel.Rod;
             Assert.True(shown.isExistence);
-            Assert.Equal(("7", "12", "1"), (shown.Code, shown.RodHeight, shown.RodType));
-            Assert.Single(shown.PhotoList);
-            Assert.Contains("a1b2", shown.PhotoList[0]);
+            Assert.Equal(("12", "1", "190"), (shown.RodHeight, shown.RodMaterial, shown.RodTipDiameter));
+            Assert.Contains("a1b2", Assert.Single(shown.PhotoList));
         }
 
         [Fact]
