@@ -101,23 +101,31 @@ namespace DalriRa.Tests
             Assert.Equal(("户表1", "3", "12"), (shown.HouseName, shown.houseTableDetail.Epitopes, shown.houseTableDetail.HouseholdNumbers));
         }
 
+        // Job 24: a transformer between the main and the side pole.
         [Fact]
         public void TransformerIsInsertedOnItsMainAndSidePoles()
         {
-            var surveyId = Guid.NewGuid().ToString("N");
+            var surveyId = OpenZoneOnTheMap();
             var main = NewPoint("rod", surveyId, 1, 28.7);
             var side = NewPoint("rod", surveyId, 2, 28.7001);
+            foreach (var pole in new[] { main, side })
+            {
+                var rod = RodBLL.GetInstance().GetRodDetailByMainId(pole);
+                (rod.MainId, rod.RodCode) = (pole.Id, "Z-" + pole.Code);
+                RodBLL.GetInstance().SavePointAndSegment(rod, pole, new List<LoopDetail>());
+            }
             var trans = NewPoint("transformer", surveyId, 3, 28.70005);
-            var detail = TransformerBLL.GetInstance().GetTransformerDetailByMainId(trans);
-            detail.MainId = detail.PointInfoId = trans.Id;
-            detail.MainRodId = main.Id;
-            detail.SubRodId = side.Id;
+            MapBaseViewModel.CurrentPoint = trans;
+            var page = new TransformerDetailViewModel(main.Id, side.Id, "11", PointDetailTypeEnum.SinglePointMode);
+            (page.pageModel.transformerDetail.TransCapacity, page.pageModel.transformerDetail.InstallType) = ("200", "1");
+            bool saved = false;
+            page.SubmitCommand.Execute(new Next(r => saved = r));
+            Assert.True(saved);
 
-            TransformerBLL.GetInstance().SaveSinglePointInfo(trans, detail);
-
-            var shown = TransformerBLL.GetInstance().GetTransformerDetailByMainId(trans);
+            MapBaseViewModel.CurrentPoint = trans;
+            var shown = new TransformerDetailViewModel(main.Id, side.Id, "11", PointDetailTypeEnum.SinglePointMode).pageModel.transformerDetail;
             Assert.True(shown.isExistence);
-            Assert.Equal((main.Id, side.Id), (shown.MainRodId, shown.SubRodId));
+            Assert.Equal((main.Id, side.Id, "200"), (shown.MainRodId, shown.SubRodId, shown.TransCapacity));
         }
     }
 }
