@@ -164,11 +164,6 @@ namespace DalriRa.App.ContentViews
             }
         }
 
-        protected override string GetCurrentConnectorId()
-        {
-            return viewModel?.pageModel.transformerDetail.MainRodId;
-        }
-
         public override async void BlankArea_OnTapped()
         {
             if (viewModel == null)
