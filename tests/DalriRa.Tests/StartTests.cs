@@ -47,18 +47,26 @@ namespace DalriRa.Tests
         public void StartsOnTheIntroAndEntersTheLoginPage()
         {
             var launcher = new Launcher(Temp("phone"), StartServer());
-            launcher.Start();
-            Assert.Equal("IntroductoryPages", launcher.TopPage.GetType().Name);
+            try
+            {
+                launcher.Start();
+                Assert.Equal("IntroductoryPages", launcher.TopPage.GetType().Name);
 
-            for (int i = 0; i < 10 && !launcher.Screen().Contains("[立即进入]"); i++)
-                launcher.Run("swipe left");
-            launcher.Run("tap 立即进入");
-            // the app asks whether to watch the intro video first
-            launcher.Run("tap 取消");
+                for (int i = 0; i < 10 && !launcher.Screen().Contains("[立即进入]"); i++)
+                    launcher.Run("swipe left");
+                launcher.Run("tap 立即进入");
+                // the app asks whether to watch the intro video first
+                launcher.Run("tap 取消");
 
-            for (int i = 0; i < 300 && launcher.TopPage.GetType().Name != "LoginPage"; i++)
-                Thread.Sleep(100);
-            Assert.True(launcher.TopPage.GetType().Name == "LoginPage", launcher.Screen());
+                for (int i = 0; i < 300 && launcher.TopPage.GetType().Name != "LoginPage"; i++)
+                    Thread.Sleep(100);
+                Assert.True(launcher.TopPage.GetType().Name == "LoginPage", launcher.Screen());
+            }
+            finally
+            {
+                // the metadata the start loaded stays in the process; the other tests start without it
+                DalriRa.App.CommonUtils.MetaDataUtils.SurveyMetaData.Clear();
+            }
         }
     }
 }
