@@ -38,7 +38,7 @@ namespace DalriRa.App.CommonUtils
 
 
 
-                property.SetValue(tChild, value);
+                if (property.CanWrite) property.SetValue(tChild, value);
 
             }
 

@@ -48,6 +48,22 @@ namespace Xamarin.Forms.Platform.Android
             Enable(page);
             page.Layout(Screen);
             page.SendAppearing();
+            // As Forms' navigation renderer does: the page left disappears, the page now on top appears.
+            if (page is NavigationPage nav)
+            {
+                Page shown = nav.CurrentPage;
+                EventHandler<NavigationEventArgs> show = (s, e) =>
+                {
+                    if (shown != null && shown != nav.CurrentPage) ((IPageController)shown).SendDisappearing();
+                    shown = nav.CurrentPage;
+                    Enable(shown);
+                    shown.Layout(Screen);
+                    ((IPageController)shown).SendAppearing();
+                };
+                nav.Pushed += show;
+                nav.Popped += show;
+                nav.PoppedToRoot += show;
+            }
         }
 
         /// <summary>The page that the user sees: the top modal page, else the main page, through its navigation.</summary>
