@@ -59,7 +59,11 @@ namespace DalriRa.Tests
                 new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 1, Type = "rod", SurveyId = survey.Id, RecordState = 1, Latitude = 28.7000, Longitude = 115.98 },
                 new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 2, Type = "rod", SurveyId = survey.Id, RecordState = 1, Latitude = 28.7004, Longitude = 115.98 },
             };
-            points.ForEach(x => PointInfoDao.Instance().InsertOrReplace(x));
+            points.ForEach(x => PointBLL.GetInstance().InsertPointInfo(x, new List<CellModelInfoForPoint>
+            {
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = x.Id, Key = "ID", FormValue = x.Id },
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = x.Id, Key = "ROD_CODE", FormValue = "Z-" + x.Code },
+            }));
 
             var detail = ProjectBLL.GetInstance().GetZoneInfoDetailByMainId(zone.Id);
             BaiduMapPage page = null;
