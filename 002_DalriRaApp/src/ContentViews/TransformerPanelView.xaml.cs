@@ -23,6 +23,11 @@ namespace DalriRa.App.ContentViews
             InitializeComponent();
         }
 
+        protected override string GetCurrentConnectorId()
+        {
+            return viewModel?.pageModel.transformerDetail.MainRodId;
+        }
+
         public override void OnDisappearing()
         {
             base.OnDisappearing();
