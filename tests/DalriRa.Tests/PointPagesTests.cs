@@ -47,10 +47,9 @@ namespace DalriRa.Tests
         private static PointInfo NewPoint(string type, string surveyId, int code, double lat) =>
             new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = code, Type = type, SurveyId = surveyId, RecordState = 1, Latitude = lat, Longitude = 115.9 };
 
-        [Fact]
-        public void RodAttributesAndPhotoAreEnteredSavedAndShownAgain()
+        // A new rod as RodDetailPage saves it: height, material, tip diameter and a photo.
+        static bool SaveRod(PointInfo point)
         {
-            var point = NewPoint("rod", OpenZoneOnTheMap(), 0, 28.7);
             MapBaseViewModel.CurrentPoint = point;
             var page = new RodDetailViewModel("0", null, PointDetailTypeEnum.SinglePointMode);
             var rod = page.pageModel.Rod;
@@ -58,13 +57,37 @@ namespace DalriRa.Tests
             rod.PhotoList = new List<string> { "/photos/a1b2.jpg" };
             bool saved = false;
             page.SubmitCommand.Execute(new Next(r => saved = r));
-            Assert.True(saved);
+            return saved;
+        }
+
+        [Fact]
+        public void RodAttributesAndPhotoAreEnteredSavedAndShownAgain()
+        {
+            var point = NewPoint("rod", OpenZoneOnTheMap(), 0, 28.7);
+            Assert.True(SaveRod(point));
 
             MapBaseViewModel.CurrentPoint = point;
             var shown = new RodDetailViewModel("0", null, PointDetailTypeEnum.SinglePointMode).pageModel.Rod;
             Assert.True(shown.isExistence);
             Assert.Equal(("12", "1", "190"), (shown.RodHeight, shown.RodMaterial, shown.RodTipDiameter));
             Assert.Contains("a1b2", Assert.Single(shown.PhotoList));
+        }
+
+        // Job 27: the point's panel deletes it (the "don't ask again" choice already made).
+        [Fact]
+        public void RodIsDeletedFromItsPanel()
+        {
+            var surveyId = OpenZoneOnTheMap();
+            var point = NewPoint("rod", surveyId, 0, 28.73);
+            Assert.True(SaveRod(point));
+            SharedPreferencesProxy.GetInstance().SetFunc("true", "dotNotNotifyDeletePoint");
+            MapBaseViewModel.CurrentPoint = point;
+            var panel = new DalriRa.App.ContentViews.RodPanelView(map.baiduMapViewModel);
+            panel.Prepare(PointDetailTypeEnum.SinglePointMode);
+
+            panel.DeletePointClickedCommand.Execute(null);
+
+            Assert.DoesNotContain(PointBLL.GetInstance().GetPointInfoBySurveyId(surveyId), p => p.Id == point.Id);
         }
 
         [Fact]
