@@ -91,37 +91,43 @@ namespace DalriRa.Tests
         }
 
         [Fact]
-        public void CableAttributesAreSavedAndShownAgain()
+        public void CableAttributesAreEnteredSavedAndShownAgain()
         {
-            var point = NewPoint("cable", Guid.NewGuid().ToString("N"), 1, 28.71);
-            var cable = CableBLL.GetInstance().GetCableDetailByMainId(point);
-            cable.MainId = cable.PointInfoId = point.Id;
-            cable.CableCode = "L-3";
-            cable.CableType = "2";
+            var point = NewPoint("cable", OpenZoneOnTheMap(), 0, 28.71);
+            MapBaseViewModel.CurrentPoint = point;
+            var page = new CableDetailViewModel("0", null, PointDetailTypeEnum.SinglePointMode);
+            (page.pageModel.cableDetail.CableType, page.pageModel.cableDetail.CableState) = ("2", "1");
+            // the passage pickers (laying mode ...) each get their first choice
+            foreach (var row in page.pageModel.PassageItemsList)
+                foreach (var key in new List<string>(row.LinkDictionary.Keys))
+                    row.LinkDictionary[key] ??= "1";
+            bool saved = false;
+            page.SubmitCommand.Execute(new Next(r => saved = r));
+            Assert.True(saved);
 
-            CableBLL.GetInstance().SavePointAndSegment(cable, point, new List<LoopDetail>());
-
-            var shown = CableBLL.GetInstance().GetCableDetailByMainId(point);
+            MapBaseViewModel.CurrentPoint = point;
+            var shown = new CableDetailViewModel("0", null, PointDetailTypeEnum.SinglePointMode).pageModel.cableDetail;
             Assert.True(shown.isExistence);
-            Assert.Equal(("L-3", "2"), (shown.CableCode, shown.CableType));
+            Assert.Equal(("2", "1"), (shown.CableType, shown.CableState));
         }
 
         // A house keeps its meter-table values (epitopes, household numbers) beside its own.
         [Fact]
-        public void HouseAndItsMeterTableAreSavedAndShownAgain()
+        public void HouseAndItsMeterTableAreEnteredSavedAndShownAgain()
         {
-            var point = NewPoint("house", Guid.NewGuid().ToString("N"), 1, 28.72);
-            var house = HouseBLL.GetInstance().GetHouseDetailByMainId(point);
-            house.MainId = house.PointInfoId = point.Id;
-            house.HouseName = "户表1";
-            house.houseTableDetail.Epitopes = "3";
-            house.houseTableDetail.HouseholdNumbers = "12";
+            var point = NewPoint("house", OpenZoneOnTheMap(), 0, 28.72);
+            MapBaseViewModel.CurrentPoint = point;
+            var page = new HouseDetailViewModel("0", PointDetailTypeEnum.SinglePointMode);
+            var house = page.pageModel.House;
+            (house.HouseState, house.houseTableDetail.Epitopes, house.houseTableDetail.HouseholdNumbers) = ("1", "3", "12");
+            bool saved = false;
+            page.SubmitCommand.Execute(new Next(r => saved = r));
+            Assert.True(saved);
 
-            HouseBLL.GetInstance().SavePointAndSegment(house, point, new List<LoopDetail>());
-
-            var shown = HouseBLL.GetInstance().GetHouseDetailByMainId(point);
+            MapBaseViewModel.CurrentPoint = point;
+            var shown = new HouseDetailViewModel("0", PointDetailTypeEnum.SinglePointMode).pageModel.House;
             Assert.True(shown.isExistence);
-            Assert.Equal(("户表1", "3", "12"), (shown.HouseName, shown.houseTableDetail.Epitopes, shown.houseTableDetail.HouseholdNumbers));
+            Assert.Equal(("3", "12"), (shown.houseTableDetail.Epitopes, shown.houseTableDetail.HouseholdNumbers));
         }
 
         // Job 24: a transformer between the main and the side pole.
