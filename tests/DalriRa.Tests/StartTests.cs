@@ -10,6 +10,7 @@ using Xunit;
 namespace DalriRa.Tests
 {
     // The start: the app as the launcher starts it (through MainActivity), against the server stand-in.
+    [Collection("Phone")]
     public class StartTests
     {
         static string Temp(string name)
@@ -42,7 +43,7 @@ namespace DalriRa.Tests
             throw new TimeoutException("the server stand-in did not start");
         }
 
-        [Fact(Skip = "MainActivity is out of the build until 002's App.xaml.cs compiles")]
+        [Fact]
         public void StartsOnTheIntroAndEntersTheLoginPage()
         {
             var launcher = new Launcher(Temp("phone"), StartServer());
