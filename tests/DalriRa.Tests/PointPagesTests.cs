@@ -47,10 +47,9 @@ namespace DalriRa.Tests
         private static PointInfo NewPoint(string type, string surveyId, int code, double lat) =>
             new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = code, Type = type, SurveyId = surveyId, RecordState = 1, Latitude = lat, Longitude = 115.9 };
 
-        [Fact]
-        public void RodAttributesAndPhotoAreEnteredSavedAndShownAgain()
+        // A new rod as RodDetailPage saves it: height, material, tip diameter and a photo.
+        static bool SaveRod(PointInfo point)
         {
-            var point = NewPoint("rod", OpenZoneOnTheMap(), 0, 28.7);
             MapBaseViewModel.CurrentPoint = point;
             var page = new RodDetailViewModel("0", null, PointDetailTypeEnum.SinglePointMode);
             var rod = page.pageModel.Rod;
@@ -58,7 +57,14 @@ namespace DalriRa.Tests
             rod.PhotoList = new List<string> { "/photos/a1b2.jpg" };
             bool saved = false;
             page.SubmitCommand.Execute(new Next(r => saved = r));
-            Assert.True(saved);
+            return saved;
+        }
+
+        [Fact]
+        public void RodAttributesAndPhotoAreEnteredSavedAndShownAgain()
+        {
+            var point = NewPoint("rod", OpenZoneOnTheMap(), 0, 28.7);
+            Assert.True(SaveRod(point));
 
             MapBaseViewModel.CurrentPoint = point;
             var shown = new RodDetailViewModel("0", null, PointDetailTypeEnum.SinglePointMode).pageModel.Rod;
@@ -67,38 +73,61 @@ namespace DalriRa.Tests
             Assert.Contains("a1b2", Assert.Single(shown.PhotoList));
         }
 
+        // Job 27: the point's panel deletes it (the "don't ask again" choice already made).
         [Fact]
-        public void CableAttributesAreSavedAndShownAgain()
+        public void RodIsDeletedFromItsPanel()
         {
-            var point = NewPoint("cable", Guid.NewGuid().ToString("N"), 1, 28.71);
-            var cable = CableBLL.GetInstance().GetCableDetailByMainId(point);
-            cable.MainId = cable.PointInfoId = point.Id;
-            cable.CableCode = "L-3";
-            cable.CableType = "2";
+            var surveyId = OpenZoneOnTheMap();
+            var point = NewPoint("rod", surveyId, 0, 28.73);
+            Assert.True(SaveRod(point));
+            SharedPreferencesProxy.GetInstance().SetFunc("true", "dotNotNotifyDeletePoint");
+            MapBaseViewModel.CurrentPoint = point;
+            var panel = new DalriRa.App.ContentViews.RodPanelView(map.baiduMapViewModel);
+            panel.Prepare(PointDetailTypeEnum.SinglePointMode);
 
-            CableBLL.GetInstance().SavePointAndSegment(cable, point, new List<LoopDetail>());
+            panel.DeletePointClickedCommand.Execute(null);
 
-            var shown = CableBLL.GetInstance().GetCableDetailByMainId(point);
+            Assert.DoesNotContain(PointBLL.GetInstance().GetPointInfoBySurveyId(surveyId), p => p.Id == point.Id);
+        }
+
+        [Fact]
+        public void CableAttributesAreEnteredSavedAndShownAgain()
+        {
+            var point = NewPoint("cable", OpenZoneOnTheMap(), 0, 28.71);
+            MapBaseViewModel.CurrentPoint = point;
+            var page = new CableDetailViewModel("0", null, PointDetailTypeEnum.SinglePointMode);
+            (page.pageModel.cableDetail.CableType, page.pageModel.cableDetail.CableState) = ("2", "1");
+            // the passage pickers (laying mode ...) each get their first choice
+            foreach (var row in page.pageModel.PassageItemsList)
+                foreach (var key in new List<string>(row.LinkDictionary.Keys))
+                    row.LinkDictionary[key] ??= "1";
+            bool saved = false;
+            page.SubmitCommand.Execute(new Next(r => saved = r));
+            Assert.True(saved);
+
+            MapBaseViewModel.CurrentPoint = point;
+            var shown = new CableDetailViewModel("0", null, PointDetailTypeEnum.SinglePointMode).pageModel.cableDetail;
             Assert.True(shown.isExistence);
-            Assert.Equal(("L-3", "2"), (shown.CableCode, shown.CableType));
+            Assert.Equal(("2", "1"), (shown.CableType, shown.CableState));
         }
 
         // A house keeps its meter-table values (epitopes, household numbers) beside its own.
         [Fact]
-        public void HouseAndItsMeterTableAreSavedAndShownAgain()
+        public void HouseAndItsMeterTableAreEnteredSavedAndShownAgain()
         {
-            var point = NewPoint("house", Guid.NewGuid().ToString("N"), 1, 28.72);
-            var house = HouseBLL.GetInstance().GetHouseDetailByMainId(point);
-            house.MainId = house.PointInfoId = point.Id;
-            house.HouseName = "户表1";
-            house.houseTableDetail.Epitopes = "3";
-            house.houseTableDetail.HouseholdNumbers = "12";
+            var point = NewPoint("house", OpenZoneOnTheMap(), 0, 28.72);
+            MapBaseViewModel.CurrentPoint = point;
+            var page = new HouseDetailViewModel("0", PointDetailTypeEnum.SinglePointMode);
+            var house = page.pageModel.House;
+            (house.HouseState, house.houseTableDetail.Epitopes, house.houseTableDetail.HouseholdNumbers) = ("1", "3", "12");
+            bool saved = false;
+            page.SubmitCommand.Execute(new Next(r => saved = r));
+            Assert.True(saved);
 
-            HouseBLL.GetInstance().SavePointAndSegment(house, point, new List<LoopDetail>());
-
-            var shown = HouseBLL.GetInstance().GetHouseDetailByMainId(point);
+            MapBaseViewModel.CurrentPoint = point;
+            var shown = new HouseDetailViewModel("0", PointDetailTypeEnum.SinglePointMode).pageModel.House;
             Assert.True(shown.isExistence);
-            Assert.Equal(("户表1", "3", "12"), (shown.HouseName, shown.houseTableDetail.Epitopes, shown.houseTableDetail.HouseholdNumbers));
+            Assert.Equal(("3", "12"), (shown.houseTableDetail.Epitopes, shown.houseTableDetail.HouseholdNumbers));
         }
 
         // Job 24: a transformer between the main and the side pole.
