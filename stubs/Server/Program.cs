@@ -301,6 +301,7 @@ app.Run();
 class DataFolder(string dir)
 {
     public static readonly JsonSerializerOptions Json = new() { WriteIndented = true, Encoder = JavaScriptEncoder.Create(UnicodeRanges.All) };
+    static readonly JsonSerializerOptions Line = new() { Encoder = JavaScriptEncoder.Create(UnicodeRanges.All) };
     JsonArray? accounts, projects;
 
     public JsonNode? Read(string name) => JsonNode.Parse(File.ReadAllText(Path.Combine(dir, name)));
@@ -322,7 +323,7 @@ class DataFolder(string dir)
     public void Keep(string name, JsonObject body)
     {
         Directory.CreateDirectory(Path.Combine(dir, "received"));
-        File.AppendAllText(Path.Combine(dir, "received", name + ".json"), body.ToJsonString() + "\n");
+        File.AppendAllText(Path.Combine(dir, "received", name + ".json"), body.ToJsonString(Line) + "\n");
     }
 
     public string? Attachment(string? attachId)

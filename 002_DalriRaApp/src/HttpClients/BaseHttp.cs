@@ -159,6 +159,7 @@ namespace DalriRa.App.HttpClients
                 message = jsonObject.GetValue("message").ToString();
                 return null;
             }
+            message = jsonObject.GetValue("message").ToString();
             return jsonObject;
         }
         /// <summary>

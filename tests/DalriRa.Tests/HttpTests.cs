@@ -1,0 +1,165 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
+using DalriRa.App.CommonUtils;
+using DalriRa.App.HttpClients;
+using DalriRa.App.Models;
+using DalriRa.App.Utils;
+using DalriRa.App.ViewModels;
+using Xunit;
+
+namespace DalriRa.Tests
+{
+    /// <summary>
+    /// The server stand-in, once per test run, as a process on a free port over a copy of its data folder, and the app
+    /// started against it as the launcher starts it. HttpConstant reads AppVersionConfig.HOST once, so every test
+    /// that starts the app in this run shares this one.
+    /// </summary>
+    public static class TestServer
+    {
+        static readonly StringBuilder output = new StringBuilder();
+        static readonly Lazy<string> host = new Lazy<string>(StartServer);
+        static readonly Lazy<Device.Launcher> app = new Lazy<Device.Launcher>(StartApp);
+
+        public static string Host => host.Value;
+
+        public static Device.Launcher App => app.Value;
+
+        static string StartServer()
+        {
+            var root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "DalriRa.sln"))) root = Path.GetDirectoryName(root);
+            var data = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dalrira-server-" + Guid.NewGuid().ToString("N"))).FullName;
+            foreach (var f in Directory.GetFiles(Path.Combine(root, "stubs", "Server", "data")))
+                File.Copy(f, Path.Combine(data, Path.GetFileName(f)));
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var started = new ManualResetEventSlim();
+            var process = new Process
+            {
+                StartInfo = new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "Server.dll")}\" --urls {url} --data \"{data}\"")
+                { RedirectStandardOutput = true, UseShellExecute = false }
+            };
+            process.OutputDataReceived += (s, e) =>
+            {
+                lock (output) output.AppendLine(e.Data);
+                if (e.Data?.Contains("Now listening") == true) started.Set();
+            };
+            process.Start();
+            process.BeginOutputReadLine();
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => { process.Kill(); Directory.Delete(data, true); };
+            if (!started.Wait(TimeSpan.FromSeconds(30))) throw new InvalidOperationException("the server stand-in did not start");
+            return url;
+        }
+
+        static Device.Launcher StartApp()
+        {
+            var launcher = new Device.Launcher(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dalrira-phone-" + Guid.NewGuid().ToString("N"))).FullName, Host);
+            launcher.Start();
+            for (int i = 0; i < 10 && !launcher.Screen().Contains("[立即进入]"); i++)
+                launcher.Run("swipe left");
+            launcher.Run("tap 立即进入");
+            launcher.Run("tap 取消");
+            if (!launcher.WaitFor("请输入您的账号", 60)) throw new InvalidOperationException("the app did not reach the login page:\n" + launcher.Screen());
+            return launcher;
+        }
+
+        /// <summary>The last SMS code that the server logged for the account.</summary>
+        public static string SmsCode(string username)
+        {
+            lock (output)
+            {
+                var found = Regex.Matches(output.ToString(), "SMS code for " + Regex.Escape(username) + @" \(.*?\): (\d{6})");
+                return found.Count == 0 ? null : found[found.Count - 1].Groups[1].Value;
+            }
+        }
+    }
+
+    // Log in, change and reset a password, and the metadata download at start, through the app's own clients.
+    public class HttpTests
+    {
+        public HttpTests() { _ = TestServer.App; }
+
+        static string Md5(string text) => EncryptUtilsProxy.GetInstance().EncryptByMD5(text);
+
+        static Task<(UserDetails user, Exception ex)> Login(string username, string password)
+        {
+            var done = new TaskCompletionSource<(UserDetails, Exception)>();
+            UserHttp.GetInstance().UserLogin(new UserRequestModel { Username = username, Password = Md5(password), UserDeviceInfo = UtilsForViewModels.GetUserDeviceInfo() },
+                (user, ex) => done.SetResult((user, ex)));
+            return done.Task.WaitAsync(TimeSpan.FromSeconds(30));
+        }
+
+        static async Task Register(string username, string password)
+        {
+            var done = new TaskCompletionSource<bool>();
+            UserHttp.GetInstance().RegisterHttps(new RegisterRequestModel { userAccount = username, userName = username, password = Md5(password), phoneNumber = "13900000000", UserDeviceInfo = UtilsForViewModels.GetUserDeviceInfo() },
+                (ok, ex) => done.SetResult(ok && ex == null));
+            Assert.True(await done.Task.WaitAsync(TimeSpan.FromSeconds(30)));
+        }
+
+        [Fact]
+        public void MetadataIsDownloadedAtStart()
+        {
+            Assert.True(MetaDataUtils.CheckMatchMetaData());
+            Assert.Equal("待勘察", MetaDataUtils.GetSurveyMetaDataByKey("5", "surveyMeta", "KCZT"));
+        }
+
+        [Fact]
+        public async Task LoginTakesTheRightPasswordAndRefusesAWrongOne()
+        {
+            var (user, ex) = await Login("test", "test123");
+            Assert.Null(ex);
+            Assert.Equal("注册用户", user.RoleType);
+            Assert.False(string.IsNullOrEmpty(user.Token));
+
+            (user, ex) = await Login("test", "wrong1");
+            Assert.Null(user);
+            Assert.Equal("用户名或密码错误", ex.Message);
+        }
+
+        [Fact]
+        public async Task ChangedPasswordReplacesTheOldOne()
+        {
+            await Register("change", "abc123");
+            var (user, _) = await Login("change", "abc123");
+            var done = new TaskCompletionSource<(bool, Exception)>();
+            UserHttp.GetInstance().ChangePasswordHttps(new UserRequestModel { Token = user.Token, Password = Md5("def456") }, (ok, ex) => done.SetResult((ok, ex)));
+            Assert.Equal((true, (Exception)null), await done.Task.WaitAsync(TimeSpan.FromSeconds(30)));
+
+            Assert.Null((await Login("change", "def456")).ex);
+            Assert.NotNull((await Login("change", "abc123")).ex);
+        }
+
+        [Fact]
+        public async Task PasswordIsResetWithTheSmsCodeOnly()
+        {
+            await Register("reset", "abc123");
+            var sent = new TaskCompletionSource<string>();
+            UserHttp.GetInstance().SendMessCodeHttps(new UserRequestModel { Username = "reset" }, "", (ok, status, ex) => sent.SetResult(status));
+            Assert.Equal("10200", await sent.Task.WaitAsync(TimeSpan.FromSeconds(30)));
+            var code = TestServer.SmsCode("reset");
+
+            async Task<(string status, Exception ex)> Reset(string withCode)
+            {
+                var done = new TaskCompletionSource<(string, Exception)>();
+                UserHttp.GetInstance().ResetPasswordHttps(new UserRequestModel { Username = "reset", Password = Md5("xyz789"), Code = withCode }, "", (ok, status, ex) => done.SetResult((status, ex)));
+                return await done.Task.WaitAsync(TimeSpan.FromSeconds(30));
+            }
+            var wrong = await Reset(code == "000000" ? "111111" : "000000");
+            Assert.NotEqual("10200", wrong.status);
+            Assert.Equal("验证码错误", wrong.ex.Message);
+            Assert.Equal("10200", (await Reset(code)).status);
+
+            Assert.Null((await Login("reset", "xyz789")).ex);
+        }
+    }
+}
