@@ -36,8 +36,20 @@ namespace DalriRa.Tests
     // The survey map: a zone opened on the map (job 20), a point placed by long press within the
     // limits (jobs 21, 22) and the Bluetooth GNSS receiver (job 40).
     [Collection("Phone")]
-    public class SurveyMapTests : IClassFixture<SurveyMapFixture>
+    public class SurveyMapTests : IClassFixture<SurveyMapFixture>, IDisposable
     {
+        // The map's view model listens to the static MapEvents: leave the map after each test.
+        public void Dispose()
+        {
+            var page = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
+            if (page?.baiduMapViewModel == null) return;
+            Phone.Run(() =>
+            {
+                ((IPageController)page).SendDisappearing();
+                page.OnPop();
+            });
+        }
+
         private static CellModelInfoForZone Cell(string mainId, string key, string value, string option = null) =>
             new CellModelInfoForZone { Id = Guid.NewGuid().ToString("N"), MainId = mainId, Key = key, FormValue = value, OptionName = option };
 
@@ -71,12 +83,6 @@ namespace DalriRa.Tests
             {
                 CoordinateUtils.SetMapCoordType(detail.SurveyCoordType);
                 page = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
-                // the map page is kept between zones: leave the one opened before, as Pop does
-                if (page.baiduMapViewModel != null)
-                {
-                    ((IPageController)page).SendDisappearing();
-                    page.OnPop();
-                }
                 page.ZoneInfoParamIn = detail;
                 page.IsFinishedLoadData = false;
                 page.isEntryFromProject = true;
