@@ -55,6 +55,7 @@ namespace DalriRa.Tests
             var rod = page.pageModel.Rod;
             (rod.RodHeight, rod.RodMaterial, rod.RodTipDiameter, rod.SortMode, rod.SegmentMode) = ("12", "1", "190", "1", "1");
             rod.PhotoList = new List<string> { "/photos/a1b2.jpg" };
+            (rod.SwitchModel, rod.SwitchState) = ("1", "1");
             bool saved = false;
             page.SubmitCommand.Execute(new Next(r => saved = r));
             return saved;
