@@ -43,30 +43,35 @@ namespace DalriRa.Tests
             throw new TimeoutException("the server stand-in did not start");
         }
 
-        [Fact(Skip = "passes alone; in the suite it loads the server's metadata (items without parentCode), after which PointPagesTests' rod page throws in ReflexUtils.GetPullDownListEntity")]
+        /// <summary>
+        /// As the phone starts an app, in a process of its own: the launcher (stubs/Device) starts MainActivity.
+        /// </summary>
+        [Fact]
         public void StartsOnTheIntroAndEntersTheLoginPage()
         {
-            var launcher = new Launcher(Temp("phone"), StartServer());
-            try
+            var start = new System.Diagnostics.ProcessStartInfo("dotnet")
             {
-                launcher.Start();
-                Assert.Equal("IntroductoryPages", launcher.TopPage.GetType().Name);
-
-                for (int i = 0; i < 10 && !launcher.Screen().Contains("[立即进入]"); i++)
-                    launcher.Run("swipe left");
-                launcher.Run("tap 立即进入");
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                UseShellExecute = false,
+                StandardOutputEncoding = System.Text.Encoding.UTF8,
+            };
+            foreach (var a in new[] { Path.Combine(AppContext.BaseDirectory, "Device.dll"), "--host", StartServer(), "--storage", Temp("phone") })
+                start.ArgumentList.Add(a);
+            using (var phone = System.Diagnostics.Process.Start(start))
+            {
+                phone.StandardInput.WriteLine("wait 1");
+                for (int i = 0; i < 4; i++) phone.StandardInput.WriteLine("swipe left");
                 // the app asks whether to watch the intro video first
-                launcher.Run("tap 取消");
-
-                for (int i = 0; i < 300 && launcher.TopPage.GetType().Name != "LoginPage"; i++)
-                    Thread.Sleep(100);
-                Assert.True(launcher.TopPage.GetType().Name == "LoginPage", launcher.Screen());
-            }
-            finally
-            {
-                // as in a new phone process, nothing is kept from this start of the app
-                DalriRa.App.ViewModels.BeanFactory.Instance().ClearBean();
-                DalriRa.App.App.isPushPage = DalriRa.App.App.isConfigFinished = false;
+                foreach (var line in new[] { "tap 立即进入", "tap 取消", "wait 3", "screen" })
+                    phone.StandardInput.WriteLine(line);
+                phone.StandardInput.Close();
+                var output = phone.StandardOutput.ReadToEndAsync();
+                Assert.True(phone.WaitForExit(120000), "the launcher did not quit");
+                var screens = output.Result.Split(new[] { "> " }, StringSplitOptions.None);
+                Assert.StartsWith("== IntroductoryPages ==", screens[0].Trim());
+                Assert.Contains("[立即进入]", output.Result);
+                Assert.StartsWith("screen\n== 登陆界面 ==", screens.Last().Replace("\r", ""));
             }
         }
     }
