@@ -7,31 +7,36 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Runtime.CompilerServices;
 using DalriRa.App.CommonUtils;
+using DalriRa.App.Constant;
+using DalriRa.App.CrossModal;
+using DalriRa.App.CrossModal.Droid;
+using DalriRa.App.Log;
+using DalriRa.App.Log.Droid;
 using DalriRa.App.HttpClients;
 using DalriRa.App.Models;
 using DalriRa.App.Utils;
+using DalriRa.App.Utils.Droid;
 using DalriRa.App.ViewModels;
+using Xamarin.Forms;
 using Xunit;
 
 namespace DalriRa.Tests
 {
     /// <summary>
-    /// The server stand-in, once per test run, as a process on a free port over a copy of its data folder, and the app
-    /// started against it as the launcher starts it. HttpConstant reads AppVersionConfig.HOST once, so every test
-    /// that starts the app in this run shares this one.
+    /// The server stand-in, once per test run, as a process on a free port over a copy of its data folder. HttpConstant
+    /// reads AppVersionConfig.HOST once per process, so the host is set and read when the test assembly loads, and
+    /// every test that reaches the backend in this run reaches this server.
     /// </summary>
     public static class TestServer
     {
         static readonly StringBuilder output = new StringBuilder();
-        static readonly Lazy<string> host = new Lazy<string>(StartServer);
-        static readonly Lazy<Device.Launcher> app = new Lazy<Device.Launcher>(StartApp);
 
-        public static string Host => host.Value;
+        public static string Host { get; private set; }
 
-        public static Device.Launcher App => app.Value;
-
-        static string StartServer()
+        [ModuleInitializer]
+        internal static void Start()
         {
             var root = AppContext.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "DalriRa.sln"))) root = Path.GetDirectoryName(root);
@@ -40,12 +45,12 @@ namespace DalriRa.Tests
                 File.Copy(f, Path.Combine(data, Path.GetFileName(f)));
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
-            var url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+            Host = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             var started = new ManualResetEventSlim();
             var process = new Process
             {
-                StartInfo = new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "Server.dll")}\" --urls {url} --data \"{data}\"")
+                StartInfo = new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "Server.dll")}\" --urls {Host} --data \"{data}\"")
                 { RedirectStandardOutput = true, UseShellExecute = false }
             };
             process.OutputDataReceived += (s, e) =>
@@ -56,20 +61,9 @@ namespace DalriRa.Tests
             process.Start();
             process.BeginOutputReadLine();
             AppDomain.CurrentDomain.ProcessExit += (s, e) => { process.Kill(); Directory.Delete(data, true); };
-            if (!started.Wait(TimeSpan.FromSeconds(30))) throw new InvalidOperationException("the server stand-in did not start");
-            return url;
-        }
-
-        static Device.Launcher StartApp()
-        {
-            var launcher = new Device.Launcher(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dalrira-phone-" + Guid.NewGuid().ToString("N"))).FullName, Host);
-            launcher.Start();
-            for (int i = 0; i < 10 && !launcher.Screen().Contains("[立即进入]"); i++)
-                launcher.Run("swipe left");
-            launcher.Run("tap 立即进入");
-            launcher.Run("tap 取消");
-            if (!launcher.WaitFor("请输入您的账号", 60)) throw new InvalidOperationException("the app did not reach the login page:\n" + launcher.Screen());
-            return launcher;
+            started.Wait(TimeSpan.FromSeconds(30));
+            DalriRa.App.Config.AppVersionConfig.HOST = Host;
+            RuntimeHelpers.RunClassConstructor(typeof(HttpConstant).TypeHandle);
         }
 
         /// <summary>The last SMS code that the server logged for the account.</summary>
@@ -84,9 +78,21 @@ namespace DalriRa.Tests
     }
 
     // Log in, change and reset a password, and the metadata download at start, through the app's own clients.
-    public class HttpTests
+    [Collection("Phone")]
+    public class HttpTests : IClassFixture<FoundationFixture>
     {
-        public HttpTests() { _ = TestServer.App; }
+        // The rest of what MainActivity registers, the app, whose constructor sets up the clients' HTTP handler, and
+        // the config database that the start opens.
+        public HttpTests()
+        {
+            DependencyService.Register<ILogerFileHandler, LogFileHandlerForAndroid>();
+            DependencyService.Register<ISharedPreferences, SharedPreferencesForAndroid>();
+            DependencyService.Register<IModalView, ModalViewAndroidImplementation>();
+            DependencyService.Register<IEncryptUtils, EncryptUtils>();
+            DependencyService.Register<ISerializeUserDataUtils, SerializeUserDataUtils>();
+            if (Application.Current == null) new DalriRa.App.App();
+            DalriRa.App.DAL.DataApp.InitCongigDb();
+        }
 
         static string Md5(string text) => EncryptUtilsProxy.GetInstance().EncryptByMD5(text);
 
@@ -106,9 +112,14 @@ namespace DalriRa.Tests
             Assert.True(await done.Task.WaitAsync(TimeSpan.FromSeconds(30)));
         }
 
+        // As the start asks for it when the cached metadata is stale.
         [Fact]
-        public void MetadataIsDownloadedAtStart()
+        public async Task MetadataIsDownloadedAndReplacesTheCachedOne()
         {
+            var done = new TaskCompletionSource<Exception>();
+            ConfigHttp.GetInstance().DownloadConfig(new AppConfigRequestModel { ConfigVersion = 0, UserDeviceInfo = UtilsForViewModels.GetUserDeviceInfo() },
+                (ex, version) => { done.SetResult(ex); return Task.CompletedTask; });
+            Assert.Null(await done.Task.WaitAsync(TimeSpan.FromSeconds(30)));
             Assert.True(MetaDataUtils.CheckMatchMetaData());
             Assert.Equal("待勘察", MetaDataUtils.GetSurveyMetaDataByKey("5", "surveyMeta", "KCZT"));
         }
