@@ -36,8 +36,20 @@ namespace DalriRa.Tests
     // The survey map: a zone opened on the map (job 20), a point placed by long press within the
     // limits (jobs 21, 22) and the Bluetooth GNSS receiver (job 40).
     [Collection("Phone")]
-    public class SurveyMapTests : IClassFixture<SurveyMapFixture>
+    public class SurveyMapTests : IClassFixture<SurveyMapFixture>, IDisposable
     {
+        // The map's view model listens to the static MapEvents: leave the map after each test.
+        public void Dispose()
+        {
+            var page = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
+            if (page?.baiduMapViewModel == null) return;
+            Phone.Run(() =>
+            {
+                ((IPageController)page).SendDisappearing();
+                page.OnPop();
+            });
+        }
+
         private static CellModelInfoForZone Cell(string mainId, string key, string value, string option = null) =>
             new CellModelInfoForZone { Id = Guid.NewGuid().ToString("N"), MainId = mainId, Key = key, FormValue = value, OptionName = option };
 
@@ -59,7 +71,11 @@ namespace DalriRa.Tests
                 new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 1, Type = "rod", SurveyId = survey.Id, RecordState = 1, Latitude = 28.7000, Longitude = 115.98 },
                 new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 2, Type = "rod", SurveyId = survey.Id, RecordState = 1, Latitude = 28.7004, Longitude = 115.98 },
             };
-            points.ForEach(x => PointInfoDao.Instance().InsertOrReplace(x));
+            points.ForEach(x => PointBLL.GetInstance().InsertPointInfo(x, new List<CellModelInfoForPoint>
+            {
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = x.Id, Key = "ID", FormValue = x.Id },
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = x.Id, Key = "ROD_CODE", FormValue = "Z-" + x.Code },
+            }));
 
             var detail = ProjectBLL.GetInstance().GetZoneInfoDetailByMainId(zone.Id);
             BaiduMapPage page = null;
@@ -67,12 +83,6 @@ namespace DalriRa.Tests
             {
                 CoordinateUtils.SetMapCoordType(detail.SurveyCoordType);
                 page = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
-                // the map page is kept between zones: leave the one opened before, as Pop does
-                if (page.baiduMapViewModel != null)
-                {
-                    ((IPageController)page).SendDisappearing();
-                    page.OnPop();
-                }
                 page.ZoneInfoParamIn = detail;
                 page.IsFinishedLoadData = false;
                 page.isEntryFromProject = true;
