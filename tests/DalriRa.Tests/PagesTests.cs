@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Device;
 using Xamarin.Forms;
@@ -31,39 +29,24 @@ namespace DalriRa.Tests
             return dir;
         }
 
-        static string StartServer()
-        {
-            var repo = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(repo.FullName, "stubs", "Server", "data"))) repo = repo.Parent;
-            var data = Temp("server");
-            foreach (var f in Directory.GetFiles(Path.Combine(repo.FullName, "stubs", "Server", "data")))
-                File.Copy(f, Path.Combine(data, Path.GetFileName(f)));
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var url = "http://127.0.0.1:" + port;
-            var main = System.Reflection.Assembly.Load("Server").EntryPoint;
-            new Thread(() => main.Invoke(null, new object[] { new[] { "--urls", url, "--data", data } })) { IsBackground = true }.Start();
-            for (int i = 0; i < 100; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", port)) return url; }
-                catch (SocketException) { Thread.Sleep(100); }
-            }
-            throw new TimeoutException("the server stand-in did not start");
-        }
-
-        /// <summary>Starts the app, enters it from the intro and logs in; the project list is on top.</summary>
-        static Launcher LoggedIn()
+        /// <summary>Starts the app against the shared server stand-in and enters it from the intro; the login page is on top.</summary>
+        static Launcher AtLogin()
         {
             AsNewProcess();
-            var launcher = new Launcher(Temp("phone"), StartServer());
+            var launcher = new Launcher(Temp("phone"), TestServer.Host);
             launcher.Start();
             for (int i = 0; i < 10 && !launcher.Screen().Contains("[立即进入]"); i++)
                 launcher.Run("swipe left");
             launcher.Run("tap 立即进入");
             launcher.Run("tap 取消");
             Assert.True(launcher.WaitFor("[登     录]"), launcher.Screen());
+            return launcher;
+        }
+
+        /// <summary>Starts the app, enters it from the intro and logs in; the project list is on top.</summary>
+        static Launcher LoggedIn()
+        {
+            var launcher = AtLogin();
             launcher.Run("type 请输入您的账号 test");
             launcher.Run("type 请输入登录密码 test123");
             launcher.Run("tap 登     录");
@@ -77,6 +60,99 @@ namespace DalriRa.Tests
         {
             Thread.Sleep(600);
             return launcher.Run("tap " + what);
+        }
+
+        /// <summary>Shows the buttons that LoginPage shows on iOS only (register, deregister).</summary>
+        static void AsOnIos(Launcher launcher, string button) =>
+            Android.App.Phone.Run(() => launcher.TopPage.FindByName<Button>(button).IsVisible = true);
+
+        static string LogIn(Launcher launcher, string username, string password)
+        {
+            launcher.Run("type 请输入您的账号 " + username);
+            launcher.Run("type 请输入登录密码 " + password);
+            return launcher.Run("tap 登     录");
+        }
+
+        /// <summary>Registers an account from the login page as on iOS; back on the login page.</summary>
+        static void Register(Launcher launcher, string username, string password)
+        {
+            AsOnIos(launcher, "RegisterBtn");
+            TapLater(launcher, "注册账号");
+            launcher.Run("type 请输入您的账号 " + username);
+            launcher.Run("type 请输入密码 " + password);
+            launcher.Run("type 请再次输入密码 " + password);
+            launcher.Run("type 请输入用户名 " + username);
+            launcher.Run("type 请输入电话号码 13900000001");
+            launcher.Run("tap 立即注册");
+            Assert.True(launcher.WaitFor("[登     录]"), launcher.Screen());
+        }
+
+        [Fact]
+        public void RegisteredAccountCanLogIn()
+        {
+            var launcher = AtLogin();
+            Register(launcher, "newuser", "abc123");
+            LogIn(launcher, "newuser", "abc123");
+            Assert.True(launcher.WaitFor("[分享工程]"), launcher.Screen());
+        }
+
+        [Fact]
+        public void DeregisteredAccountCannotLogIn()
+        {
+            var launcher = AtLogin();
+            Register(launcher, "gone", "abc123");
+
+            AsOnIos(launcher, "CancelBtn");
+            TapLater(launcher, "注销账号");
+            launcher.Run("type 请输入您的账号 gone");
+            launcher.Run("type 请输入密码 abc123");
+            Assert.Contains("操作成功", launcher.Run("tap 立即注销"));
+            Assert.True(launcher.WaitFor("[登     录]"), launcher.Screen());
+
+            LogIn(launcher, "gone", "abc123");
+            Assert.Equal("LoginPage", launcher.TopPage.GetType().Name);
+        }
+
+        [Fact]
+        public void PasswordIsResetBySmsCode()
+        {
+            var launcher = AtLogin();
+            Register(launcher, "forgot", "abc123");
+            TapLater(launcher, "找回密码");
+            launcher.Run("type 请输入账号名 forgot");
+            launcher.Run("tap 获取验证码");
+            for (int i = 0; i < 50 && TestServer.SmsCode("forgot") == null; i++) Thread.Sleep(100);
+            launcher.Run("type 请输入验证码 " + TestServer.SmsCode("forgot"));
+            launcher.Run("type 请输入新密码 xyz789");
+            launcher.Run("type 请再次输入新密码 xyz789");
+            launcher.Run("tap 确定");
+            Assert.True(launcher.WaitFor("[登     录]"), launcher.Screen());
+
+            LogIn(launcher, "forgot", "xyz789");
+            Assert.True(launcher.WaitFor("[分享工程]"), launcher.Screen());
+        }
+
+        [Fact]
+        public void WeakPasswordIsChangedAfterLogIn()
+        {
+            var launcher = AtLogin();
+            // the register page refuses a weak password: the account is made as an older client would
+            var made = new System.Threading.Tasks.TaskCompletionSource<bool>();
+            DalriRa.App.HttpClients.UserHttp.GetInstance().RegisterHttps(new DalriRa.App.Models.RegisterRequestModel { userAccount = "weak", userName = "weak",
+                password = DalriRa.App.Utils.EncryptUtilsProxy.GetInstance().EncryptByMD5("123456"), phoneNumber = "13900000002" }, (ok, ex) => made.SetResult(ok));
+            Assert.True(made.Task.Wait(TimeSpan.FromSeconds(30)) && made.Task.Result);
+
+            LogIn(launcher, "weak", "123456");
+            Assert.True(launcher.WaitFor("立即修改"), launcher.Screen());
+            launcher.Run("answer 立即修改");
+            launcher.Run("type 请输入原密码 123456");
+            launcher.Run("type 请输入新密码 abc456");
+            launcher.Run("type 请再次输入新密码 abc456");
+            launcher.Run("tap 确定");
+            Assert.True(launcher.WaitFor("[登     录]"), launcher.Screen());
+
+            LogIn(launcher, "weak", "abc456");
+            Assert.True(launcher.WaitFor("[分享工程]"), launcher.Screen());
         }
 
         [Fact]
