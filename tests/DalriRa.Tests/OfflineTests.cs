@@ -31,8 +31,12 @@ namespace DalriRa.Tests
             var server = (string)typeof(StartTests).GetMethod("StartServer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             Launcher = new Launcher(dir, server);
             Launcher.Start();
+            // dialogs that tests before left open on the phone are dismissed, as the back key would
+            while (Phone.AnswerAlert(null)) { }
             DataApp.InitLoginUser("u1");
             UserDataBLL.GetInstance().SaveEntity(new UserDetails { UserId = "u1", RealName = "张三", ShortCompanyName = "供电所" });
+            // after the last push of the tests before (the navigation drops a push within 500 ms of another)
+            Thread.Sleep(600);
             Phone.Run(() => ((BaseContentPage)Launcher.TopPage).Push(BeanFactory.Instance().GetBean<SettingPage>(typeof(SettingPage)), true));
             Launcher.WaitIdle();
         }
@@ -47,7 +51,7 @@ namespace DalriRa.Tests
         public OfflineTests(SettingsFixture fixture)
         {
             launcher = fixture.Launcher;
-            Assert.Equal("SettingPage", launcher.TopPage.GetType().Name);
+            Assert.True(launcher.TopPage is SettingPage, launcher.Screen() + string.Join("\n", launcher.TakeShown()));
         }
 
         // A finger is slower than the navigation's guard against a double push or pop (500 ms).
@@ -105,8 +109,9 @@ namespace DalriRa.Tests
             var screen = launcher.Screen().Split('\n').Select(l => l.Trim()).ToList();
             var first = screen.First(l => l.EndsWith("<switch on>") || l.EndsWith("<switch off>"));
             Run("tap " + first.Substring(0, first.IndexOf('.')));
-            Run("back");
+            var log = Run("back");
 
+            Assert.True(launcher.TopPage is SettingPage, log);
             var setting = JsonConvert.DeserializeObject<WaterMarkSetting>(Pref("WaterMarkSetting"));
             Assert.Equal(first.EndsWith("<switch off>"), setting.ShowAccountName);
         }
@@ -134,10 +139,13 @@ namespace DalriRa.Tests
                 // a long press removes it, once the user confirms
                 Run("hold 景德镇市");
                 var after = Run("answer 删除");
+                // the activity of an app started before (another test) shows the same dialog again
+                while (Phone.AnswerAlert(null)) { }
                 Assert.DoesNotContain("景德镇市", after);
                 Assert.DoesNotContain(offlineMap.Current, p => p.ID == 3602);
-                Run("back");
-                Run("back");
+                var back = Run("back");
+                back += Run("back");
+                Assert.True(launcher.TopPage is SettingPage, back);
             }
             finally
             {
