@@ -190,11 +190,10 @@ namespace DalriRa.App.FormViews
                 if (!isAllAlreadyDownCity)
                 {
                     // The province's own row is the entry whose CityId equals the group Id. Once
-                    // every city is downloaded, that row is marked too.
+                    // every city is downloaded, that row is marked too (the hot cities have none).
                     var targetProvinceItem = parentProvince.FirstOrDefault(c => c.CityId == parentProvince.Id);
-                    if (targetProvinceItem == null)
-                        return;
-                    targetProvinceItem = UtilsForViewModels.InitCityStatus(targetProvinceItem, OfflineStatusEnum.DownLoaded);
+                    if (targetProvinceItem != null)
+                        targetProvinceItem = UtilsForViewModels.InitCityStatus(targetProvinceItem, OfflineStatusEnum.DownLoaded);
                 }
             }
             // This runs for both a whole province and a single city, after the list statuses have
