@@ -178,24 +178,62 @@ namespace DalriRa.Tests
             Assert.Contains("示例公司", screen);
         }
 
-        [Fact]
-        public void ZoneCreatedByHandIsListed()
+        /// <summary>Creates a project and zone by hand from the project list; returns the list's screen.</summary>
+        static string CreateZone(Launcher launcher, string project, string zone)
         {
-            var launcher = LoggedIn();
-            launcher.Run("tap +");
+            TapLater(launcher, "+");
             TapLater(launcher, "新建工程");
-            launcher.Run("type 请输入项目名称 工程A");
-            launcher.Run("type 请输入台区名称 台区1");
+            launcher.Run("type 请输入项目名称 " + project);
+            launcher.Run("type 请输入台区名称 " + zone);
             launcher.Run("pick 8 第一批");
             launcher.Run("pick 12 10kV");
             launcher.Run("type 请输入勘察桩位移动范围 500");
             // the phone stand-in has no date dialog: the picked date is written as the page does
             Android.App.Phone.Run(() => launcher.TopPage.FindByName<Label>("dateLabel").Text = "2027-01-31");
-            var screen = launcher.Run("tap 确定");
+            return launcher.Run("tap 确定");
+        }
+
+        [Fact]
+        public void ZoneCreatedByHandIsListed()
+        {
+            var launcher = LoggedIn();
+            var screen = CreateZone(launcher, "工程A", "台区1");
 
             Assert.Equal("ProjectListPage", launcher.TopPage.GetType().Name);
             Assert.Contains("工程A", screen);
             Assert.Contains("台区1", screen);
+        }
+
+        [Fact]
+        public void SearchShowsOnlyMatchingZones()
+        {
+            var launcher = LoggedIn();
+            CreateZone(launcher, "工程S", "东区");
+            CreateZone(launcher, "工程T", "西区");
+
+            launcher.Run("type 请输入项目名称或台区名称 西区");
+            // the search key of the phone's keyboard (the launcher's type does not press it for a search bar)
+            Android.App.Phone.Run(() => ((ISearchBarController)launcher.TopPage.FindByName<SearchBar>("searchBar")).OnSearchButtonPressed());
+            var screen = launcher.Screen();
+            Assert.Contains("西区", screen);
+            Assert.DoesNotContain("东区", screen);
+        }
+
+        [Fact]
+        public void DeletedZoneLeavesTheList()
+        {
+            var launcher = LoggedIn();
+            CreateZone(launcher, "工程D", "台区D");
+
+            launcher.Run("tap 删除");
+            var screen = TapLater(launcher, "False");
+            System.Console.Error.WriteLine(screen);
+            screen = launcher.Run("tap 删除");
+            System.Console.Error.WriteLine(screen);
+            launcher.WaitIdle();
+            screen = launcher.Screen();
+            System.Console.Error.WriteLine(screen);
+            Assert.DoesNotContain("台区D", screen);
         }
     }
 }
