@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Device;
 using Xamarin.Forms;
@@ -226,13 +227,17 @@ namespace DalriRa.Tests
             CreateZone(launcher, "工程D", "台区D");
 
             launcher.Run("tap 删除");
-            var screen = TapLater(launcher, "False");
-            System.Console.Error.WriteLine(screen);
-            screen = launcher.Run("tap 删除");
-            System.Console.Error.WriteLine(screen);
+            // the phone stand-in taps a row as a whole: the row's check box is tapped as the phone would
+            var row = (ViewCell)typeof(Launcher).GetMethod("Find", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(launcher, new object[] { "台区D" });
+            Android.App.Phone.Run(() =>
+            {
+                var box = (Grid)((StackLayout)row.View).Children[0];
+                box.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(box);
+            });
+            TapLater(launcher, "删除");
+            launcher.Run("answer 确定");
             launcher.WaitIdle();
-            screen = launcher.Screen();
-            System.Console.Error.WriteLine(screen);
+            var screen = launcher.Screen();
             Assert.DoesNotContain("台区D", screen);
         }
     }
