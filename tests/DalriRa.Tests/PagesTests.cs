@@ -240,5 +240,20 @@ namespace DalriRa.Tests
             var screen = launcher.Screen();
             Assert.DoesNotContain("台区D", screen);
         }
+
+        [Fact]
+        public void ZipWithoutProjectDataIsRefused()
+        {
+            var launcher = LoggedIn();
+            var zip = Path.Combine(Temp("zip"), "其他.zip");
+            using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create))
+                using (var w = new StreamWriter(archive.CreateEntry("readme.txt").Open())) w.Write("no project");
+            launcher.Run("file " + zip);
+            TapLater(launcher, "+");
+            TapLater(launcher, "导入工程");
+            var screen = launcher.Run("tap 确定");
+            Assert.True(screen.Contains("不包含工程信息") || launcher.WaitFor("不包含工程信息"), screen);
+            Assert.Contains("暂无数据", launcher.Screen());
+        }
     }
 }
