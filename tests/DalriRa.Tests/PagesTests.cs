@@ -255,5 +255,34 @@ namespace DalriRa.Tests
             Assert.True(screen.Contains("不包含工程信息") || launcher.WaitFor("不包含工程信息"), screen);
             Assert.Contains("暂无数据", launcher.Screen());
         }
+
+        [Fact]
+        public void BatchCreationReportsTheRowWhoseProjectExists()
+        {
+            var launcher = LoggedIn();
+            CreateZone(launcher, "工程E", "台区E");
+            var xls = Path.Combine(Temp("xls"), "批量.xls");
+            var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            var sheet = book.CreateSheet();
+            var rows = new[]
+            {
+                new[] { "项目名称（必填）", "台区名称（必填）", "批次", "年份", "电压等级", "勘察桩位移动范围(m)", "截止日期", "备注" },
+                new[] { "工程N", "台区N", "第一批", "", "10kV", "300", "2027-01-31", "" },
+                new[] { "工程E", "台区E", "第一批", "", "10kV", "300", "2027-01-31", "" },
+            };
+            for (int r = 0; r < rows.Length; r++)
+            {
+                var row = sheet.CreateRow(r);
+                for (int c = 0; c < rows[r].Length; c++) row.CreateCell(c).SetCellValue(rows[r][c]);
+            }
+            using (var f = File.Create(xls)) book.Write(f);
+            launcher.Run("file " + xls);
+            TapLater(launcher, "+");
+            TapLater(launcher, "批量创建");
+            var screen = launcher.Run("tap 确定");
+            Assert.True(screen.Contains("第3行工程已存在") || launcher.WaitFor("第3行工程已存在"), screen);
+            launcher.Run("answer 确定");
+            Assert.True(launcher.WaitFor("台区N"), launcher.Screen());
+        }
     }
 }
