@@ -8,6 +8,7 @@ using DalriRa.App.FormViews;
 using DalriRa.App.Log;
 using DalriRa.App.Log.Droid;
 using DalriRa.App.Models;
+using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
 using DalriRa.App.Utils.Droid;
 using DalriRa.App.ViewModels;
@@ -22,6 +23,7 @@ namespace DalriRa.Tests
     public class PointPagesTests : IClassFixture<FoundationFixture>
     {
         static BaiduMapPage map;
+        static PointPagesTests() { Android.App.Phone.Shown += (k, t) => System.IO.File.AppendAllText("/tmp/points2_toasts.txt", k + ":" + t + "\n"); } //DEBUG
 
         // The rest of what MainActivity registers and the app, then the map page opened for a zone
         // as the project list opens it.
@@ -61,6 +63,15 @@ namespace DalriRa.Tests
             return saved;
         }
 
+        // The loop and passage pickers (laying mode ...) each get their first choice.
+        static void PickFirstChoices(params IEnumerable<LinkDetailModel>[] lists)
+        {
+            foreach (var rows in lists)
+            foreach (var row in rows ?? new List<LinkDetailModel>())
+                foreach (var key in new List<string>(row.LinkDictionary.Keys))
+                    row.LinkDictionary[key] ??= "1";
+        }
+
         [Fact]
         public void RodAttributesAndPhotoAreEnteredSavedAndShownAgain()
         {
@@ -98,10 +109,7 @@ namespace DalriRa.Tests
             MapBaseViewModel.CurrentPoint = point;
             var page = new CableDetailViewModel("0", null, PointDetailTypeEnum.SinglePointMode);
             (page.pageModel.cableDetail.CableType, page.pageModel.cableDetail.CableState) = ("2", "1");
-            // the passage pickers (laying mode ...) each get their first choice
-            foreach (var row in page.pageModel.PassageItemsList)
-                foreach (var key in new List<string>(row.LinkDictionary.Keys))
-                    row.LinkDictionary[key] ??= "1";
+            PickFirstChoices(page.pageModel.PassageItemsList);
             bool saved = false;
             page.SubmitCommand.Execute(new Next(r => saved = r));
             Assert.True(saved);
@@ -156,6 +164,108 @@ namespace DalriRa.Tests
             var shown = new TransformerDetailViewModel(main.Id, side.Id, "11", PointDetailTypeEnum.SinglePointMode).pageModel.transformerDetail;
             Assert.True(shown.isExistence);
             Assert.Equal((main.Id, side.Id, "200"), (shown.MainRodId, shown.SubRodId, shown.TransCapacity));
+        }
+
+        [Fact]
+        public void FeatureAttributesAreEnteredSavedAndShownAgain()
+        {
+            var point = NewPoint("feature", OpenZoneOnTheMap(), 0, 28.74);
+            MapBaseViewModel.CurrentPoint = point;
+            var page = new FeatureDetailViewModel(PointDetailTypeEnum.SinglePointMode);
+            (page.pageModel.Feature.FeatureType, page.pageModel.Feature.FeatureName, page.pageModel.Feature.Height) = ("1", "老樟树", "9");
+            bool saved = false;
+            page.SubmitCommand.Execute(new Next(r => saved = r));
+            Assert.True(saved);
+
+            MapBaseViewModel.CurrentPoint = point;
+            var shown = new FeatureDetailViewModel(PointDetailTypeEnum.SinglePointMode).pageModel.Feature;
+            Assert.True(shown.isExistence);
+            Assert.Equal(("老樟树", "9"), (shown.FeatureName, shown.Height));
+        }
+
+        // An electric device, a corner, a substation and a low crossarm hang on a rod of the zone.
+        [Fact]
+        public void ElectricDeviceAttributesAreEnteredSavedAndShownAgain()
+        {
+            var surveyId = OpenZoneOnTheMap();
+            var rod = NewPoint("rod", surveyId, 0, 28.75);
+            Assert.True(SaveRod(rod));
+            var point = NewPoint("electric", surveyId, 0, 28.7501);
+            MapBaseViewModel.CurrentPoint = point;
+            var page = new ElectricDetailViewModel(rod.Id, null, PointDetailTypeEnum.SinglePointMode);
+            (page.pageModel.ElectricDetailEntity.ElectricType, page.pageModel.ElectricDetailEntity.ElectricState) = ("1", "1");
+            PickFirstChoices(page.pageModel.ElectricItemsList, page.pageModel.LinkageItemsList, page.pageModel.PassageItemsList);
+            bool saved = false;
+            page.SubmitCommand.Execute(new Next(r => saved = r));
+            Assert.True(saved);
+
+            MapBaseViewModel.CurrentPoint = point;
+            var shown = new ElectricDetailViewModel(rod.Id, null, PointDetailTypeEnum.SinglePointMode).pageModel.ElectricDetailEntity;
+            Assert.True(shown.isExistence);
+            Assert.Equal((rod.Id, "1"), (shown.Parent, shown.ElectricState));
+        }
+
+        [Fact]
+        public void CornerAttributesAreEnteredSavedAndShownAgain()
+        {
+            var surveyId = OpenZoneOnTheMap();
+            var rod = NewPoint("rod", surveyId, 0, 28.76);
+            Assert.True(SaveRod(rod));
+            var point = NewPoint("corner", surveyId, 0, 28.7601);
+            MapBaseViewModel.CurrentPoint = point;
+            var page = new CornerDetailViewModel(rod.Id, PointDetailTypeEnum.SinglePointMode);
+            page.pageModel.Corner.CornerName = "村口拐点";
+            PickFirstChoices(page.pageModel.LinkageItemsList, page.pageModel.PassageItemsList);
+            bool saved = false;
+            page.SubmitCommand.Execute(new Next(r => saved = r));
+            Assert.True(saved);
+
+            MapBaseViewModel.CurrentPoint = point;
+            var shown = new CornerDetailViewModel(rod.Id, PointDetailTypeEnum.SinglePointMode).pageModel.Corner;
+            Assert.True(shown.isExistence);
+            Assert.Equal((rod.Id, "村口拐点"), (shown.Parent, shown.CornerName));
+        }
+
+        [Fact]
+        public void SubstationAttributesAreEnteredSavedAndShownAgain()
+        {
+            var surveyId = OpenZoneOnTheMap();
+            var rod = NewPoint("rod", surveyId, 0, 28.77);
+            Assert.True(SaveRod(rod));
+            var point = NewPoint("substation", surveyId, 0, 28.7701);
+            MapBaseViewModel.CurrentPoint = point;
+            var page = new SubstationDetailViewModel(rod.Id, null, PointDetailTypeEnum.SinglePointMode);
+            page.pageModel.substation.SubstationName = "东岗变";
+            PickFirstChoices(page.pageModel.LinkageItemsList, page.pageModel.PassageItemsList);
+            bool saved = false;
+            page.SubmitCommand.Execute(new Next(r => saved = r));
+            Assert.True(saved);
+
+            MapBaseViewModel.CurrentPoint = point;
+            var shown = new SubstationDetailViewModel(rod.Id, null, PointDetailTypeEnum.SinglePointMode).pageModel.substation;
+            Assert.True(shown.isExistence);
+            Assert.Equal((rod.Id, "东岗变"), (shown.Parent, shown.SubstationName));
+        }
+
+        [Fact]
+        public void LowCrossarmAttributesAreEnteredSavedAndShownAgain()
+        {
+            var surveyId = OpenZoneOnTheMap();
+            var rod = NewPoint("rod", surveyId, 0, 28.78);
+            Assert.True(SaveRod(rod));
+            var point = NewPoint("lowCrossarm", surveyId, 0, 28.7801);
+            MapBaseViewModel.CurrentPoint = point;
+            var page = new LowCrossarmDetailViewModel(rod.Id, null, PointDetailTypeEnum.SinglePointMode);
+            (page.pageModel.LowCrossarm.CrossarmType, page.pageModel.LowCrossarm.CrossarmState) = ("1", "1");
+            PickFirstChoices(page.pageModel.LinkageItemsList);
+            bool saved = false;
+            page.SubmitCommand.Execute(new Next(r => saved = r));
+            Assert.True(saved);
+
+            MapBaseViewModel.CurrentPoint = point;
+            var shown = new LowCrossarmDetailViewModel(rod.Id, null, PointDetailTypeEnum.SinglePointMode).pageModel.LowCrossarm;
+            Assert.True(shown.isExistence);
+            Assert.Equal((rod.Id, "1"), (shown.Parent, shown.CrossarmState));
         }
     }
 }
