@@ -63,9 +63,11 @@ namespace DalriRa.Tests
             return saved;
         }
 
-        // The loop and passage pickers (laying mode ...) each get their first choice.
-        static void PickFirstChoices(params IEnumerable<LinkDetailModel>[] lists)
+        // The loop and passage pickers (laying mode ...) each get their first choice, as the
+        // passage's own defaults do.
+        static void PickFirstChoices(PassageDetail passage, params IEnumerable<LinkDetailModel>[] lists)
         {
+            if (passage != null) (passage.PassageState, passage.LayingMode, passage.SortMode, passage.ProtectMode) = ("1", "1", "1", "1");
             foreach (var rows in lists)
             foreach (var row in rows ?? new List<LinkDetailModel>())
                 foreach (var key in new List<string>(row.LinkDictionary.Keys))
@@ -109,7 +111,7 @@ namespace DalriRa.Tests
             MapBaseViewModel.CurrentPoint = point;
             var page = new CableDetailViewModel("0", null, PointDetailTypeEnum.SinglePointMode);
             (page.pageModel.cableDetail.CableType, page.pageModel.cableDetail.CableState) = ("2", "1");
-            PickFirstChoices(page.pageModel.PassageItemsList);
+            PickFirstChoices(null, page.pageModel.PassageItemsList);
             bool saved = false;
             page.SubmitCommand.Execute(new Next(r => saved = r));
             Assert.True(saved);
@@ -194,7 +196,7 @@ namespace DalriRa.Tests
             MapBaseViewModel.CurrentPoint = point;
             var page = new ElectricDetailViewModel(rod.Id, null, PointDetailTypeEnum.SinglePointMode);
             (page.pageModel.ElectricDetailEntity.ElectricType, page.pageModel.ElectricDetailEntity.ElectricState) = ("1", "1");
-            PickFirstChoices(page.pageModel.ElectricItemsList, page.pageModel.LinkageItemsList, page.pageModel.PassageItemsList);
+            PickFirstChoices(page.pageModel.passageDetail, page.pageModel.ElectricItemsList, page.pageModel.LinkageItemsList, page.pageModel.PassageItemsList);
             bool saved = false;
             page.SubmitCommand.Execute(new Next(r => saved = r));
             Assert.True(saved);
@@ -215,7 +217,7 @@ namespace DalriRa.Tests
             MapBaseViewModel.CurrentPoint = point;
             var page = new CornerDetailViewModel(rod.Id, PointDetailTypeEnum.SinglePointMode);
             page.pageModel.Corner.CornerName = "村口拐点";
-            PickFirstChoices(page.pageModel.LinkageItemsList, page.pageModel.PassageItemsList);
+            PickFirstChoices(page.pageModel.passageDetail, page.pageModel.LinkageItemsList, page.pageModel.PassageItemsList);
             bool saved = false;
             page.SubmitCommand.Execute(new Next(r => saved = r));
             Assert.True(saved);
@@ -236,7 +238,7 @@ namespace DalriRa.Tests
             MapBaseViewModel.CurrentPoint = point;
             var page = new SubstationDetailViewModel(rod.Id, null, PointDetailTypeEnum.SinglePointMode);
             page.pageModel.substation.SubstationName = "东岗变";
-            PickFirstChoices(page.pageModel.LinkageItemsList, page.pageModel.PassageItemsList);
+            PickFirstChoices(page.pageModel.passageDetail, page.pageModel.LinkageItemsList, page.pageModel.PassageItemsList);
             bool saved = false;
             page.SubmitCommand.Execute(new Next(r => saved = r));
             Assert.True(saved);
@@ -257,7 +259,7 @@ namespace DalriRa.Tests
             MapBaseViewModel.CurrentPoint = point;
             var page = new LowCrossarmDetailViewModel(rod.Id, null, PointDetailTypeEnum.SinglePointMode);
             (page.pageModel.LowCrossarm.CrossarmType, page.pageModel.LowCrossarm.CrossarmState) = ("1", "1");
-            PickFirstChoices(page.pageModel.LinkageItemsList);
+            PickFirstChoices(null, page.pageModel.LinkageItemsList);
             bool saved = false;
             page.SubmitCommand.Execute(new Next(r => saved = r));
             Assert.True(saved);
