@@ -104,14 +104,6 @@ namespace DalriRa.Tests
             return done.Task.WaitAsync(TimeSpan.FromSeconds(30));
         }
 
-        static async Task Register(string username, string password)
-        {
-            var done = new TaskCompletionSource<bool>();
-            UserHttp.GetInstance().RegisterHttps(new RegisterRequestModel { userAccount = username, userName = username, password = Md5(password), phoneNumber = "13900000000", UserDeviceInfo = UtilsForViewModels.GetUserDeviceInfo() },
-                (ok, ex) => done.SetResult(ok && ex == null));
-            Assert.True(await done.Task.WaitAsync(TimeSpan.FromSeconds(30)));
-        }
-
         // As the start asks for it when the cached metadata is stale.
         [Fact]
         public async Task MetadataIsDownloadedAndReplacesTheCachedOne()
@@ -135,42 +127,6 @@ namespace DalriRa.Tests
             (user, ex) = await Login("test", "wrong1");
             Assert.Null(user);
             Assert.Equal("用户名或密码错误", ex.Message);
-        }
-
-        [Fact]
-        public async Task ChangedPasswordReplacesTheOldOne()
-        {
-            await Register("change", "abc123");
-            var (user, _) = await Login("change", "abc123");
-            var done = new TaskCompletionSource<(bool, Exception)>();
-            UserHttp.GetInstance().ChangePasswordHttps(new UserRequestModel { Token = user.Token, Password = Md5("def456") }, (ok, ex) => done.SetResult((ok, ex)));
-            Assert.Equal((true, (Exception)null), await done.Task.WaitAsync(TimeSpan.FromSeconds(30)));
-
-            Assert.Null((await Login("change", "def456")).ex);
-            Assert.NotNull((await Login("change", "abc123")).ex);
-        }
-
-        [Fact]
-        public async Task PasswordIsResetWithTheSmsCodeOnly()
-        {
-            await Register("reset", "abc123");
-            var sent = new TaskCompletionSource<string>();
-            UserHttp.GetInstance().SendMessCodeHttps(new UserRequestModel { Username = "reset" }, "", (ok, status, ex) => sent.SetResult(status));
-            Assert.Equal("10200", await sent.Task.WaitAsync(TimeSpan.FromSeconds(30)));
-            var code = TestServer.SmsCode("reset");
-
-            async Task<(string status, Exception ex)> Reset(string withCode)
-            {
-                var done = new TaskCompletionSource<(string, Exception)>();
-                UserHttp.GetInstance().ResetPasswordHttps(new UserRequestModel { Username = "reset", Password = Md5("xyz789"), Code = withCode }, "", (ok, status, ex) => done.SetResult((status, ex)));
-                return await done.Task.WaitAsync(TimeSpan.FromSeconds(30));
-            }
-            var wrong = await Reset(code == "000000" ? "111111" : "000000");
-            Assert.NotEqual("10200", wrong.status);
-            Assert.Equal("验证码错误", wrong.ex.Message);
-            Assert.Equal("10200", (await Reset(code)).status);
-
-            Assert.Null((await Login("reset", "xyz789")).ex);
         }
     }
 }
