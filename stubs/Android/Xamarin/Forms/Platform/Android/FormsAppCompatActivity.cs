@@ -26,6 +26,7 @@ namespace Xamarin.Forms.Platform.Android
             };
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, args) =>
             {
+                if (Application.Current != application) return;
                 var buttons = new[] { args.Accept, args.Cancel }.Where(b => b != null).ToList();
                 Phone.ShowAlert("alert", new PhoneAlert
                 {
@@ -37,6 +38,7 @@ namespace Xamarin.Forms.Platform.Android
             });
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, args) =>
             {
+                if (Application.Current != application) return;
                 var buttons = (args.Buttons ?? Enumerable.Empty<string>()).ToList();
                 if (args.Destruction != null) buttons.Insert(0, args.Destruction);
                 if (args.Cancel != null) buttons.Add(args.Cancel);
@@ -49,6 +51,7 @@ namespace Xamarin.Forms.Platform.Android
             });
             MessagingCenter.Subscribe<Page, PromptArguments>(this, Page.PromptSignalName, (page, args) =>
             {
+                if (Application.Current != application) return;
                 Phone.ShowAlert("prompt", new PhoneAlert
                 {
                     Title = args.Title,
