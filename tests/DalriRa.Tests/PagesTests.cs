@@ -95,6 +95,7 @@ namespace DalriRa.Tests
             Register(launcher, "newuser", "abc123");
             LogIn(launcher, "newuser", "abc123");
             Assert.True(launcher.WaitFor("[分享工程]"), launcher.Screen());
+            launcher.Run("answer 确定");
         }
 
         [Fact]
@@ -131,6 +132,7 @@ namespace DalriRa.Tests
 
             LogIn(launcher, "forgot", "xyz789");
             Assert.True(launcher.WaitFor("[分享工程]"), launcher.Screen());
+            launcher.Run("answer 确定");
         }
 
         [Fact]
@@ -154,6 +156,7 @@ namespace DalriRa.Tests
 
             LogIn(launcher, "weak", "abc456");
             Assert.True(launcher.WaitFor("[分享工程]"), launcher.Screen());
+            launcher.Run("answer 确定");
         }
 
         [Fact]
