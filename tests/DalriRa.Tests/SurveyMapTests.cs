@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Android.App;
 using DalriRa.App.BLL;
 using DalriRa.App.CommonUtils;
+using DalriRa.App.Constant;
 using DalriRa.App.DAL;
 using DalriRa.App.FormViews;
 using DalriRa.App.Models;
@@ -23,7 +24,10 @@ namespace DalriRa.Tests
         public SurveyMapFixture()
         {
             Phone.Storage = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dalrira-survey-" + Guid.NewGuid().ToString("N"));
-            new BrataLix.Droid.MainActivity().PerformCreate(null);
+            var activity = new BrataLix.Droid.MainActivity();
+            activity.PerformCreate(null);
+            // the app's navigation page, which the map's pages are pushed on
+            activity.PerformStart();
             DependencyService.Register<ICalculateUtils, CalculateUtils>();
             DataApp.InitLoginUser("u1");
             DataApp.InitDataBase();
@@ -55,7 +59,7 @@ namespace DalriRa.Tests
 
         // A zone to be surveyed (state 5) within 500 m, with two poles, opened on the map the way
         // ProjectListPage.DataItemTapped opens it.
-        private static (BaiduMapPage page, List<PointInfo> points) OpenZoneWithTwoPoles()
+        private static (BaiduMapPage page, List<PointInfo> points) OpenZoneWithTwoPoles(bool connected = false)
         {
             var zone = new ZoneInfo { Id = Guid.NewGuid().ToString("N"), Checked = true, ProjectId = Guid.NewGuid().ToString("N"), ProjectType = 1 };
             var survey = new SurveyInfo { Id = Guid.NewGuid().ToString("N"), Checked = 1, ZoneId = zone.Id };
@@ -76,6 +80,12 @@ namespace DalriRa.Tests
                 new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = x.Id, Key = "ID", FormValue = x.Id },
                 new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = x.Id, Key = "ROD_CODE", FormValue = "Z-" + x.Code },
             }));
+            if (connected)
+            {
+                points[1].Parent = points[0].Id;
+                RodBLL.GetInstance().SavePointAndSegment(PointBLL.GetInstance().GetCellModelByMainId(points[1].Id), points[1],
+                    LoopBLL.GetInstance().GetLoopListInfoByPoint(points[1].Id, "rod", true));
+            }
 
             var detail = ProjectBLL.GetInstance().GetZoneInfoDetailByMainId(zone.Id);
             BaiduMapPage page = null;
@@ -167,6 +177,37 @@ namespace DalriRa.Tests
             Assert.Equal("HRMS: 1.000", page.FindByName<Label>("hrmsText").Text);
             Assert.Equal("VRMS: 1.500", page.FindByName<Label>("vrmsText").Text);
             provider.Destroy();
+        }
+
+        [Fact]
+        public void SpanSplitIntoThreeEqualPartsGivesTheRodFormTwoPoints()
+        {
+            var (page, points) = OpenZoneWithTwoPoles(true);
+            var vm = page.baiduMapViewModel;
+
+            Phone.Run(() => page.MapView.Polylines.Single(x => x.Info?.EndId == points[1].Id).SendClicked());
+            Phone.Run(() => { vm.mapPageModel.EntryDFSText = "3"; vm.SegmentPositioningConfirmCommand.Execute(null); });
+            Phone.Run(() => { });
+            var form = Assert.IsType<RodDetailPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
+            Thread.Sleep(500);
+            Phone.Run(() => form.Pop());
+
+            // the form saves one pole at each division of the span, the span's end excluded
+            Assert.Equal(PointDetailTypeEnum.SXAndFDMode, form.PointDetailTypeEnum);
+            Assert.Equal(new[] { 28.70013, 28.70027 }, form.DestCoorList.Select(x => Math.Round(x.Latitude, 5)));
+        }
+
+        [Fact]
+        public void PointListListsTheZonesPoints()
+        {
+            var (page, points) = OpenZoneWithTwoPoles();
+
+            Phone.Run(() => page.baiduMapViewModel.PointListInfoCommand.Execute(null));
+            Phone.Run(() => { });
+            var list = BeanFactory.Instance().GetBean<PointListPage>(typeof(PointListPage));
+
+            Assert.Equal(points.Select(x => x.Id).OrderBy(x => x), list.viewModel.PageModel.PointListEntity.Select(x => x.PointId).OrderBy(x => x));
+            Phone.Run(() => list.viewModel.BackCommand.Execute(null));
         }
 
         static string Nmea(string body)

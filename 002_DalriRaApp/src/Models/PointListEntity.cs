@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 
 namespace DalriRa.App.Models
@@ -5,7 +6,7 @@ namespace DalriRa.App.Models
     /// <summary>
     /// 点位列表中的一行
     /// </summary>
-    public class PointListEntity : INotifyPropertyChanged
+    public class PointListEntity : INotifyPropertyChanged, IComparable<PointListEntity>
     {
         public string PointId { get; set; }
         public string PointType { get; set; }
@@ -21,6 +22,14 @@ namespace DalriRa.App.Models
 
         private bool _isShowCheckBox;
         public bool IsShowCheckBox { get { return _isShowCheckBox; } set { _isShowCheckBox = value; OnPropertyChanged("IsShowCheckBox"); } }
+
+        // the list is sorted by point code (PointBLL.GetPointList)
+        public int CompareTo(PointListEntity other)
+        {
+            double.TryParse(SortCode, out double code);
+            double.TryParse(other?.SortCode, out double otherCode);
+            return code.CompareTo(otherCode);
+        }
 
         public event PropertyChangedEventHandler PropertyChanged;
         protected virtual void OnPropertyChanged(string propertyName)
