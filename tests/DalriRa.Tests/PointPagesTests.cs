@@ -23,7 +23,6 @@ namespace DalriRa.Tests
     public class PointPagesTests : IClassFixture<FoundationFixture>
     {
         static BaiduMapPage map;
-        static PointPagesTests() { Android.App.Phone.Shown += (k, t) => System.IO.File.AppendAllText("/tmp/points2_toasts.txt", k + ":" + t + "\n"); } //DEBUG
 
         // The rest of what MainActivity registers and the app, then the map page opened for a zone
         // as the project list opens it.
@@ -249,6 +248,7 @@ namespace DalriRa.Tests
             Assert.Equal((rod.Id, "东岗变"), (shown.Parent, shown.SubstationName));
         }
 
+        // The low crossarm's loops are built when its page appears (LoadData → ParentIdChanged).
         [Fact]
         public void LowCrossarmAttributesAreEnteredSavedAndShownAgain()
         {
@@ -256,16 +256,21 @@ namespace DalriRa.Tests
             var rod = NewPoint("rod", surveyId, 0, 28.78);
             Assert.True(SaveRod(rod));
             var point = NewPoint("lowCrossarm", surveyId, 0, 28.7801);
-            MapBaseViewModel.CurrentPoint = point;
-            var page = new LowCrossarmDetailViewModel(rod.Id, null, PointDetailTypeEnum.SinglePointMode);
-            (page.pageModel.LowCrossarm.CrossarmType, page.pageModel.LowCrossarm.CrossarmState) = ("1", "1");
-            PickFirstChoices(null, page.pageModel.LinkageItemsList);
+            LowCrossarmDetailViewModel Open()
+            {
+                MapBaseViewModel.CurrentPoint = point;
+                var page = new LowCrossarmDetailPage { ParentId = rod.Id, PointDetailTypeEnum = PointDetailTypeEnum.SinglePointMode };
+                page.SendAppearing();
+                return page.viewModel;
+            }
+            var vm = Open();
+            (vm.pageModel.LowCrossarm.CrossarmType, vm.pageModel.LowCrossarm.CrossarmState) = ("1", "1");
+            PickFirstChoices(null, vm.pageModel.LinkageItemsList);
             bool saved = false;
-            page.SubmitCommand.Execute(new Next(r => saved = r));
+            vm.SubmitCommand.Execute(new Next(r => saved = r));
             Assert.True(saved);
 
-            MapBaseViewModel.CurrentPoint = point;
-            var shown = new LowCrossarmDetailViewModel(rod.Id, null, PointDetailTypeEnum.SinglePointMode).pageModel.LowCrossarm;
+            var shown = Open().pageModel.LowCrossarm;
             Assert.True(shown.isExistence);
             Assert.Equal((rod.Id, "1"), (shown.Parent, shown.CrossarmState));
         }
