@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Device;
 using Xamarin.Forms;
@@ -178,24 +179,110 @@ namespace DalriRa.Tests
             Assert.Contains("示例公司", screen);
         }
 
-        [Fact]
-        public void ZoneCreatedByHandIsListed()
+        /// <summary>Creates a project and zone by hand from the project list; returns the list's screen.</summary>
+        static string CreateZone(Launcher launcher, string project, string zone)
         {
-            var launcher = LoggedIn();
-            launcher.Run("tap +");
+            TapLater(launcher, "+");
             TapLater(launcher, "新建工程");
-            launcher.Run("type 请输入项目名称 工程A");
-            launcher.Run("type 请输入台区名称 台区1");
+            launcher.Run("type 请输入项目名称 " + project);
+            launcher.Run("type 请输入台区名称 " + zone);
             launcher.Run("pick 8 第一批");
             launcher.Run("pick 12 10kV");
             launcher.Run("type 请输入勘察桩位移动范围 500");
             // the phone stand-in has no date dialog: the picked date is written as the page does
             Android.App.Phone.Run(() => launcher.TopPage.FindByName<Label>("dateLabel").Text = "2027-01-31");
-            var screen = launcher.Run("tap 确定");
+            return launcher.Run("tap 确定");
+        }
+
+        [Fact]
+        public void ZoneCreatedByHandIsListed()
+        {
+            var launcher = LoggedIn();
+            var screen = CreateZone(launcher, "工程A", "台区1");
 
             Assert.Equal("ProjectListPage", launcher.TopPage.GetType().Name);
             Assert.Contains("工程A", screen);
             Assert.Contains("台区1", screen);
+        }
+
+        [Fact]
+        public void SearchShowsOnlyMatchingZones()
+        {
+            var launcher = LoggedIn();
+            CreateZone(launcher, "工程S", "东区");
+            CreateZone(launcher, "工程T", "西区");
+
+            launcher.Run("type 请输入项目名称或台区名称 西区");
+            // the search key of the phone's keyboard (the launcher's type does not press it for a search bar)
+            Android.App.Phone.Run(() => ((ISearchBarController)launcher.TopPage.FindByName<SearchBar>("searchBar")).OnSearchButtonPressed());
+            var screen = launcher.Screen();
+            Assert.Contains("西区", screen);
+            Assert.DoesNotContain("东区", screen);
+        }
+
+        [Fact]
+        public void DeletedZoneLeavesTheList()
+        {
+            var launcher = LoggedIn();
+            CreateZone(launcher, "工程D", "台区D");
+
+            launcher.Run("tap 删除");
+            // the phone stand-in taps a row as a whole: the row's check box is tapped as the phone would
+            var row = (ViewCell)typeof(Launcher).GetMethod("Find", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(launcher, new object[] { "台区D" });
+            Android.App.Phone.Run(() =>
+            {
+                var box = (Grid)((StackLayout)row.View).Children[0];
+                box.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(box);
+            });
+            TapLater(launcher, "删除");
+            launcher.Run("answer 确定");
+            launcher.WaitIdle();
+            var screen = launcher.Screen();
+            Assert.DoesNotContain("台区D", screen);
+        }
+
+        [Fact]
+        public void ZipWithoutProjectDataIsRefused()
+        {
+            var launcher = LoggedIn();
+            var zip = Path.Combine(Temp("zip"), "其他.zip");
+            using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create))
+                using (var w = new StreamWriter(archive.CreateEntry("readme.txt").Open())) w.Write("no project");
+            launcher.Run("file " + zip);
+            TapLater(launcher, "+");
+            TapLater(launcher, "导入工程");
+            var screen = launcher.Run("tap 确定");
+            Assert.True(screen.Contains("不包含工程信息") || launcher.WaitFor("不包含工程信息"), screen);
+            Assert.Contains("暂无数据", launcher.Screen());
+        }
+
+        [Fact]
+        public void BatchCreationReportsTheRowWhoseProjectExists()
+        {
+            var launcher = LoggedIn();
+            CreateZone(launcher, "工程E", "台区E");
+            var xls = Path.Combine(Temp("xls"), "批量.xls");
+            var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            var sheet = book.CreateSheet();
+            var rows = new[]
+            {
+                new[] { "项目名称（必填）", "台区名称（必填）", "批次", "年份", "电压等级", "勘察桩位移动范围(m)", "截止日期", "备注" },
+                new[] { "工程N", "台区N", "第一批", "", "10kV", "300", "2027-01-31", "" },
+                new[] { "工程E", "台区E", "第一批", "", "10kV", "300", "2027-01-31", "" },
+            };
+            for (int r = 0; r < rows.Length; r++)
+            {
+                var row = sheet.CreateRow(r);
+                for (int c = 0; c < rows[r].Length; c++) row.CreateCell(c).SetCellValue(rows[r][c]);
+            }
+            using (var f = File.Create(xls)) book.Write(f);
+            launcher.Run("file " + xls);
+            TapLater(launcher, "+");
+            TapLater(launcher, "批量创建");
+            var screen = launcher.Run("tap 确定");
+            Assert.True(screen.Contains("第3行工程已存在") || launcher.WaitFor("第3行工程已存在"), screen);
+            launcher.Run("answer 确定");
+            Assert.True(launcher.WaitFor("台区N"), launcher.Screen());
         }
     }
 }
