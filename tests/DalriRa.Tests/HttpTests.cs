@@ -35,6 +35,14 @@ namespace DalriRa.Tests
 
         public static string Host { get; private set; }
 
+        /// <summary>A new empty folder, e.g. the storage of a new phone.</summary>
+        public static string Temp(string name)
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "dalrira-" + name + "-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
         [ModuleInitializer]
         internal static void Start()
         {

@@ -26,10 +26,7 @@ namespace DalriRa.Tests
 
         public SettingsFixture()
         {
-            var dir = Path.Combine(Path.GetTempPath(), "dalrira-offline-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            var server = (string)typeof(StartTests).GetMethod("StartServer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            Launcher = new Launcher(dir, server);
+            Launcher = new Launcher(TestServer.Temp("offline"), TestServer.Host);
             Launcher.Start();
             // dialogs that tests before left open on the phone are dismissed, as the back key would
             while (Phone.AnswerAlert(null)) { }

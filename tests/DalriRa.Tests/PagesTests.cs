@@ -23,18 +23,12 @@ namespace DalriRa.Tests
 
         public void Dispose() => AsNewProcess();
 
-        static string Temp(string name)
-        {
-            var dir = Path.Combine(Path.GetTempPath(), "dalrira-" + name + "-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
 
         /// <summary>Starts the app against the shared server stand-in and enters it from the intro; the login page is on top.</summary>
         static Launcher AtLogin()
         {
             AsNewProcess();
-            var launcher = new Launcher(Temp("phone"), TestServer.Host);
+            var launcher = new Launcher(TestServer.Temp("phone"), TestServer.Host);
             launcher.Start();
             for (int i = 0; i < 10 && !launcher.Screen().Contains("[立即进入]"); i++)
                 launcher.Run("swipe left");
@@ -248,7 +242,7 @@ namespace DalriRa.Tests
         public void ZipWithoutProjectDataIsRefused()
         {
             var launcher = LoggedIn();
-            var zip = Path.Combine(Temp("zip"), "其他.zip");
+            var zip = Path.Combine(TestServer.Temp("zip"), "其他.zip");
             using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create))
                 using (var w = new StreamWriter(archive.CreateEntry("readme.txt").Open())) w.Write("no project");
             launcher.Run("file " + zip);
@@ -264,7 +258,7 @@ namespace DalriRa.Tests
         {
             var launcher = LoggedIn();
             CreateZone(launcher, "工程E", "台区E");
-            var xls = Path.Combine(Temp("xls"), "批量.xls");
+            var xls = Path.Combine(TestServer.Temp("xls"), "批量.xls");
             var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
             var sheet = book.CreateSheet();
             var rows = new[]
