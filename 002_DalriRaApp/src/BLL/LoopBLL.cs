@@ -59,7 +59,7 @@ namespace DalriRa.App.BLL
             var sortlist = segmentList.FindAll(x => x.Key == "SORT").OrderBy(x => x.FormValue);
             foreach (var item in sortlist)
             {
-                var segmentInfo = (LoopDetail)segmentList.GetDynamicModelListByProperty(item.MainId);
+                var segmentInfo = (LoopDetail)segmentList.GetDynamicModelListByProperty(item.MainId, "MainId");
                 result.Add(segmentInfo.CopyModel());
             }
             // An empty default loop is only supplied when the point has no saved loops and the
@@ -515,7 +515,7 @@ namespace DalriRa.App.BLL
             var sortlist = segmentList.FindAll(x => x.Key == "SORT").OrderBy(x => x.FormValue);
             foreach (var item in sortlist)
             {
-                var segmentInfo = (LoopDetail)segmentList.GetDynamicModelListByProperty(item.MainId);
+                var segmentInfo = (LoopDetail)segmentList.GetDynamicModelListByProperty(item.MainId, "MainId");
                 loopDetailList.Add(segmentInfo.CopyModel());
             }
             return loopDetailList;

@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.App;
+using DalriRa.App.BLL;
+using DalriRa.App.CommonUtils;
+using DalriRa.App.ContentViews;
+using DalriRa.App.DAL;
+using DalriRa.App.FormViews;
+using DalriRa.App.HttpClients;
+using DalriRa.App.Models;
+using DalriRa.App.Utils;
+using DalriRa.App.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.CaltadexMap;
+using Xunit;
+
+namespace DalriRa.Tests
+{
+    // The map's edit jobs on a zone opened as SurveyMapTests opens it: a span split (23), a point
+    // dragged (28), an edit undone and redone (29), poles renumbered (30), wires set on spans (31).
+    [Collection("Phone")]
+    public class MapEditTests : IClassFixture<SurveyMapFixture>, IDisposable
+    {
+        public void Dispose()
+        {
+            var page = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
+            if (page?.baiduMapViewModel == null) return;
+            Phone.Run(() =>
+            {
+                ((IPageController)page).SendDisappearing();
+                page.OnPop();
+            });
+        }
+
+        // The metadata the start downloads when its cached copy is stale: the forms' pickers.
+        static void DownloadMetadata()
+        {
+            if (MetaDataUtils.IsExistMetaData) return;
+            var done = new TaskCompletionSource<Exception>();
+            ConfigHttp.GetInstance().DownloadConfig(new AppConfigRequestModel { ConfigVersion = 0, UserDeviceInfo = UtilsForViewModels.GetUserDeviceInfo() },
+                (ex, version) => { done.SetResult(ex); return Task.CompletedTask; });
+            Assert.Null(done.Task.WaitAsync(TimeSpan.FromSeconds(30)).GetAwaiter().GetResult());
+        }
+
+        static IEnumerable<Element> Tree(Element e) => new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Tree));
+
+        // A side-menu entry tapped, as the user opens the menu and taps its icon.
+        static void TapMenu(BaiduMapPage page, string text) => Phone.Run(() =>
+        {
+            page.baiduMapViewModel.SlideCommand.Execute(null);
+            var item = (Layout<View>)Tree(page).OfType<Label>().Single(x => x.Text == text).Parent;
+            var image = item.Children.OfType<Image>().Single();
+            image.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(image);
+        });
+
+        static Pin PinOf(BaiduMapPage page, PointInfo point) => page.MapView.Pins.Single(x => x.Info?.Id == point.Id);
+
+        [Fact]
+        public void SpanSplitSavesPolesWithTheFormsValues()
+        {
+            DownloadMetadata();
+            var (page, points) = SurveyMapTests.OpenZoneWithTwoPoles(true);
+            var vm = page.baiduMapViewModel;
+            // the end pole as the pole form stores it, its upstream pole among its fields
+            CellModelInfoForPointDao.Instance().InsertAll(new List<CellModelInfoForPoint>
+            {
+                new CellModelInfoForPoint("PARENT", "上级电杆", points[0].Id, points[1].Id), new CellModelInfoForPoint("DISTANCE", "档距", "44.48", points[1].Id),
+            });
+
+            Phone.Run(() => page.MapView.Polylines.Single(x => x.Info?.EndId == points[1].Id).SendClicked());
+            Phone.Run(() => { vm.mapPageModel.EntryDFSText = "3"; vm.SegmentPositioningConfirmCommand.Execute(null); });
+            Phone.Run(() => { });
+            var form = Assert.IsType<RodDetailPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
+            Phone.Run(() => form.viewModel.pageModel.Rod.RodHeight = "2");
+            Phone.Run(() => form.viewModel.SubmitCommand.Execute(null));
+            for (int i = 0; i < 100 && PointBLL.GetInstance().FindPointInfo(points[1].Id).Parent == points[0].Id; i++) Thread.Sleep(20);
+            Phone.Run(() => { });
+
+            // two poles between the ends, each with the height chosen on the form; the end pole hangs on the last
+            var added = PointBLL.GetInstance().GetPointInfoBySurveyId(points[0].SurveyId).Where(x => !points.Any(p => p.Id == x.Id)).OrderBy(x => x.Code).ToList();
+            Assert.Equal(2, added.Count);
+            Assert.All(added, x => Assert.Equal("2", RodBLL.GetInstance().GetRodDetailByMainId(x).RodHeight));
+            Assert.Equal(new[] { points[0].Id, added[0].Id, added[1].Id }, new[] { added[0].Parent, added[1].Parent, PointBLL.GetInstance().FindPointInfo(points[1].Id).Parent });
+            Assert.All(added, x => Assert.Contains(page.MapView.Pins, pin => pin.Info?.Id == x.Id));
+        }
+
+        [Fact]
+        public void DraggedPoleIsStoredWhereTheMapCentreLeftIt()
+        {
+            var (page, points) = SurveyMapTests.OpenZoneWithTwoPoles(true);
+            var vm = page.baiduMapViewModel;
+            var to = new Coordinate(28.7006, 115.9801);
+
+            Phone.Run(() => PinOf(page, points[1]).DragTo(to));
+            Assert.True(vm.mapPageModel.IsDragPointMode);
+            // the user moves the map under the point; it is stored once the map stops
+            Phone.Run(() => page.MapView.Center = to);
+            for (int i = 0; i < 100 && PointBLL.GetInstance().FindPointInfo(points[1].Id).Latitude == points[1].Latitude; i++) Thread.Sleep(20);
+            Phone.Run(() => vm.DragPerserveCommand.Execute(null));
+
+            var stored = PointBLL.GetInstance().FindPointInfo(points[1].Id);
+            Assert.Equal((28.7006, 115.9801), (Math.Round(stored.Latitude, 6), Math.Round(stored.Longitude, 6)));
+            Assert.Equal(to, PinOf(page, points[1]).Coordinate);
+            Assert.Equal(Math.Round(CoordinateUtils.CalCoodinateDistance(new Coordinate(points[0].Latitude, points[0].Longitude), to), 0),
+                Math.Round(double.Parse(LoopBLL.GetInstance().GetLoopListInfoByPoint(points[1].Id)[0].LineLength), 0));
+        }
+
+        [Fact]
+        public void DeletedPoleComesBackOnUndoAndGoesAgainOnRedo()
+        {
+            var (page, points) = SurveyMapTests.OpenZoneWithTwoPoles();
+            var vm = page.baiduMapViewModel;
+            SharedPreferencesProxy.GetInstance().SetFunc("true", "dotNotNotifyDeletePoint");
+            Phone.Run(() => page.MapView.SendTap(new Coordinate(points[1].Latitude, points[1].Longitude)));
+            Phone.Run(() => page.lazyRodPanelView.Value.DeletePointClickedCommand.Execute(null));
+            Func<bool> stored = () => PointBLL.GetInstance().GetPointInfoBySurveyId(points[1].SurveyId).Any(x => x.Id == points[1].Id);
+            Assert.False(stored());
+
+            Phone.Run(() => vm.SurveyUndoCommand.Execute(null));
+            Assert.True(stored());
+            Assert.Contains(page.MapView.Pins, x => x.Info?.Id == points[1].Id);
+
+            Phone.Run(() => vm.SurveyRedoCommand.Execute(null));
+            Assert.False(stored());
+            Assert.DoesNotContain(page.MapView.Pins, x => x.Info?.Id == points[1].Id);
+        }
+
+        [Fact]
+        public void PolesOnAPathAreRenumbered()
+        {
+            var (page, points) = SurveyMapTests.OpenZoneWithTwoPoles(true);
+            var vm = page.baiduMapViewModel;
+
+            TapMenu(page, "编号设置");
+            Phone.Run(() => PinOf(page, points[0]).SendClicked());
+            Phone.Run(() => PinOf(page, points[1]).SendClicked());
+            Phone.Run(() =>
+            {
+                var info = vm.mapPageModel.SetCodesInfo;
+                (info.CodesPrefix, info.StartNumber, info.CodesSuffix) = ("N", "7", "#");
+                vm.ComfirmSetCodesCommand.Execute(null);
+            });
+
+            Assert.Equal(new[] { "N7#", "N8#" }, points.Select(x => RodBLL.GetInstance().GetRodDetailByMainId(x).RodCode));
+        }
+
+        [Fact]
+        public void WiresSetOnASpanAreStored()
+        {
+            DownloadMetadata();
+            var (page, points) = SurveyMapTests.OpenZoneWithTwoPoles(true);
+            var vm = page.baiduMapViewModel;
+
+            TapMenu(page, "导线设置");
+            Phone.Run(() => PinOf(page, points[0]).SendClicked());
+            Phone.Run(() => PinOf(page, points[1]).SendClicked());
+            Phone.Run(() => vm.ComfirmSetLoopsCommand.Execute(null));
+            Phone.Run(() => { });
+            var form = Assert.IsType<BatchSetLoopsPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
+            Phone.Run(() =>
+            {
+                var row = form.viewModel.pageModel.LinkageItemsList.Single().LinkDictionary;
+                (row["LINE_VOLTAGE"], row["LINE_TYPE"], row["LINE_MODEL"], row["LINE_STATE"]) = ("2", "1", "3", "2");
+                form.viewModel.SubmitCommand.Execute(null);
+            });
+
+            var loop = LoopBLL.GetInstance().GetLoopListInfoByPoint(points[1].Id).Single();
+            Assert.Equal(("2", "1", "3", "2"), (loop.LineVoltage, loop.LineType, loop.LineModel, loop.LineState));
+        }
+    }
+}
