@@ -27,6 +27,8 @@ namespace Device
     {
         readonly List<string> shown = new List<string>();
         List<(string text, Element element)> items = new List<(string, Element)>();
+        // The parts inside the rows of lists: a finger on one reaches its own tap first, then the row's.
+        readonly List<(string text, Element element)> inner = new List<(string, Element)>();
         // The pins of the maps on the screen, by the element that stands for them in the list.
         readonly Dictionary<Element, (Map map, Pin pin)> pins = new Dictionary<Element, (Map, Pin)>();
 
@@ -136,6 +138,7 @@ namespace Device
                 items = new List<(string, Element)>();
                 pins.Clear();
                 rows.Clear();
+                inner.Clear();
                 sbLines.Clear();
                 if (page == null) { sb.AppendLine("(no page)"); return; }
                 FormsPlatform.AttachRenderers(page);
@@ -272,6 +275,7 @@ namespace Device
                     if (vc.View.Width <= 0) vc.View.Layout(new Rectangle(0, 0, list.Width > 0 ? list.Width : view.Width, vc.RenderHeight > 0 ? vc.RenderHeight : 44));
                     Collect(vc.View, new Rectangle(-1e6, -1e6, 2e6, 2e6));
                     text = string.Join(" | ", items.Skip(before).Select(x => x.text));
+                    inner.AddRange(items.Skip(before));
                     items.RemoveRange(before, items.Count - before);
                     break;
                 default:
@@ -298,7 +302,17 @@ namespace Device
         {
             Screen();
             if (int.TryParse(what, out var n) && n >= 1 && n <= items.Count) return items[n - 1].element;
-            var hit = items.FirstOrDefault(i => i.text == what || i.text == "[" + what + "]").element
+            // "ROW / PART": the part inside the row of a list that shows ROW
+            var slash = what.IndexOf(" / ");
+            if (slash > 0)
+            {
+                var row = Ancestors(Find(what.Substring(0, slash))).OfType<Cell>().FirstOrDefault();
+                var part = what.Substring(slash + 3);
+                return inner.FirstOrDefault(i => (i.text == part || i.text == "[" + part + "]") && Ancestors(i.element).Contains(row)).element
+                    ?? throw new ArgumentException("the row " + what.Substring(0, slash) + " shows no " + part);
+            }
+            bool Is((string text, Element element) i) => i.text == what || i.text == "[" + what + "]";
+            var hit = items.FirstOrDefault(Is).element ?? inner.FirstOrDefault(Is).element
                 ?? items.FirstOrDefault(i => i.text.Contains(what)).element;
             return hit ?? throw new ArgumentException("nothing on the screen is " + what);
         }
@@ -483,13 +497,13 @@ namespace Device
             OnMain(() =>
             {
                 var target = Find(what);
-                if (target is InputView input && input.IsEnabled && !input.IsReadOnly)
-                    input.SetValueFromRenderer(InputView.TextProperty, text);
-                else if (target is SearchBar search)
+                if (target is SearchBar search)
                 {
                     search.SetValueFromRenderer(SearchBar.TextProperty, text);
                     ((ISearchBarController)search).OnSearchButtonPressed();
                 }
+                else if (target is InputView input && input.IsEnabled && !input.IsReadOnly)
+                    input.SetValueFromRenderer(InputView.TextProperty, text);
                 else
                     throw new ArgumentException(what + " takes no text");
             });

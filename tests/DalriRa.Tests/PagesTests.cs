@@ -210,8 +210,6 @@ namespace DalriRa.Tests
             CreateZone(launcher, "工程T", "西区");
 
             launcher.Run("type 请输入项目名称或台区名称 西区");
-            // the search key of the phone's keyboard (the launcher's type does not press it for a search bar)
-            Android.App.Phone.Run(() => ((ISearchBarController)launcher.TopPage.FindByName<SearchBar>("searchBar")).OnSearchButtonPressed());
             var screen = launcher.Screen();
             Assert.Contains("西区", screen);
             Assert.DoesNotContain("东区", screen);
@@ -224,13 +222,7 @@ namespace DalriRa.Tests
             CreateZone(launcher, "工程D", "台区D");
 
             launcher.Run("tap 删除");
-            // the phone stand-in taps a row as a whole: the row's check box is tapped as the phone would
-            var row = (ViewCell)typeof(Launcher).GetMethod("Find", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(launcher, new object[] { "台区D" });
-            Android.App.Phone.Run(() =>
-            {
-                var box = (Grid)((StackLayout)row.View).Children[0];
-                box.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(box);
-            });
+            launcher.Run("tap 台区D / False");
             TapLater(launcher, "删除");
             launcher.Run("answer 确定");
             launcher.WaitIdle();
