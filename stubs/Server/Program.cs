@@ -23,6 +23,7 @@ var app = builder.Build();
 app.UseRequestDecompression();
 var data = new DataFolder(builder.Configuration["data"] ?? Path.Combine(builder.Environment.ContentRootPath, "data"));
 var log = app.Logger;
+var self = builder.Configuration["urls"]?.Split(';')[0].TrimEnd('/');
 
 const string User = "/hwBundle/rest/user/v2";
 const string App = "/hwBundle/rest/app/v5";
@@ -180,8 +181,18 @@ Post(App + "/checkAppConfig", body =>
     release["version"] = data.Read("metadata.json")!["version"]!.ToString();
     release["linkingRuleVersions"] = new JsonArray(data.Read("linkingRule.json")!.AsArray()
         .Select(r => (JsonNode)new JsonObject { ["ruleType"] = r!["ruleType"]?.DeepClone(), ["ruleVersion"] = r["ruleVersion"]?.DeepClone() }).ToArray());
+    // The package's address on this server, and its size in bytes.
+    if (data.Package(Path.GetFileName((string?)release["url"])) is string package)
+    {
+        release["url"] = self + release["url"];
+        release["fileSize"] = new FileInfo(package).Length.ToString();
+    }
     return Ok(release);
 });
+
+// The release's package, which the app downloads from the url of /checkAppConfig.
+app.MapGet("/appManageBundle/{name}.apk", (string name) =>
+    data.Package(name + ".apk") is string package ? Results.File(package, "application/vnd.android.package-archive") : Results.NotFound());
 
 Post(App + "/collect", body => { data.Keep("collect", body); return Ok(); });
 
@@ -325,6 +336,9 @@ class DataFolder(string dir)
         Directory.CreateDirectory(Path.Combine(dir, "received"));
         File.AppendAllText(Path.Combine(dir, "received", name + ".json"), body.ToJsonString(Line) + "\n");
     }
+
+    public string? Package(string? name) =>
+        !string.IsNullOrEmpty(name) && name.EndsWith(".apk") && File.Exists(Path.Combine(dir, name)) ? Path.Combine(dir, name) : null;
 
     public string? Attachment(string? attachId)
     {

@@ -55,7 +55,7 @@ namespace Android.App
 
         public virtual void Dismiss() => IsShowing = false;
 
-        public void Hide() => IsShowing = false;
+        public void Hide() => Dismiss();
 
         public void Cancel() => Dismiss();
 
@@ -80,10 +80,19 @@ namespace Android.App
 
         public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => buttons.Add((text, handler));
 
+        PhoneAlert alert;
+
+        /// <summary>A dismissed or hidden dialog leaves the screen with its buttons.</summary>
+        public override void Dismiss()
+        {
+            base.Dismiss();
+            Phone.CloseAlert(alert);
+        }
+
         public override void Show()
         {
             base.Show();
-            var alert = new PhoneAlert { Title = title, Message = message, Buttons = buttons.ConvertAll(b => b.text) };
+            var alert = this.alert = new PhoneAlert { Title = title, Message = message, Buttons = buttons.ConvertAll(b => b.text) };
             alert.Answer = chosen =>
             {
                 var i = alert.Buttons.IndexOf(chosen);

@@ -35,6 +35,12 @@ namespace Android.App
             Show(kind, alert.ToString());
         }
 
+        /// <summary>Takes the alert off the screen without an answer, as when its dialog is dismissed.</summary>
+        public static void CloseAlert(PhoneAlert alert)
+        {
+            lock (alerts) alerts.Remove(alert);
+        }
+
         /// <summary>Chooses a button of the open alert; false when no alert is open or it has no such button.</summary>
         public static bool AnswerAlert(string button)
         {
