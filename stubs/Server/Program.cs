@@ -182,9 +182,10 @@ Post(App + "/checkAppConfig", body =>
     release["linkingRuleVersions"] = new JsonArray(data.Read("linkingRule.json")!.AsArray()
         .Select(r => (JsonNode)new JsonObject { ["ruleType"] = r!["ruleType"]?.DeepClone(), ["ruleVersion"] = r["ruleVersion"]?.DeepClone() }).ToArray());
     // The package's address on this server, and its size in bytes.
-    if (data.Package(Path.GetFileName((string?)release["url"])) is string package)
+    var url = (string?)release["url"];
+    if (url?.StartsWith("/") == true && data.Package(Path.GetFileName(url)) is string package)
     {
-        release["url"] = self + release["url"];
+        release["url"] = self + url;
         release["fileSize"] = new FileInfo(package).Length.ToString();
     }
     return Ok(release);
