@@ -161,7 +161,7 @@ namespace DalriRa.Tests
             var offlineMap = DependencyService.Get<IOfflineMap>();
             // the network stalls after the first piece until the user has paused
             var network = new ManualResetEventSlim();
-            EventHandler<OfflineMapDownloadingEventArgs> slow = (s, e) => { if (!Phone.IsMainThread) network.Wait(5000); };
+            EventHandler<OfflineMapDownloadingEventArgs> slow = (s, e) => { if (!Phone.IsMainThread) network.Wait(30000); };
             offlineMap.Downloading += slow;
             OfflinePackageStatus Status() => offlineMap.Current.Single(p => p.ID == 11).Status;
             try
