@@ -56,6 +56,14 @@ namespace DalriRa.Tests
             image.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(image);
         });
 
+        // A button or a tappable label of a view pressed.
+        static void Tap(Element view, string text) => Phone.Run(() =>
+        {
+            var target = Tree(view).OfType<View>().Single(x => (x as Button)?.Text == text || (x as Label)?.Text == text);
+            if (target is Button button) ((IButtonController)button).SendClicked();
+            else target.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(target);
+        });
+
         static Pin PinOf(BaiduMapPage page, PointInfo point) => page.MapView.Pins.Single(x => x.Info?.Id == point.Id);
 
         [Fact]
@@ -99,7 +107,7 @@ namespace DalriRa.Tests
             // the user moves the map under the point; it is stored once the map stops
             Phone.Run(() => page.MapView.Center = to);
             for (int i = 0; i < 100 && PointBLL.GetInstance().FindPointInfo(points[1].Id).Latitude == points[1].Latitude; i++) Thread.Sleep(20);
-            Phone.Run(() => vm.DragPerserveCommand.Execute(null));
+            Tap(page.lazyViewDragRiseView.Value, "保存");
 
             var stored = PointBLL.GetInstance().FindPointInfo(points[1].Id);
             Assert.Equal((28.7006, 115.9801), (Math.Round(stored.Latitude, 6), Math.Round(stored.Longitude, 6)));
@@ -132,19 +140,23 @@ namespace DalriRa.Tests
         public void PolesOnAPathAreRenumbered()
         {
             var (page, points) = SurveyMapTests.OpenZoneWithTwoPoles(true);
-            var vm = page.baiduMapViewModel;
 
             TapMenu(page, "编号设置");
             Phone.Run(() => PinOf(page, points[0]).SendClicked());
             Phone.Run(() => PinOf(page, points[1]).SendClicked());
             Phone.Run(() =>
             {
-                var info = vm.mapPageModel.SetCodesInfo;
-                (info.CodesPrefix, info.StartNumber, info.CodesSuffix) = ("N", "7", "#");
-                vm.ComfirmSetCodesCommand.Execute(null);
+                var entries = Tree(page.lazySetCodesRiseView.Value).OfType<Entry>().ToList();
+                entries.Single(x => x.Placeholder == "请输入编号前缀").Text = "N";
+                entries.Single(x => x.Placeholder == "请输入起始编号").Text = "7";
+                entries.Single(x => x.Placeholder == "请输入编号后缀").Text = "#";
             });
+            Tap(page.lazySetCodesRiseView.Value, "确定");
 
+            // the poles and the span between them carry the new codes
             Assert.Equal(new[] { "N7#", "N8#" }, points.Select(x => RodBLL.GetInstance().GetRodDetailByMainId(x).RodCode));
+            var span = LoopBLL.GetInstance().GetLoopListInfoByPoint(points[1].Id).Single();
+            Assert.Equal(("N7#", "N8#"), (span.StartCode, span.EndCode));
         }
 
         [Fact]
@@ -152,20 +164,19 @@ namespace DalriRa.Tests
         {
             DownloadMetadata();
             var (page, points) = SurveyMapTests.OpenZoneWithTwoPoles(true);
-            var vm = page.baiduMapViewModel;
 
             TapMenu(page, "导线设置");
             Phone.Run(() => PinOf(page, points[0]).SendClicked());
             Phone.Run(() => PinOf(page, points[1]).SendClicked());
-            Phone.Run(() => vm.ComfirmSetLoopsCommand.Execute(null));
+            Tap(page.lazySetLoopsRiseView.Value, "确定");
             Phone.Run(() => { });
             var form = Assert.IsType<BatchSetLoopsPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
             Phone.Run(() =>
             {
                 var row = form.viewModel.pageModel.LinkageItemsList.Single().LinkDictionary;
                 (row["LINE_VOLTAGE"], row["LINE_TYPE"], row["LINE_MODEL"], row["LINE_STATE"]) = ("2", "1", "3", "2");
-                form.viewModel.SubmitCommand.Execute(null);
             });
+            Tap(form, "确定");
 
             var loop = LoopBLL.GetInstance().GetLoopListInfoByPoint(points[1].Id).Single();
             Assert.Equal(("2", "1", "3", "2"), (loop.LineVoltage, loop.LineType, loop.LineModel, loop.LineState));
