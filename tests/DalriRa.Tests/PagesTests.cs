@@ -14,7 +14,7 @@ namespace DalriRa.Tests
     public class PagesTests : IDisposable
     {
         /// <summary>As in a new phone process, nothing is kept from an earlier start of the app.</summary>
-        static void AsNewProcess()
+        internal static void AsNewProcess()
         {
             if (Application.Current == null) return;
             DalriRa.App.ViewModels.BeanFactory.Instance().ClearBean();
@@ -25,7 +25,7 @@ namespace DalriRa.Tests
 
 
         /// <summary>Starts the app against the shared server stand-in and enters it from the intro; the login page is on top.</summary>
-        static Launcher AtLogin()
+        internal static Launcher AtLogin()
         {
             AsNewProcess();
             var launcher = new Launcher(TestServer.Temp("phone"), TestServer.Host);
@@ -39,7 +39,7 @@ namespace DalriRa.Tests
         }
 
         /// <summary>Starts the app, enters it from the intro and logs in; the project list is on top.</summary>
-        static Launcher LoggedIn()
+        internal static Launcher LoggedIn()
         {
             var launcher = AtLogin();
             launcher.Run("type 请输入您的账号 test");
@@ -51,7 +51,7 @@ namespace DalriRa.Tests
         }
 
         /// <summary>Taps after a pause: the app ignores a second page push within 500 ms.</summary>
-        static string TapLater(Launcher launcher, string what)
+        internal static string TapLater(Launcher launcher, string what)
         {
             Thread.Sleep(600);
             return launcher.Run("tap " + what);
@@ -177,7 +177,7 @@ namespace DalriRa.Tests
         }
 
         /// <summary>Creates a project and zone by hand from the project list; returns the list's screen.</summary>
-        static string CreateZone(Launcher launcher, string project, string zone)
+        internal static string CreateZone(Launcher launcher, string project, string zone)
         {
             TapLater(launcher, "+");
             TapLater(launcher, "新建工程");

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace DalriRa.App.Models
 {
@@ -16,6 +17,7 @@ namespace DalriRa.App.Models
         public string Type { get; set; }
         public int ReformFlag { get; set; }
         public List<string> AttachIdList { get; set; }
+        [JsonProperty("object")]
         public List<FormCellModel> CellModelInfoForPoints { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace DalriRa.App.Models
 {
@@ -11,6 +12,7 @@ namespace DalriRa.App.Models
         public string Segmentid { get; set; }
         public string Type { get; set; }
         public int ReformFlag { get; set; }
+        [JsonProperty("object")]
         public List<FormCellModel> CellModelInfoForSegments { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace DalriRa.App.Models
 {
@@ -10,6 +11,7 @@ namespace DalriRa.App.Models
         public string Projectid { get; set; }
         public string Surveyid { get; set; }
         public string ReformStatus { get; set; }
+        [JsonProperty("object")]
         public List<FormCellModel> CellModelInfoForZones { get; set; }
         public List<SegmentModel> Segments { get; set; }
         public List<PointInfoModel> Points { get; set; }

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Android.App;
+using DalriRa.App.BLL;
+using DalriRa.App.FormViews;
+using DalriRa.App.Models;
+using Device;
+using Xamarin.Forms;
+using Xunit;
+
+namespace DalriRa.Tests
+{
+    // The project list's import, export and share jobs (11, 13, 14, 15, 17, 18), tried as a user would
+    // through the launcher, against the server stand-in (account "test" / "test123").
+    [Collection("Phone")]
+    public class ProjectsTests : IDisposable
+    {
+        public void Dispose() => PagesTests.AsNewProcess();
+
+        /// <summary>The zone's row as the project list shows it.</summary>
+        static ZoneInfoDetailExt Zone(Launcher launcher, string name) =>
+            ((ProjectListPage)launcher.TopPage).viewModel.zoneInfoList.Single(z => z.ProjectName == name);
+
+        /// <summary>
+        /// The zone in survey (state 6) with a pole and its remark, as the survey map leaves it (the role check
+        /// keeps the test account off the map); the list is shown again.
+        /// </summary>
+        static void Survey(Launcher launcher, string zone)
+        {
+            var surveyId = Zone(launcher, zone).SurveyId;
+            ProjectBLL.GetInstance().UpdateServeyState(surveyId, "6");
+            var point = new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 1, Type = "rod", SurveyId = surveyId, RecordState = 1, Latitude = 28.7, Longitude = 115.9 };
+            PointBLL.GetInstance().InsertPointInfo(point, new List<CellModelInfoForPoint>
+            {
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "ID", FormValue = point.Id },
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "ROD_CODE", FormValue = "Z-1" },
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "REMARKS", FormValue = "杆基松动" },
+            });
+            Phone.Run(() => ((ProjectListPage)launcher.TopPage).viewModel.OnFilterChanged());
+        }
+
+        static IEnumerable<Element> Flatten(Element element) =>
+            new[] { element }.Concat(((IElementController)element).LogicalChildren.Where(c => !(c is VisualElement v) || v.IsVisible).SelectMany(Flatten));
+
+        /// <summary>Taps the first button or tap area shown in the list row (the launcher taps a row as a whole).</summary>
+        static void TapInRow(Launcher launcher, string row)
+        {
+            var cell = (ViewCell)typeof(Launcher).GetMethod("Find", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(launcher, new object[] { row });
+            Phone.Run(() =>
+            {
+                var target = Flatten(cell.View).OfType<View>().First(v => v is Button || v.GestureRecognizers.Any());
+                if (target is Button button) ((IButtonController)button).SendClicked();
+                else target.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(target);
+            });
+            launcher.WaitIdle();
+        }
+
+        static string State(string value) => DalriRa.App.CommonUtils.MetaDataUtils.GetSurveyMetaDataByKey(value, "surveyMeta", "KCZT");
+
+        /// <summary>Marks the zone finished from its row's state button.</summary>
+        static string Finish(Launcher launcher, string zone)
+        {
+            TapInRow(launcher, zone);
+            return launcher.Screen();
+        }
+
+        /// <summary>Shares the finished zone from the page that 分享工程 or 分享附件 opens; returns the shared file.</summary>
+        static string Share(Launcher launcher, string button, string zone)
+        {
+            launcher.TakeShown();
+            PagesTests.TapLater(launcher, button);
+            TapInRow(launcher, zone);
+            var shown = launcher.Run("tap 确定").Split('\n').ToList();
+            string shared = null;
+            for (int i = 0; i < 100 && (shared = shown.FirstOrDefault(s => s.StartsWith("(share)"))) == null; i++, System.Threading.Thread.Sleep(100))
+                shown.AddRange(launcher.TakeShown());
+            Assert.True(shared != null, string.Join("\n", shown));
+            return shared.Substring(shared.IndexOf(": ") + 2);
+        }
+
+        [Fact]
+        public void ZoneIsFinishedAndReopened()
+        {
+            var launcher = PagesTests.LoggedIn();
+            PagesTests.CreateZone(launcher, "工程F", "台区F");
+            Survey(launcher, "台区F");
+
+            Assert.Contains("台区F | [" + State("7") + "]", Finish(launcher, "台区F"));
+            Assert.Contains("台区F | [" + State("6") + "]", Finish(launcher, "台区F"));
+        }
+
+        [Fact]
+        public void SharedSurveyDataIsImportedAgain()
+        {
+            var launcher = PagesTests.LoggedIn();
+            PagesTests.CreateZone(launcher, "工程P", "台区P");
+            Survey(launcher, "台区P");
+            Finish(launcher, "台区P");
+
+            var zip = Share(launcher, "分享工程", "台区P");
+            launcher.Run("back");
+            launcher.Run("file " + zip);
+            PagesTests.TapLater(launcher, "+");
+            PagesTests.TapLater(launcher, "导入工程");
+            launcher.Run("tap 确定");
+            Assert.True(launcher.WaitFor("导入的工程已存在，已自动顺延工程名称"), launcher.Screen());
+            var screen = launcher.Run("answer 确定");
+            Assert.True(screen.Contains("导入成功") || launcher.WaitFor("导入成功"), screen);
+            screen = launcher.Screen();
+            Assert.Contains("台区P | [", screen);
+            Assert.True(ProjectBLL.GetInstance().IsExistPointBySurveyId(Zone(launcher, "台区P（1）").SurveyId), screen);
+        }
+
+        [Fact]
+        public void SharedAttachmentsHoldTheRemarkAndTheReport()
+        {
+            var launcher = PagesTests.LoggedIn();
+            PagesTests.CreateZone(launcher, "工程R", "台区R");
+            Survey(launcher, "台区R");
+            Finish(launcher, "台区R");
+
+            using var zip = System.IO.Compression.ZipFile.OpenRead(Share(launcher, "分享附件", "台区R"));
+            using (var remark = new StreamReader(zip.GetEntry("台区R/新建/桩位/Z-1备注.txt").Open()))
+                Assert.Equal("杆基松动", remark.ReadToEnd());
+            Assert.Contains("杆基松动", new NPOI.XWPF.Extractor.XWPFWordExtractor(new NPOI.XWPF.UserModel.XWPFDocument(zip.GetEntry("台区R（新建）.docx").Open())).Text);
+        }
+    }
+}
