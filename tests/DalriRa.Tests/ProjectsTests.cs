@@ -81,6 +81,29 @@ namespace DalriRa.Tests
         }
 
         [Fact]
+        public void ExportedTemplateFilledInCreatesTheZone()
+        {
+            var launcher = PagesTests.LoggedIn();
+            PagesTests.TapLater(launcher, "+");
+            var shared = launcher.Run("tap 导出模板").Split('\n').Single(s => s.StartsWith("(share) 分享批量创建工程模板"));
+
+            var filled = Path.Combine(TestServer.Temp("xls"), "填好的模板.xls");
+            using (var template = File.OpenRead(shared.Substring(shared.IndexOf(": ") + 2)))
+            {
+                var book = new NPOI.HSSF.UserModel.HSSFWorkbook(template);
+                var row = book.GetSheetAt(0).CreateRow(1);
+                var values = new[] { "工程M", "台区M", "第一批", "", "10kV", "300", "2027/1/31", "" };
+                for (int c = 0; c < values.Length; c++) row.CreateCell(c).SetCellValue(values[c]);
+                using (var f = File.Create(filled)) book.Write(f);
+            }
+            launcher.Run("file " + filled);
+            PagesTests.TapLater(launcher, "+");
+            PagesTests.TapLater(launcher, "批量创建");
+            launcher.Run("tap 确定");
+            Assert.True(launcher.WaitFor("台区M"), launcher.Screen());
+        }
+
+        [Fact]
         public void ZoneIsFinishedAndReopened()
         {
             var launcher = PagesTests.LoggedIn();
@@ -125,6 +148,28 @@ namespace DalriRa.Tests
             using (var remark = new StreamReader(zip.GetEntry("台区R/新建/桩位/Z-1备注.txt").Open()))
                 Assert.Equal("杆基松动", remark.ReadToEnd());
             Assert.Contains("杆基松动", new NPOI.XWPF.Extractor.XWPFWordExtractor(new NPOI.XWPF.UserModel.XWPFDocument(zip.GetEntry("台区R（新建）.docx").Open())).Text);
+        }
+
+        [Fact]
+        public void ZoneIsImportedFromAQrCode()
+        {
+            var launcher = PagesTests.LoggedIn();
+            // a /listDetail reply as the QR code carries it: gzip, then base64
+            var reply = "{'data':[{'form':[{'key':'ID','formValue':'qp'},{'key':'NAME','formValue':'扫码工程'}],'zoneList':[{'form':[{'key':'ID','formValue':'qz'},"
+                + "{'key':'NAME','formValue':'扫码台区'},{'key':'PROJECT_ID','formValue':'qp'}],'survey':{'object':[{'key':'ID','formValue':'qs'},"
+                + "{'key':'STATE','formValue':'5','optionName':'KCZT'}]},'markerInfos':[]}]}]}";
+            var gzipped = new MemoryStream();
+            using (var gzip = new System.IO.Compression.GZipStream(gzipped, System.IO.Compression.CompressionMode.Compress))
+                gzip.Write(System.Text.Encoding.UTF8.GetBytes(reply));
+
+            PagesTests.TapLater(launcher, "扫一扫");
+            // the phone stand-in has no camera: the code is handed to the scanner as its camera would
+            Phone.Run(() => ((ContentPage)launcher.TopPage).FindByName<Grid>("ScanLayout").Children.OfType<ZXing.Net.Mobile.Forms.ZXingScannerView>().Single()
+                .RaiseScanResult(new ZXing.Result(Convert.ToBase64String(gzipped.ToArray()), null, null, ZXing.BarcodeFormat.QR_CODE)));
+            Assert.True(launcher.WaitFor("是否获取扫码台区工程"), launcher.Screen());
+            launcher.Run("answer 确定");
+            Assert.True(launcher.WaitFor("扫码台区"), launcher.Screen());
+            Assert.Contains("# 扫码工程", launcher.Screen());
         }
     }
 }
