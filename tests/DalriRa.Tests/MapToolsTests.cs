@@ -61,8 +61,8 @@ namespace DalriRa.Tests
             Phone.Run(() => { });
         }
 
-        // Presses a button that the map page shows.
-        static void Press(BaiduMapPage page, string text) => Phone.Run(() =>
+        // Presses a button that the page shows.
+        static void Press(ContentPage page, string text) => Phone.Run(() =>
         {
             var button = Descendants((View)page.Content).OfType<Button>().Single(x => x.Text == text);
             Assert.True(Ancestors(button).All(x => x.IsVisible));
@@ -168,7 +168,7 @@ namespace DalriRa.Tests
             var target = model.ProjectList.SelectMany(x => x).Single();
             Assert.Equal("二号台区", target.ProjectName);
             Phone.Run(() => chooser.FindByName<ListView>("listView").SelectedItem = target);
-            Phone.Run(() => model.SubmitCommand.Execute(null));
+            Press(chooser, "确定");
             Assert.True(Answer("确定"));
             for (int i = 0; i < 100 && Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last() == chooser; i++) Thread.Sleep(20);
 
@@ -182,7 +182,6 @@ namespace DalriRa.Tests
         public void AidedNavigationPointIsAddedOnTheMapAndDeleted()
         {
             var (page, points) = SurveyMapTests.OpenZoneWithTwoPoles();
-            var vm = page.baiduMapViewModel;
 
             TapMenu(page, "辅助导航（仅支持84坐标系）");
             var list = Assert.IsType<AidedNavigationListPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
@@ -191,8 +190,8 @@ namespace DalriRa.Tests
             {
                 (row.LatDegree, row.LatMinute, row.LatSecond) = ("28", "42", "1.5");
                 (row.LngDegree, row.LngMinute, row.LngSecond) = ("115", "58", "48");
-                list.viewModel.SubmitCommand.Execute(null);
             });
+            Press(list, "确定");
             Phone.Run(() => { });
 
             var stored = AidedNavigationBLL.GetInstance().GetAidedNavigationInfoListByRelationId(points[0].SurveyId).Single();
@@ -200,7 +199,7 @@ namespace DalriRa.Tests
             var pin = page.MapView.Pins.Single(x => x.Info?.Type == "navigationpoint");
 
             Phone.Run(() => page.MapView.SendTap(pin.Coordinate));
-            Phone.Run(() => vm.DeleteNavigationPointCommand.Execute(null));
+            Press(page, "删除定位");
             Assert.True(Answer("删除"));
             Assert.Empty(AidedNavigationBLL.GetInstance().GetAidedNavigationInfoListByRelationId(points[0].SurveyId));
             Assert.DoesNotContain(pin, page.MapView.Pins);
