@@ -25,7 +25,7 @@ namespace DalriRa.Tests
 
 
         /// <summary>Starts the app against the shared server stand-in and enters it from the intro; the login page is on top.</summary>
-        static Launcher AtLogin()
+        internal static Launcher AtLogin()
         {
             AsNewProcess();
             var launcher = new Launcher(TestServer.Temp("phone"), TestServer.Host);
@@ -39,7 +39,7 @@ namespace DalriRa.Tests
         }
 
         /// <summary>Starts the app, enters it from the intro and logs in; the project list is on top.</summary>
-        static Launcher LoggedIn()
+        internal static Launcher LoggedIn()
         {
             var launcher = AtLogin();
             launcher.Run("type 请输入您的账号 test");
@@ -51,7 +51,7 @@ namespace DalriRa.Tests
         }
 
         /// <summary>Taps after a pause: the app ignores a second page push within 500 ms.</summary>
-        static string TapLater(Launcher launcher, string what)
+        internal static string TapLater(Launcher launcher, string what)
         {
             Thread.Sleep(600);
             return launcher.Run("tap " + what);
@@ -177,7 +177,7 @@ namespace DalriRa.Tests
         }
 
         /// <summary>Creates a project and zone by hand from the project list; returns the list's screen.</summary>
-        static string CreateZone(Launcher launcher, string project, string zone)
+        internal static string CreateZone(Launcher launcher, string project, string zone)
         {
             TapLater(launcher, "+");
             TapLater(launcher, "新建工程");
@@ -210,8 +210,6 @@ namespace DalriRa.Tests
             CreateZone(launcher, "工程T", "西区");
 
             launcher.Run("type 请输入项目名称或台区名称 西区");
-            // the search key of the phone's keyboard (the launcher's type does not press it for a search bar)
-            Android.App.Phone.Run(() => ((ISearchBarController)launcher.TopPage.FindByName<SearchBar>("searchBar")).OnSearchButtonPressed());
             var screen = launcher.Screen();
             Assert.Contains("西区", screen);
             Assert.DoesNotContain("东区", screen);
@@ -224,13 +222,7 @@ namespace DalriRa.Tests
             CreateZone(launcher, "工程D", "台区D");
 
             launcher.Run("tap 删除");
-            // the phone stand-in taps a row as a whole: the row's check box is tapped as the phone would
-            var row = (ViewCell)typeof(Launcher).GetMethod("Find", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(launcher, new object[] { "台区D" });
-            Android.App.Phone.Run(() =>
-            {
-                var box = (Grid)((StackLayout)row.View).Children[0];
-                box.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(box);
-            });
+            launcher.Run("tap 台区D / False");
             TapLater(launcher, "删除");
             launcher.Run("answer 确定");
             launcher.WaitIdle();
