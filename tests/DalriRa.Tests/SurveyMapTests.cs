@@ -59,7 +59,7 @@ namespace DalriRa.Tests
 
         // A zone to be surveyed (state 5) within 500 m, with two poles, opened on the map the way
         // ProjectListPage.DataItemTapped opens it.
-        private static (BaiduMapPage page, List<PointInfo> points) OpenZoneWithTwoPoles(bool connected = false)
+        internal static (BaiduMapPage page, List<PointInfo> points) OpenZoneWithTwoPoles(bool connected = false)
         {
             var zone = new ZoneInfo { Id = Guid.NewGuid().ToString("N"), Checked = true, ProjectId = Guid.NewGuid().ToString("N"), ProjectType = 1 };
             var survey = new SurveyInfo { Id = Guid.NewGuid().ToString("N"), Checked = 1, ZoneId = zone.Id };

@@ -49,7 +49,8 @@ namespace DalriRa.App.ViewModels
                 Draggable = isGraggable,
                 Enabled3D = true,
                 Image=ResourceUtils.GetNormalPinImageSource(pointInfo.Type, typeValue,isSwitchView),
-                Info = pointInfo
+                Info = pointInfo,
+                Tag = pointInfo.Id
             };
             try
             {
