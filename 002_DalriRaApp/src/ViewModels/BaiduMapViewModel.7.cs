@@ -176,7 +176,7 @@ namespace DalriRa.App.ViewModels
                 {
                     continue;
                 }
-                var segments = cellModelInfoForSegmentList.FindAll(item => item.MainId == endPoint.Id);
+                var segments = cellModelInfoForSegmentList.FindAll(item => item.Key == "END_ID" && item.FormValue == endPoint.Id);
                 var annotationText = string.Empty;
                 PointInfo startPointInfo = new PointInfo();
                 string key = string.Empty;
@@ -209,8 +209,8 @@ namespace DalriRa.App.ViewModels
                     // Later segments just append lines to the text.
                     if (i == 0)
                     {
-                        annotationText = cellModelInfoForSegmentList?.FirstOrDefault(item => item.Key == "textDisDTxt")?.FormValue + " m";
-                        var startPointId = cellModelInfoForSegmentList?.FirstOrDefault(item => item.Key == "cunId")?.FormValue;
+                        annotationText = cellModelInfoForSegmentList?.FirstOrDefault(item => item.MainId == segments[i].MainId && item.Key == "LINE_LENGTH")?.FormValue + " m";
+                        var startPointId = cellModelInfoForSegmentList?.FirstOrDefault(item => item.MainId == segments[i].MainId && item.Key == "START_ID")?.FormValue;
                         startPointInfo = pointInfoList.FirstOrDefault(x => x.Id == startPointId);
                         if (startPointInfo == null && !string.IsNullOrEmpty(startPointId))
                         {
@@ -220,14 +220,14 @@ namespace DalriRa.App.ViewModels
                         }
                     }
 
-                    var segmentMetaType = cellModelInfoForSegmentList?.FirstOrDefault(item => item.Key == "segmentMeta")?.FormValue;
+                    var segmentMetaType = cellModelInfoForSegmentList?.FirstOrDefault(item => item.MainId == segments[i].MainId && item.Key == "LINE_MODEL")?.FormValue;
                     if (segmentMetaType != null)
                     {
                         // Rod points use the "rodX" value and "rodMeta". Other types use the group
                         // chosen above.
                         if (endPoint.Type == "rod")
                         {
-                            annotationText = annotationText + "\n" + cellModelInfoForSegmentList?.FirstOrDefault(item => item.Key == "rodX")?.FormValue;
+                            annotationText = annotationText + "\n" + cellModelInfoForSegmentList?.FirstOrDefault(item => item.MainId == segments[i].MainId && item.Key == "LINE_NAME")?.FormValue;
                             annotationText = annotationText + "：" + MetaDataUtils.GetSurveyMetaDataByKey(segmentMetaType, "rodMeta", "XLJH");
                         }
                         else
