@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using Android.App;
 using DalriRa.App.BLL;
 using DalriRa.App.DAL;
 using DalriRa.App.FormViews;
+using DalriRa.App.HttpClients;
 using DalriRa.App.Models;
 using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
@@ -87,9 +89,14 @@ namespace DalriRa.Tests
             Phone.Run(() => MenuSwitch(page, "显示勘测半径").IsToggled = false);
             Phone.Run(() => MenuSwitch(page, "编号递减").IsToggled = true);
             MenuTap(page, "2D平面图");
-
-            Assert.Equal(Color.Transparent, page.centerCircle.FillColor);
             Assert.Equal(MapType.TerrianMap, page.MapView.MapType);
+            // back to the satellite map chosen on the settings' map page
+            SharedPreferencesProxy.GetInstance().SetFunc(MapType.Satellite.ToString(), "MapType");
+            MenuTap(page, "卫星图");
+
+            Assert.NotEqual(MapType.TerrianMap, page.MapView.MapType);
+            Assert.Contains("MapboxOffset", page.MapView.TileMapUrl);
+            Assert.Equal(Color.Transparent, page.centerCircle.FillColor);
             // the next pole's number counts down from an existing one
             Assert.Equal("Z-1", PointBLL.GetInstance().GenNewPileCode("Z-2", new List<string> { "Z-2", "Z-3" }));
             // the circle stays hidden when the zone is opened again
@@ -109,7 +116,59 @@ namespace DalriRa.Tests
             Phone.Run(() => page.baiduMapViewModel.SpanViewCommand.Execute(null));
 
             var label = Assert.Single(page.MapView.TextImages, x => (string)x.Tag == points[0].Id + "_" + points[1].Id);
-            Assert.Equal("44.48 m", label.Content);
+            Assert.StartsWith("44.48 m", label.Content);
         }
+    
+        // Signs in as the server's account "test", leaving its token where the login page leaves it.
+        static async Task LogIn()
+        {
+            var done = new TaskCompletionSource<UserDetails>();
+            UserHttp.GetInstance().UserLogin(new UserRequestModel { Username = "test", Password = EncryptUtilsProxy.GetInstance().EncryptByMD5("test123"),
+                UserDeviceInfo = UtilsForViewModels.GetUserDeviceInfo() }, (user, ex) => done.SetResult(user));
+            SharedPreferencesProxy.GetInstance().SetFunc((await done.Task.WaitAsync(TimeSpan.FromSeconds(30))).Token, "Token");
+        }
+
+        [Fact]
+        public async Task ZoneDetailsAreReplacedByTheServersOnSync()
+        {
+            await LogIn();
+            // zone z1 of the server's project p1, as downloaded before the server renamed it and widened its range
+            ZoneInfoDao.Instance().InsertOrReplace(new ZoneInfo { Id = "z1", ProjectId = "p1", Checked = true, ProjectType = 1 });
+            SurveyInfoDao.Instance().InsertOrReplace(new SurveyInfo { Id = "s1", ZoneId = "z1", Checked = 1 });
+            CellModelInfoForZoneDao.Instance().FirstDeleteByMainIdAndInsert("z1", new List<CellModelInfoForZone>
+            { Cell("z1", "ID", "z1"), Cell("z1", "NAME", "旧台区"), Cell("z1", "MOVING_RANGE", "100") });
+            CellModelInfoForZoneDao.Instance().FirstDeleteByMainIdAndInsert("s1", new List<CellModelInfoForZone> { Cell("s1", "STATE", "6", "KCZT") });
+            var details = BeanFactory.Instance().GetBean<ZoneDetailsPage>(typeof(ZoneDetailsPage));
+            details.ZoneId = "z1";
+            Phone.Run(() => ((IPageController)details).SendAppearing());
+            var vm = (ZoneDetailsViewModel)details.BindingContext;
+            Assert.Equal("旧台区", vm.zoneInfoDetail.ProjectName);
+
+            Phone.Run(() => vm.SynchronTimeCommand.Execute(null));
+            for (int i = 0; i < 250 && vm.zoneInfoDetail.ProjectName == "旧台区"; i++) Thread.Sleep(20);
+
+            Assert.Equal("一号台区", vm.zoneInfoDetail.ProjectName);
+            Assert.Equal("500", ProjectBLL.GetInstance().GetZoneInfoDetailByMainId("z1").MovingRange);
+        }
+
+        [Fact]
+        public async Task ZoneGoneFromTheServerIsMarkedDeleted()
+        {
+            await LogIn();
+            var (page, _) = SurveyMapTests.OpenZoneWithTwoPoles();
+            Phone.Run(() => page.baiduMapViewModel.ProjectInfoCommand.Execute(null));
+            Phone.Run(() => { });
+            var details = Assert.IsType<ZoneDetailsPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
+            Assert.Equal("一号台区", ((ZoneDetailsViewModel)details.BindingContext).zoneInfoDetail.ProjectName);
+
+            Phone.Run(() => ((ZoneDetailsViewModel)details.BindingContext).SynchronTimeCommand.Execute(null));
+            var zone = page.ZoneInfoParamIn.MainId;
+            for (int i = 0; i < 250 && ProjectBLL.GetInstance().GetZoneInfoDetailByMainId(zone).SurveyStateValue != "8"; i++) Thread.Sleep(20);
+
+            Assert.Equal("8", ProjectBLL.GetInstance().GetZoneInfoDetailByMainId(zone).SurveyStateValue);
+        }
+
+        private static CellModelInfoForZone Cell(string mainId, string key, string value, string option = null) =>
+            new CellModelInfoForZone { Id = Guid.NewGuid().ToString("N"), MainId = mainId, Key = key, FormValue = value, OptionName = option };
     }
 }

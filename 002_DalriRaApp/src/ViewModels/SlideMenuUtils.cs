@@ -237,7 +237,7 @@ namespace DalriRa.App.ViewModels
                         // nothing is stored, or the value matches none of the three types, the map
                         // type stays as it is and only the panel closes.
                         var mapType = SharedPreferencesProxy.GetInstance().GetFunc("MapType");
-                        if (!string.IsNullOrEmpty(mapType) && mapType == MapType.TileMap.ToString())
+                        if (!string.IsNullOrEmpty(mapType) && mapType == MapType.Hybrid.ToString())
                         {
                             // Assignment is skipped when the type is already set, so the map is
                             // not switched to the same type again.
@@ -247,7 +247,7 @@ namespace DalriRa.App.ViewModels
                             }
                         }
 
-                        if (!string.IsNullOrEmpty(mapType) && mapType == MapType.AMAPONLINE.ToString())
+                        if (!string.IsNullOrEmpty(mapType) && mapType == MapType.Satellite.ToString())
                         {
                             // The tile URL is set before the map type changes, so the new type
                             // loads from the offset satellite source.
@@ -258,7 +258,7 @@ namespace DalriRa.App.ViewModels
                             }
                         }
 
-                        if (!string.IsNullOrEmpty(mapType) && mapType == MapType.GOOGLEONLINE.ToString())
+                        if (!string.IsNullOrEmpty(mapType) && mapType == MapType.GoogleSatellite.ToString())
                         {
                             bMapViewModel.bMapPage.MapView.TileMapUrl = "http://tiles.example:8510/TileService/Tile?device=app&type=GoogleOffset&layerStyle=Satellite&x={x}&y={y}&z={z}";
                             if (bMapViewModel.bMapPage.MapView.MapType != MapType.GOOGLEONLINE)
