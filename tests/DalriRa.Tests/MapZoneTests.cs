@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
 using DalriRa.App.BLL;
+using DalriRa.App.CrossModal;
 using DalriRa.App.DAL;
 using DalriRa.App.FormViews;
 using DalriRa.App.HttpClients;
@@ -79,6 +80,8 @@ namespace DalriRa.Tests
             Assert.True(page.FindByName<StackLayout>("reformtab").IsVisible);
             Assert.True(page.baiduMapViewModel.mapPageModel.IsReformSurveyMode);
             Assert.DoesNotContain(page.MapView.Pins, pin => pin.Info?.Id == points[0].Id);
+            // the loading box is closed again
+            Assert.False(CrossModalViewFactory.Current.CheckDialogShowing());
         }
     
         [Fact]

@@ -54,6 +54,7 @@ namespace DalriRa.App.ViewModels
                 //加载线段文字
                 AddLinesText(pointInfoList);
                 bMapPage.IsFinishedLoadData = true;
+                CrossModalViewFactory.Current.PopCustomModal();
                 // When a point id is passed, the map is centred on that point after loading.
                 if (!string.IsNullOrEmpty(pointListId))
                 {
