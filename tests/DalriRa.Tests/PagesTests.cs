@@ -14,7 +14,7 @@ namespace DalriRa.Tests
     public class PagesTests : IDisposable
     {
         /// <summary>As in a new phone process, nothing is kept from an earlier start of the app.</summary>
-        static void AsNewProcess()
+        internal static void AsNewProcess()
         {
             if (Application.Current == null) return;
             DalriRa.App.ViewModels.BeanFactory.Instance().ClearBean();
