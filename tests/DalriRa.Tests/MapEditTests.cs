@@ -116,6 +116,28 @@ namespace DalriRa.Tests
                 Math.Round(double.Parse(LoopBLL.GetInstance().GetLoopListInfoByPoint(points[1].Id)[0].LineLength), 0));
         }
 
+        // Beyond the zone's moving range (500 m) the move is neither stored nor kept; cancel puts the pin back.
+        [Fact]
+        public void DragBeyondTheMovingRangeIsRefused()
+        {
+            var (page, points) = SurveyMapTests.OpenZoneWithTwoPoles();
+            var shown = new List<string>();
+            Action<string, string> log = (kind, text) => shown.Add(text);
+            Phone.Shown += log;
+
+            Phone.Run(() => PinOf(page, points[1]).DragTo(new Coordinate(28.7005, 115.98)));
+            Phone.Run(() => page.MapView.Center = new Coordinate(28.72, 115.98));
+            Thread.Sleep(500);
+            Tap(page.lazyViewDragRiseView.Value, "保存");
+            Tap(page.lazyViewDragRiseView.Value, "取消");
+            Phone.Shown -= log;
+            while (Phone.AnswerAlert(null)) { }
+
+            Assert.Contains(shown, x => x.Contains("请不要超出范围"));
+            Assert.Equal(points[1].Latitude, PointBLL.GetInstance().FindPointInfo(points[1].Id).Latitude);
+            Assert.Equal(new Coordinate(points[1].Latitude, points[1].Longitude), PinOf(page, points[1]).Coordinate);
+        }
+
         [Fact]
         public void DeletedPoleComesBackOnUndoAndGoesAgainOnRedo()
         {
