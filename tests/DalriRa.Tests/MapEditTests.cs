@@ -64,6 +64,9 @@ namespace DalriRa.Tests
             else target.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(target);
         });
 
+        // The app takes a push or a pop within 500 ms of the last one for a double tap and drops it.
+        static void AfterTheLastPageChange() => Thread.Sleep(500);
+
         static Pin PinOf(BaiduMapPage page, PointInfo point) => page.MapView.Pins.Single(x => x.Info?.Id == point.Id);
 
         [Fact]
@@ -78,13 +81,15 @@ namespace DalriRa.Tests
                 new CellModelInfoForPoint("PARENT", "上级电杆", points[0].Id, points[1].Id), new CellModelInfoForPoint("DISTANCE", "档距", "44.48", points[1].Id),
             });
 
+            AfterTheLastPageChange();
             Phone.Run(() => page.MapView.Polylines.Single(x => x.Info?.EndId == points[1].Id).SendClicked());
             Phone.Run(() => { vm.mapPageModel.EntryDFSText = "3"; vm.SegmentPositioningConfirmCommand.Execute(null); });
             Phone.Run(() => { });
             var form = Assert.IsType<RodDetailPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
             Phone.Run(() => form.viewModel.pageModel.Rod.RodHeight = "2");
+            int pins = page.MapView.Pins.Count;
             Phone.Run(() => form.viewModel.SubmitCommand.Execute(null));
-            for (int i = 0; i < 100 && PointBLL.GetInstance().FindPointInfo(points[1].Id).Parent == points[0].Id; i++) Thread.Sleep(20);
+            for (int i = 0; i < 100 && page.MapView.Pins.Count < pins + 2; i++) Thread.Sleep(20);
             Phone.Run(() => { });
 
             // two poles between the ends, each with the height chosen on the form; the end pole hangs on the last
@@ -190,6 +195,7 @@ namespace DalriRa.Tests
             TapMenu(page, "导线设置");
             Phone.Run(() => PinOf(page, points[0]).SendClicked());
             Phone.Run(() => PinOf(page, points[1]).SendClicked());
+            AfterTheLastPageChange();
             Tap(page.lazySetLoopsRiseView.Value, "确定");
             Phone.Run(() => { });
             var form = Assert.IsType<BatchSetLoopsPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
