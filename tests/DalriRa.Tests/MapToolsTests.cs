@@ -14,7 +14,8 @@ using Xunit;
 
 namespace DalriRa.Tests
 {
-    // The app as SurveyMapFixture starts it, once the start's check of the app and its databases in the
+    // The app as SurveyMapFixture starts it, over a survey database of its own (DataApp keeps its
+    // connection open across phones), once the start's check of the app and its databases in the
     // background has finished, so that its database update does not run into the tests' writes.
     public class MapToolsFixture
     {
@@ -23,6 +24,7 @@ namespace DalriRa.Tests
             // App's static constructor logs through Forms' DependencyService
             Forms.Init(new Activity(), null);
             DalriRa.App.App.isConfigFinished = false;
+            DataApp.CloseConnection(false);
             new SurveyMapFixture();
             for (int i = 0; i < 500 && !DalriRa.App.App.isConfigFinished; i++) Thread.Sleep(20);
         }
