@@ -41,29 +41,22 @@ namespace DalriRa.Tests
             Phone.Run(() => ((ProjectListPage)launcher.TopPage).viewModel.OnFilterChanged());
         }
 
-        static IEnumerable<Element> Flatten(Element element) =>
-            new[] { element }.Concat(((IElementController)element).LogicalChildren.Where(c => !(c is VisualElement v) || v.IsVisible).SelectMany(Flatten));
-
-        /// <summary>Taps the first button or tap area shown in the list row (the launcher taps a row as a whole).</summary>
-        static void TapInRow(Launcher launcher, string row)
-        {
-            var cell = (ViewCell)typeof(Launcher).GetMethod("Find", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(launcher, new object[] { row });
-            Phone.Run(() =>
-            {
-                var target = Flatten(cell.View).OfType<View>().First(v => v is Button || v.GestureRecognizers.Any());
-                if (target is Button button) ((IButtonController)button).SendClicked();
-                else target.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(target);
-            });
-            launcher.WaitIdle();
-        }
-
         static string State(string value) => DalriRa.App.CommonUtils.MetaDataUtils.GetSurveyMetaDataByKey(value, "surveyMeta", "KCZT");
 
-        /// <summary>Marks the zone finished from its row's state button.</summary>
-        static string Finish(Launcher launcher, string zone)
+        /// <summary>Taps the state button in the zone's row (勘察中 → 已退单 → 勘察中).</summary>
+        static string TapState(Launcher launcher, string zone) =>
+            launcher.Run("tap " + zone + " / " + Zone(launcher, zone).SurveyState);
+
+        /// <summary>Ticks the zone's check box on the share page: the launcher reaches no picture inside a row, so its tap area is tapped.</summary>
+        static void Tick(Launcher launcher, string zone)
         {
-            TapInRow(launcher, zone);
-            return launcher.Screen();
+            var rows = ((ITemplatedItemsView<Cell>)((GetProjectListPage)launcher.TopPage).projectListView).TemplatedItems;
+            Phone.Run(() =>
+            {
+                var row = (ViewCell)Enumerable.Range(0, rows.Count).SelectMany(g => rows.GetGroup(g)).Single(c => ((ZoneInfoDetailExt)c.BindingContext).ProjectName == zone);
+                var box = ((Layout<View>)((Grid)row.View).Children[0]).Children[0];
+                box.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(box);
+            });
         }
 
         /// <summary>Shares the finished zone from the page that 分享工程 or 分享附件 opens; returns the shared file.</summary>
@@ -71,7 +64,7 @@ namespace DalriRa.Tests
         {
             launcher.TakeShown();
             PagesTests.TapLater(launcher, button);
-            TapInRow(launcher, zone);
+            Tick(launcher, zone);
             var shown = launcher.Run("tap 确定").Split('\n').ToList();
             string shared = null;
             for (int i = 0; i < 100 && (shared = shown.FirstOrDefault(s => s.StartsWith("(share)"))) == null; i++, System.Threading.Thread.Sleep(100))
@@ -110,8 +103,8 @@ namespace DalriRa.Tests
             PagesTests.CreateZone(launcher, "工程F", "台区F");
             Survey(launcher, "台区F");
 
-            Assert.Contains("台区F | [" + State("7") + "]", Finish(launcher, "台区F"));
-            Assert.Contains("台区F | [" + State("6") + "]", Finish(launcher, "台区F"));
+            Assert.Contains("台区F | [" + State("7") + "]", TapState(launcher, "台区F"));
+            Assert.Contains("台区F | [" + State("6") + "]", TapState(launcher, "台区F"));
         }
 
         [Fact]
@@ -120,7 +113,7 @@ namespace DalriRa.Tests
             var launcher = PagesTests.LoggedIn();
             PagesTests.CreateZone(launcher, "工程P", "台区P");
             Survey(launcher, "台区P");
-            Finish(launcher, "台区P");
+            TapState(launcher, "台区P");
 
             var zip = Share(launcher, "分享工程", "台区P");
             launcher.Run("back");
@@ -142,7 +135,7 @@ namespace DalriRa.Tests
             var launcher = PagesTests.LoggedIn();
             PagesTests.CreateZone(launcher, "工程R", "台区R");
             Survey(launcher, "台区R");
-            Finish(launcher, "台区R");
+            TapState(launcher, "台区R");
 
             using var zip = System.IO.Compression.ZipFile.OpenRead(Share(launcher, "分享附件", "台区R"));
             using (var remark = new StreamReader(zip.GetEntry("台区R/新建/桩位/Z-1备注.txt").Open()))
