@@ -70,6 +70,7 @@ namespace DalriRa.Tests
             for (int i = 0; i < 100 && (shared = shown.FirstOrDefault(s => s.StartsWith("(share)"))) == null; i++, System.Threading.Thread.Sleep(100))
                 shown.AddRange(launcher.TakeShown());
             Assert.True(shared != null, string.Join("\n", shown));
+            launcher.WaitIdle();
             return shared.Substring(shared.IndexOf(": ") + 2);
         }
 
@@ -116,7 +117,8 @@ namespace DalriRa.Tests
             TapState(launcher, "台区P");
 
             var zip = Share(launcher, "分享工程", "台区P");
-            launcher.Run("back");
+            var back = launcher.Run("back");
+            Assert.True(launcher.WaitFor("[分享工程]"), back);
             launcher.Run("file " + zip);
             PagesTests.TapLater(launcher, "+");
             PagesTests.TapLater(launcher, "导入工程");
