@@ -24,10 +24,13 @@ namespace DalriRa.Tests
         public SurveyMapFixture()
         {
             Phone.Storage = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dalrira-survey-" + Guid.NewGuid().ToString("N"));
-            var activity = new BrataLix.Droid.MainActivity();
-            activity.PerformCreate(null);
-            // the app's navigation page, which the map's pages are pushed on
-            activity.PerformStart();
+            Phone.Run(() =>
+            {
+                var activity = new BrataLix.Droid.MainActivity();
+                activity.PerformCreate(null);
+                // the app's navigation page, which the map's pages are pushed on
+                activity.PerformStart();
+            });
             DependencyService.Register<ICalculateUtils, CalculateUtils>();
             DataApp.InitLoginUser("u1");
             DataApp.InitDataBase();
