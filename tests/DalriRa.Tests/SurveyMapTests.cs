@@ -24,10 +24,13 @@ namespace DalriRa.Tests
         public SurveyMapFixture()
         {
             Phone.Storage = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dalrira-survey-" + Guid.NewGuid().ToString("N"));
-            var activity = new BrataLix.Droid.MainActivity();
-            activity.PerformCreate(null);
-            // the app's navigation page, which the map's pages are pushed on
-            activity.PerformStart();
+            Phone.Run(() =>
+            {
+                var activity = new BrataLix.Droid.MainActivity();
+                activity.PerformCreate(null);
+                // the app's navigation page, which the map's pages are pushed on
+                activity.PerformStart();
+            });
             DependencyService.Register<ICalculateUtils, CalculateUtils>();
             DataApp.InitLoginUser("u1");
             DataApp.InitDataBase();
@@ -59,7 +62,7 @@ namespace DalriRa.Tests
 
         // A zone to be surveyed (state 5) within 500 m, with two poles, opened on the map the way
         // ProjectListPage.DataItemTapped opens it.
-        private static (BaiduMapPage page, List<PointInfo> points) OpenZoneWithTwoPoles(bool connected = false)
+        internal static (BaiduMapPage page, List<PointInfo> points) OpenZoneWithTwoPoles(bool connected = false)
         {
             var zone = new ZoneInfo { Id = Guid.NewGuid().ToString("N"), Checked = true, ProjectId = Guid.NewGuid().ToString("N"), ProjectType = 1 };
             var survey = new SurveyInfo { Id = Guid.NewGuid().ToString("N"), Checked = 1, ZoneId = zone.Id };
