@@ -10,7 +10,6 @@ using DalriRa.App.DAL;
 using DalriRa.App.FormViews;
 using DalriRa.App.HttpClients;
 using DalriRa.App.Models;
-using DalriRa.App.UIControlViews;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
 using Xamarin.Forms;
@@ -58,14 +57,19 @@ namespace DalriRa.Tests
         static IEnumerable<Element> Descendants(Element e) =>
             new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Descendants));
 
+        // A zone opened on the map, with the survey's reform and sync flags as a new zone has them.
+        static (BaiduMapPage page, List<PointInfo> points) OpenZoneWithReformFlags()
+        {
+            var opened = SurveyMapTests.OpenZoneWithTwoPoles();
+            CellModelInfoForZoneDao.Instance().InsertAll(new[] { "REFORM_FLAG", "SYNC_FLAG" }
+                .Select(key => Cell(opened.page.ZoneInfoParamIn.SurveyId, key, "0")).ToList());
+            return opened;
+        }
+
         [Fact]
         public void ReformSurveySwitchedOnIsStoredAndShowsTheExistingNetwork()
         {
-            var (page, points) = SurveyMapTests.OpenZoneWithTwoPoles();
-            var surveyId = page.ZoneInfoParamIn.SurveyId;
-            foreach (var key in new[] { "REFORM_FLAG", "SYNC_FLAG" })
-                CellModelInfoForZoneDao.Instance().InsertAll(new List<CellModelInfoForZone>
-                { new CellModelInfoForZone { Id = Guid.NewGuid().ToString("N"), MainId = surveyId, Key = key, FormValue = "0" } });
+            var (page, points) = OpenZoneWithReformFlags();
 
             var reform = MenuSwitch(page, "改造前勘测");
             Phone.Run(() => reform.IsToggled = true);
@@ -83,7 +87,24 @@ namespace DalriRa.Tests
             // the loading box is closed again
             Assert.False(CrossModalViewFactory.Current.CheckDialogShowing());
         }
-    
+
+        [Fact]
+        public void ReformSurveyStaysOnWhileTheExistingNetworkHasPoints()
+        {
+            var (page, _) = OpenZoneWithReformFlags();
+            Phone.Run(() => MenuSwitch(page, "改造前勘测").IsToggled = true);
+            var existing = new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 1, Type = "rod", SurveyId = page.ZoneInfoParamIn.SurveyId, RecordState = 1, ReformFlag = 1, Latitude = 28.7001, Longitude = 115.98 };
+            PointBLL.GetInstance().InsertPointInfo(existing, new List<CellModelInfoForPoint>());
+
+            var reform = MenuSwitch(page, "改造前勘测");
+            Phone.Run(() => reform.IsToggled = false);
+            Phone.Run(() => { });
+
+            Assert.Equal("“现状”中有勘测数据，无法关闭", Phone.OpenAlert?.Message);
+            Assert.True(reform.IsToggled);
+            Assert.Equal("1", ProjectBLL.GetInstance().GetZoneInfoDetailByMainId(page.ZoneInfoParamIn.MainId).ReformFlag);
+        }
+
         [Fact]
         public void DisplayOptionsChangeTheMapAndAreKept()
         {
@@ -121,7 +142,7 @@ namespace DalriRa.Tests
             var label = Assert.Single(page.MapView.TextImages, x => (string)x.Tag == points[0].Id + "_" + points[1].Id);
             Assert.StartsWith("44.48 m", label.Content);
         }
-    
+
         // Signs in as the server's account "test", leaving its token where the login page leaves it.
         static async Task LogIn()
         {
@@ -135,12 +156,13 @@ namespace DalriRa.Tests
         public async Task ZoneDetailsAreReplacedByTheServersOnSync()
         {
             await LogIn();
-            // zone z1 of the server's project p1, as downloaded before the server renamed it and widened its range
+            // zone z1 of the server's project p1, surveyed, as downloaded before the server renamed it and widened its range
             ZoneInfoDao.Instance().InsertOrReplace(new ZoneInfo { Id = "z1", ProjectId = "p1", Checked = true, ProjectType = 1 });
             SurveyInfoDao.Instance().InsertOrReplace(new SurveyInfo { Id = "s1", ZoneId = "z1", Checked = 1 });
             CellModelInfoForZoneDao.Instance().FirstDeleteByMainIdAndInsert("z1", new List<CellModelInfoForZone>
             { Cell("z1", "ID", "z1"), Cell("z1", "NAME", "旧台区"), Cell("z1", "MOVING_RANGE", "100") });
-            CellModelInfoForZoneDao.Instance().FirstDeleteByMainIdAndInsert("s1", new List<CellModelInfoForZone> { Cell("s1", "STATE", "6", "KCZT") });
+            CellModelInfoForZoneDao.Instance().FirstDeleteByMainIdAndInsert("s1", new List<CellModelInfoForZone>
+            { Cell("s1", "ID", "s1"), Cell("s1", "PROJECT_ID", "z1"), Cell("s1", "STATE", "7", "KCZT") });
             var details = BeanFactory.Instance().GetBean<ZoneDetailsPage>(typeof(ZoneDetailsPage));
             details.ZoneId = "z1";
             Phone.Run(() => ((IPageController)details).SendAppearing());
