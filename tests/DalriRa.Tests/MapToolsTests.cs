@@ -39,12 +39,14 @@ namespace DalriRa.Tests
         {
             var page = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
             while (Phone.AnswerAlert(null)) { }
-            if (page?.baiduMapViewModel == null) return;
-            Phone.Run(() =>
-            {
-                ((IPageController)page).SendDisappearing();
-                page.OnPop();
-            });
+            if (page?.baiduMapViewModel != null)
+                Phone.Run(() =>
+                {
+                    ((IPageController)page).SendDisappearing();
+                    page.OnPop();
+                });
+            // the app drops a page pushed within 500 ms of the one before (NavigationProxyExtand)
+            Thread.Sleep(500);
         }
 
         static IEnumerable<View> Descendants(View view) =>
