@@ -43,7 +43,7 @@ namespace DalriRa.Tests
 
         static string State(string value) => DalriRa.App.CommonUtils.MetaDataUtils.GetSurveyMetaDataByKey(value, "surveyMeta", "KCZT");
 
-        /// <summary>Taps the state button in the zone's row (勘察中 → 已退单 → 勘察中).</summary>
+        /// <summary>Taps the state button in the zone's row, which toggles the state 6 ↔ 7.</summary>
         static string TapState(Launcher launcher, string zone) =>
             launcher.Run("tap " + zone + " / " + Zone(launcher, zone).SurveyState);
 
@@ -116,17 +116,13 @@ namespace DalriRa.Tests
             Survey(launcher, "台区P");
             TapState(launcher, "台区P");
 
-            var zip = Share(launcher, "分享工程", "台区P");
-            var back = launcher.Run("back");
-            Assert.True(launcher.WaitFor("[分享工程]"), back);
-            launcher.Run("file " + zip);
-            PagesTests.TapLater(launcher, "+");
-            PagesTests.TapLater(launcher, "导入工程");
+            // the package is shared back into the app (the app brings its project list to the top)
+            launcher.Run("share " + Share(launcher, "分享工程", "台区P"));
             launcher.Run("tap 确定");
             Assert.True(launcher.WaitFor("导入的工程已存在，已自动顺延工程名称"), launcher.Screen());
-            var screen = launcher.Run("answer 确定");
-            Assert.True(screen.Contains("导入成功") || launcher.WaitFor("导入成功"), screen);
-            screen = launcher.Screen();
+            launcher.Run("answer 确定");
+            Assert.True(launcher.WaitFor("台区P（1）"), launcher.Screen());
+            var screen = launcher.Screen();
             Assert.Contains("台区P | [", screen);
             Assert.True(ProjectBLL.GetInstance().IsExistPointBySurveyId(Zone(launcher, "台区P（1）").SurveyId), screen);
         }
