@@ -14,26 +14,10 @@ using Xunit;
 
 namespace DalriRa.Tests
 {
-    // The app as SurveyMapFixture starts it, over a survey database of its own (DataApp keeps its
-    // connection open across phones), once the start's check of the app and its databases in the
-    // background has finished, so that its database update does not run into the tests' writes.
-    public class MapToolsFixture
-    {
-        public MapToolsFixture()
-        {
-            // App's static constructor logs through Forms' DependencyService
-            Forms.Init(new Activity(), null);
-            DalriRa.App.App.isConfigFinished = false;
-            DataApp.CloseConnection(false);
-            new SurveyMapFixture();
-            for (int i = 0; i < 500 && !DalriRa.App.App.isConfigFinished; i++) Thread.Sleep(20);
-        }
-    }
-
     // The map's tools from its side menu: straightening poles (job 32), connecting a branch (33),
     // copying the survey to another zone (34) and the aided-navigation points (35).
     [Collection("Phone")]
-    public class MapToolsTests : IClassFixture<MapToolsFixture>, IDisposable
+    public class MapToolsTests : IClassFixture<SurveyMapFixture>, IDisposable
     {
         public void Dispose()
         {

@@ -18,11 +18,18 @@ using Xunit;
 
 namespace DalriRa.Tests
 {
-    // The app as MainActivity starts it, over a survey database of user "u1" in the phone's storage.
+    // The app as MainActivity starts it, over a survey database of user "u1" in the phone's storage,
+    // once the start's check of the app and its databases in the background has finished, so that
+    // its database update does not run into the tests' writes.
     public class SurveyMapFixture
     {
         public SurveyMapFixture()
         {
+            // App's static constructor logs through Forms' DependencyService
+            Forms.Init(new Activity(), null);
+            DalriRa.App.App.isConfigFinished = false;
+            // DataApp keeps its connection open across phones: each class gets a survey database of its own
+            DataApp.CloseConnection(false);
             Phone.Storage = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dalrira-survey-" + Guid.NewGuid().ToString("N"));
             Phone.Run(() =>
             {
@@ -37,6 +44,7 @@ namespace DalriRa.Tests
             UserDataBLL.GetInstance().SaveEntity(new UserDetails { UserId = "u1", RoleType = "正式用户" });
             // what the start's /checkAppConfig reply leaves behind
             SharedPreferencesProxy.GetInstance().SetFunc("Follow", "LocattionMode");
+            for (int i = 0; i < 500 && !DalriRa.App.App.isConfigFinished; i++) Thread.Sleep(20);
         }
     }
 
