@@ -22,19 +22,8 @@ namespace DalriRa.Tests
     // The map's edit jobs on a zone opened as SurveyMapTests opens it: a span split (23), a point
     // dragged (28), an edit undone and redone (29), poles renumbered (30), wires set on spans (31).
     [Collection("Phone")]
-    public class MapEditTests : IClassFixture<SurveyMapFixture>, IDisposable
+    public class MapEditTests : MapTestsBase
     {
-        public void Dispose()
-        {
-            var page = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
-            if (page?.baiduMapViewModel == null) return;
-            Phone.Run(() =>
-            {
-                ((IPageController)page).SendDisappearing();
-                page.OnPop();
-            });
-        }
-
         // The metadata the start downloads when its cached copy is stale: the forms' pickers.
         static void DownloadMetadata()
         {
@@ -44,17 +33,6 @@ namespace DalriRa.Tests
                 (ex, version) => { done.SetResult(ex); return Task.CompletedTask; });
             Assert.Null(done.Task.WaitAsync(TimeSpan.FromSeconds(30)).GetAwaiter().GetResult());
         }
-
-        static IEnumerable<Element> Tree(Element e) => new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Tree));
-
-        // A side-menu entry tapped, as the user opens the menu and taps its icon.
-        static void TapMenu(BaiduMapPage page, string text) => Phone.Run(() =>
-        {
-            page.baiduMapViewModel.SlideCommand.Execute(null);
-            var item = (Layout<View>)Tree(page).OfType<Label>().Single(x => x.Text == text).Parent;
-            var image = item.Children.OfType<Image>().Single();
-            image.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(image);
-        });
 
         // A button or a tappable label of a view pressed.
         static void Tap(Element view, string text) => Phone.Run(() =>

@@ -17,42 +17,12 @@ namespace DalriRa.Tests
     // The map's tools from its side menu: straightening poles (job 32), connecting a branch (33),
     // copying the survey to another zone (34) and the aided-navigation points (35).
     [Collection("Phone")]
-    public class MapToolsTests : IClassFixture<SurveyMapFixture>, IDisposable
+    public class MapToolsTests : MapTestsBase
     {
-        public void Dispose()
-        {
-            var page = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
-            while (Phone.AnswerAlert(null)) { }
-            if (page?.baiduMapViewModel != null)
-                Phone.Run(() =>
-                {
-                    ((IPageController)page).SendDisappearing();
-                    page.OnPop();
-                });
-            // the app drops a page pushed within 500 ms of the one before (NavigationProxyExtand)
-            Thread.Sleep(500);
-        }
-
-        static IEnumerable<View> Descendants(View view) =>
-            new[] { view }.Concat(((IElementController)view).LogicalChildren.OfType<View>().SelectMany(Descendants));
-
-        // Opens the side menu and taps one of its items.
-        static void TapMenu(BaiduMapPage page, string text)
-        {
-            Phone.Run(() => page.baiduMapViewModel.SlideCommand.Execute(null));
-            Phone.Run(() =>
-            {
-                var label = Descendants(page.parentView.RightPanel).OfType<Label>().First(x => x.Text == text);
-                var item = Descendants((View)label.Parent).First(x => x.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
-                item.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(item);
-            });
-            Phone.Run(() => { });
-        }
-
         // Presses a button that the page shows.
         static void Press(ContentPage page, string text) => Phone.Run(() =>
         {
-            var button = Descendants((View)page.Content).OfType<Button>().Single(x => x.Text == text);
+            var button = Tree(page.Content).OfType<Button>().Single(x => x.Text == text);
             Assert.True(Ancestors(button).All(x => x.IsVisible));
             button.Command.Execute(button.CommandParameter);
         });

@@ -21,41 +21,16 @@ namespace DalriRa.Tests
     // The survey map's side menu: the reform survey (job 36), the display options (job 37), and the
     // zone details synced with the server (job 39).
     [Collection("Phone")]
-    public class MapZoneTests : IClassFixture<SurveyMapFixture>, IDisposable
+    public class MapZoneTests : MapTestsBase
     {
-        public void Dispose()
-        {
-            while (Phone.AnswerAlert(null)) { }
-            var page = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
-            if (page?.baiduMapViewModel == null) return;
-            Phone.Run(() =>
-            {
-                ((IPageController)page).SendDisappearing();
-                page.OnPop();
-            });
-        }
-
         // The side menu's switch in the row captioned text.
         static Switch MenuSwitch(BaiduMapPage page, string text)
         {
             Phone.Run(() => page.baiduMapViewModel.SlideCommand.Execute(null));
-            var row = Descendants((Element)page.parentView.RightPanel).OfType<StackLayout>()
+            var row = Tree(page.parentView.RightPanel).OfType<StackLayout>()
                 .First(x => x.Children.OfType<Label>().Any(l => l.Text == text) && x.Children.OfType<Switch>().Any());
             return row.Children.OfType<Switch>().Single();
         }
-
-        // A tap on the side menu's tile captioned text.
-        static void MenuTap(BaiduMapPage page, string text)
-        {
-            Phone.Run(() => page.baiduMapViewModel.SlideCommand.Execute(null));
-            var tile = Descendants((Element)page.parentView.RightPanel).OfType<RelativeLayout>()
-                .First(x => x.Children.OfType<Label>().Any(l => l.Text == text));
-            var image = tile.Children.OfType<Image>().Single();
-            Phone.Run(() => image.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(image));
-        }
-
-        static IEnumerable<Element> Descendants(Element e) =>
-            new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Descendants));
 
         // A zone opened on the map, with the survey's reform and sync flags as a new zone has them.
         static (BaiduMapPage page, List<PointInfo> points) OpenZoneWithReformFlags()
@@ -112,11 +87,11 @@ namespace DalriRa.Tests
 
             Phone.Run(() => MenuSwitch(page, "显示勘测半径").IsToggled = false);
             Phone.Run(() => MenuSwitch(page, "编号递减").IsToggled = true);
-            MenuTap(page, "2D平面图");
+            TapMenu(page, "2D平面图");
             Assert.Equal(MapType.TerrianMap, page.MapView.MapType);
             // back to the satellite map chosen on the settings' map page
             SharedPreferencesProxy.GetInstance().SetFunc(MapType.Satellite.ToString(), "MapType");
-            MenuTap(page, "卫星图");
+            TapMenu(page, "卫星图");
 
             Assert.NotEqual(MapType.TerrianMap, page.MapView.MapType);
             Assert.Contains("MapboxOffset", page.MapView.TileMapUrl);

@@ -48,23 +48,44 @@ namespace DalriRa.Tests
         }
     }
 
+    // What the map's test classes share: the map's view model listens to the static MapEvents, so
+    // each test leaves the map, its dialogs answered, and the app drops a page pushed within 500 ms
+    // of the one before (NavigationProxyExtand).
+    public abstract class MapTestsBase : IClassFixture<SurveyMapFixture>, IDisposable
+    {
+        public void Dispose()
+        {
+            while (Phone.AnswerAlert(null)) { }
+            var page = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
+            if (page?.baiduMapViewModel != null)
+                Phone.Run(() =>
+                {
+                    ((IPageController)page).SendDisappearing();
+                    page.OnPop();
+                });
+            Thread.Sleep(500);
+        }
+
+        internal static IEnumerable<Element> Tree(Element e) => new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Tree));
+
+        // A side-menu entry tapped, as the user opens the menu and taps its icon.
+        internal static void TapMenu(BaiduMapPage page, string text)
+        {
+            Phone.Run(() => page.baiduMapViewModel.SlideCommand.Execute(null));
+            Phone.Run(() =>
+            {
+                var label = Tree(page.parentView.RightPanel).OfType<Label>().First(x => x.Text == text);
+                var item = Tree(label.Parent).OfType<View>().First(x => x.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
+                item.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(item);
+            });
+        }
+    }
+
     // The survey map: a zone opened on the map (job 20), a point placed by long press within the
     // limits (jobs 21, 22) and the Bluetooth GNSS receiver (job 40).
     [Collection("Phone")]
-    public class SurveyMapTests : IClassFixture<SurveyMapFixture>, IDisposable
+    public class SurveyMapTests : MapTestsBase
     {
-        // The map's view model listens to the static MapEvents: leave the map after each test.
-        public void Dispose()
-        {
-            var page = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
-            if (page?.baiduMapViewModel == null) return;
-            Phone.Run(() =>
-            {
-                ((IPageController)page).SendDisappearing();
-                page.OnPop();
-            });
-        }
-
         private static CellModelInfoForZone Cell(string mainId, string key, string value, string option = null) =>
             new CellModelInfoForZone { Id = Guid.NewGuid().ToString("N"), MainId = mainId, Key = key, FormValue = value, OptionName = option };
 
