@@ -200,6 +200,9 @@ namespace Device
                 case CheckBox check:
                     Add("<check " + (check.IsChecked ? "on" : "off") + ">", check);
                     return;
+                case Image image when image.Source != null && (image.GestureRecognizers.Count > 0 || (image.Parent as View)?.GestureRecognizers.Count > 0):
+                    Add("(image" + (image.Source is FileImageSource file ? " " + file.File : "") + ")", image);
+                    return;
                 case ListView list:
                     CollectRows(list, view);
                     return;

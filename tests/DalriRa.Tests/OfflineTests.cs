@@ -123,10 +123,9 @@ namespace DalriRa.Tests
             try
             {
                 Run("tap 离线地图");
-                var page = (OfflineMapPage)launcher.TopPage;
                 // the province's header opens it; the city's download icon starts it
-                Phone.Run(() => TapInList(page.FindByName<ListView>("dataGrid"), "江西省"));
-                Phone.Run(() => TapInList(page.FindByName<ListView>("dataGrid"), "景德镇市"));
+                Run("tap 江西省");
+                Run("tap 景德镇市 / (image)");
                 for (int i = 0; i < 100 && offlineMap.Current.All(p => p.Status != OfflinePackageStatus.Finished); i++) Thread.Sleep(50);
                 Assert.Equal(OfflinePackageStatus.Finished, offlineMap.Current.Single(p => p.ID == 3602).Status);
 
@@ -167,18 +166,16 @@ namespace DalriRa.Tests
             try
             {
                 Run("tap 离线地图");
-                var list = launcher.TopPage.FindByName<ListView>("dataGrid");
-                Phone.Run(() => TapInList(list, "热门城市"));
-                Phone.Run(() => TapInList(list, "北京市"));
+                Run("tap 热门城市");
+                Run("tap 北京市 / (image)");
                 Run("tap 下载管理");
-                var manage = (ListView)typeof(DownLoadManage).GetField("dataGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(launcher.TopPage);
 
-                Phone.Run(() => TapInList(manage, "北京市"));
+                Run("tap 北京市 / []");
                 Assert.Equal(OfflinePackageStatus.Pause, Status());
                 Assert.Contains("北京市 | 2M | 已暂停", launcher.Screen());
                 network.Set();
 
-                Phone.Run(() => TapInList(manage, "北京市"));
+                Run("tap 北京市 / []");
                 for (int i = 0; i < 200 && Status() != OfflinePackageStatus.Finished; i++) Thread.Sleep(50);
                 Assert.Equal(OfflinePackageStatus.Finished, Status());
                 Assert.Equal(2 << 20, new FileInfo(Path.Combine(FormsCaltadexMap.DataFolder, "offline", "installed", "11", "11_北京市.dat")).Length);
@@ -199,29 +196,6 @@ namespace DalriRa.Tests
                 File.Delete(file);
             }
         }
-
-        // What a finger on the row's tappable view (a group's header, a city's download icon or button) does.
-        static void TapInList(ListView list, string text)
-        {
-            var cells = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
-            for (int g = 0; g < cells.Count; g++)
-            {
-                var group = cells.GetGroup(g);
-                foreach (var cell in new[] { group.HeaderContent }.Concat(Enumerable.Range(0, group.Count).Select(i => group[i])).OfType<ViewCell>())
-                {
-                    var views = Descendants(cell.View).ToList();
-                    if (!views.OfType<Label>().Any(l => l.Text == text)) continue;
-                    if (views.OfType<Button>().FirstOrDefault() is Button button) { ((IButtonController)button).SendClicked(); return; }
-                    var target = views.First(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
-                    foreach (var tap in target.GestureRecognizers.OfType<TapGestureRecognizer>()) tap.SendTapped(target);
-                    return;
-                }
-            }
-            throw new ArgumentException(text + " is not in the list");
-        }
-
-        static System.Collections.Generic.IEnumerable<View> Descendants(View view) =>
-            new[] { view }.Concat(view.LogicalChildren.OfType<View>().SelectMany(Descendants));
 
         [Fact]
         public void ClearingTheTileCacheEmptiesItAndSaysSo()

@@ -47,24 +47,12 @@ namespace DalriRa.Tests
         static string TapState(Launcher launcher, string zone) =>
             launcher.Run("tap " + zone + " / " + Zone(launcher, zone).SurveyState);
 
-        /// <summary>Ticks the zone's check box on the share page: the launcher reaches no picture inside a row, so its tap area is tapped.</summary>
-        static void Tick(Launcher launcher, string zone)
-        {
-            var rows = ((ITemplatedItemsView<Cell>)((GetProjectListPage)launcher.TopPage).projectListView).TemplatedItems;
-            Phone.Run(() =>
-            {
-                var row = (ViewCell)Enumerable.Range(0, rows.Count).SelectMany(g => rows.GetGroup(g)).Single(c => ((ZoneInfoDetailExt)c.BindingContext).ProjectName == zone);
-                var box = ((Layout<View>)((Grid)row.View).Children[0]).Children[0];
-                box.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(box);
-            });
-        }
-
         /// <summary>Shares the finished zone from the page that 分享工程 or 分享附件 opens; returns the shared file.</summary>
         static string Share(Launcher launcher, string button, string zone)
         {
             launcher.TakeShown();
             PagesTests.TapLater(launcher, button);
-            Tick(launcher, zone);
+            launcher.Run("tap " + zone + " / (image)");
             var shown = launcher.Run("tap 确定").Split('\n').ToList();
             string shared = null;
             for (int i = 0; i < 100 && (shared = shown.FirstOrDefault(s => s.StartsWith("(share)"))) == null; i++, System.Threading.Thread.Sleep(100))
