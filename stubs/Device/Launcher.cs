@@ -1,6 +1,6 @@
 // Stand-in for the phone's launcher and screen: it starts the activity that the app marks MainLauncher,
 // runs its lifecycle, shows the page on top as text and carries out what a finger or the phone's user
-// does (tap, hold, swipe, type, pick, back, answer a dialog, hand in a file or GNSS text).
+// does (tap, hold, swipe, type, pick, back, answer a dialog, hand in a file, a scanned code or GNSS text).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -354,6 +354,10 @@ namespace Device
                         if (!Phone.AnswerAlert(rest)) throw new ArgumentException("no open dialog has the button " + rest);
                         break;
                     case "file": Phone.NextFile = Path.GetFullPath(rest); break;
+                    case "scan":
+                        OnMain(() => (FormsPlatform.Descendants(TopPage).OfType<ZXing.Net.Mobile.Forms.ZXingScannerView>().FirstOrDefault() ?? throw new ArgumentException("no scanner on the screen"))
+                            .RaiseScanResult(new ZXing.Result(rest, null, null, ZXing.BarcodeFormat.QR_CODE)));
+                        break;
                     case "share":
                         var intent = new Intent(Intent.ActionView);
                         intent.SetDataAndType(Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(rest))), null);

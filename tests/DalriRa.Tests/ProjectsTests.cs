@@ -142,9 +142,7 @@ namespace DalriRa.Tests
                 gzip.Write(System.Text.Encoding.UTF8.GetBytes(reply));
 
             PagesTests.TapLater(launcher, "扫一扫");
-            // the phone stand-in has no camera: the code is handed to the scanner as its camera would
-            Phone.Run(() => ((ContentPage)launcher.TopPage).FindByName<Grid>("ScanLayout").Children.OfType<ZXing.Net.Mobile.Forms.ZXingScannerView>().Single()
-                .RaiseScanResult(new ZXing.Result(Convert.ToBase64String(gzipped.ToArray()), null, null, ZXing.BarcodeFormat.QR_CODE)));
+            launcher.Run("scan " + Convert.ToBase64String(gzipped.ToArray()));
             Assert.True(launcher.WaitFor("是否获取扫码台区工程"), launcher.Screen());
             launcher.Run("answer 确定");
             Assert.True(launcher.WaitFor("扫码台区"), launcher.Screen());
