@@ -224,7 +224,7 @@ namespace DalriRa.App.ViewModels
                     var segmentMetaType = cellModelInfoForSegmentList?.FirstOrDefault(item => item.MainId == segments[i].MainId && item.Key == "LINE_MODEL")?.FormValue;
                     if (segmentMetaType != null)
                     {
-                        // Rod points use the "rodX" value and "rodMeta". Other types use the group
+                        // Rod points use the span's LINE_NAME and "rodMeta". Other types use the group
                         // chosen above.
                         if (endPoint.Type == "rod")
                         {
