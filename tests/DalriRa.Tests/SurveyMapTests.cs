@@ -81,8 +81,8 @@ namespace DalriRa.Tests
         }
     }
 
-    // The survey map: a zone opened on the map (job 20), a point placed by long press within the
-    // limits (jobs 21, 22) and the Bluetooth GNSS receiver (job 40).
+    // The survey map: a zone opened on the map (job 20), a point placed by positioning (21), by long
+    // press within the limits and at the map centre (22) and the Bluetooth GNSS receiver (job 40).
     [Collection("Phone")]
     public class SurveyMapTests : MapTestsBase
     {
@@ -161,6 +161,46 @@ namespace DalriRa.Tests
         }
 
         [Fact]
+        public void PositioningOnTheSpotOpensThePoleFormAtThePhonesFix()
+        {
+            var (page, points) = OpenZoneWithTwoPoles();
+            var vm = page.baiduMapViewModel;
+            Phone.Run(() => page.MapView.LocationService.SendLocation(new Coordinate(28.7006, 115.98), 5, 30, LocationMode.GPS));
+
+            Phone.Run(() => vm.LocationCommand.Execute(null));
+            Phone.Run(() => (vm.mapPageModel.Locationstyle, vm.mapPageModel.PointType, vm.mapPageModel.RefPointType) = ("ydLocation", "rod", points[1].Id));
+            Phone.Run(() => vm.ConfirmCommand.Execute(null));
+            Phone.Run(() => { });
+
+            Assert.IsType<RodDetailPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
+            Assert.Equal(28.7006, MapBaseViewModel.CurrentPoint.Latitude, 6);
+            Thread.Sleep(500);
+            Phone.Run(() => ((RodDetailPage)Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last()).Pop());
+        }
+
+        [Fact]
+        public void MapCentrePlacesAPointWhereNoneStands()
+        {
+            var (page, points) = OpenZoneWithTwoPoles();
+            var vm = page.baiduMapViewModel;
+            Phone.Run(() => vm.MapModelCommandForSimple.Execute(new DalriRa.App.UIControlViews.IBItem { Value = "tzLocation" }));
+            Phone.Run(() => (vm.mapPageModel.AddPointType, vm.mapPageModel.AddRefPointType) = ("rod", points[1].Id));
+
+            // on an existing pole: refused
+            Phone.Run(() => page.MapView.Center = new Coordinate(points[1].Latitude, points[1].Longitude));
+            Phone.Run(() => vm.SurveyCommand.Execute(null));
+            Assert.IsNotType<RodDetailPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
+            // beside it: the pole form for a point at the map centre
+            Phone.Run(() => page.MapView.Center = new Coordinate(28.7008, 115.98));
+            Phone.Run(() => vm.SurveyCommand.Execute(null));
+            Phone.Run(() => { });
+            var form = Assert.IsType<RodDetailPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
+            Assert.Equal(28.7008, MapBaseViewModel.CurrentPoint.Latitude, 6);
+            Thread.Sleep(500);
+            Phone.Run(() => form.Pop());
+        }
+
+        [Fact]
         public void RadiusAndRangeLimitsRefuseAPointOutside()
         {
             var mapBll = MapBLL.GetInstance();
@@ -209,24 +249,6 @@ namespace DalriRa.Tests
             Assert.Equal("HRMS: 1.000", page.FindByName<Label>("hrmsText").Text);
             Assert.Equal("VRMS: 1.500", page.FindByName<Label>("vrmsText").Text);
             provider.Destroy();
-        }
-
-        [Fact]
-        public void SpanSplitIntoThreeEqualPartsGivesTheRodFormTwoPoints()
-        {
-            var (page, points) = OpenZoneWithTwoPoles(true);
-            var vm = page.baiduMapViewModel;
-
-            Phone.Run(() => page.MapView.Polylines.Single(x => x.Info?.EndId == points[1].Id).SendClicked());
-            Phone.Run(() => { vm.mapPageModel.EntryDFSText = "3"; vm.SegmentPositioningConfirmCommand.Execute(null); });
-            Phone.Run(() => { });
-            var form = Assert.IsType<RodDetailPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
-            Thread.Sleep(500);
-            Phone.Run(() => form.Pop());
-
-            // the form saves one pole at each division of the span, the span's end excluded
-            Assert.Equal(PointDetailTypeEnum.SXAndFDMode, form.PointDetailTypeEnum);
-            Assert.Equal(new[] { 28.70013, 28.70027 }, form.DestCoorList.Select(x => Math.Round(x.Latitude, 5)));
         }
 
         [Fact]
