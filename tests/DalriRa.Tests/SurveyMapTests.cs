@@ -201,6 +201,17 @@ namespace DalriRa.Tests
         }
 
         [Fact]
+        public void FillInPointOpensTheAddViewWithTheHighestNumberedPoleAsParent()
+        {
+            var (page, points) = OpenZoneWithTwoPoles(true);
+
+            Phone.Run(() => page.baiduMapViewModel.FixedPointCommand.Execute(null));
+
+            Assert.Contains(page.lazyAddPinView.Value, page.FindByName<RelativeLayout>("slideMenuLayout").Children);
+            Assert.Equal(points[1].Id, page.baiduMapViewModel.mapPageModel.AddRefPointType);
+        }
+
+        [Fact]
         public void RadiusAndRangeLimitsRefuseAPointOutside()
         {
             var mapBll = MapBLL.GetInstance();
