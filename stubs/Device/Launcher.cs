@@ -301,6 +301,8 @@ namespace Device
             return new Rectangle(x, y, ve.Width, ve.Height);
         }
 
+        static bool Shows((string text, Element element) item, string what) => item.text == what || item.text == "[" + what + "]";
+
         Element Find(string what)
         {
             Screen();
@@ -311,11 +313,10 @@ namespace Device
             {
                 var row = Ancestors(Find(what.Substring(0, slash))).OfType<Cell>().FirstOrDefault();
                 var part = what.Substring(slash + 3);
-                return inner.FirstOrDefault(i => (i.text == part || i.text == "[" + part + "]") && Ancestors(i.element).Contains(row)).element
+                return inner.FirstOrDefault(i => Shows(i, part) && Ancestors(i.element).Contains(row)).element
                     ?? throw new ArgumentException("the row " + what.Substring(0, slash) + " shows no " + part);
             }
-            bool Is((string text, Element element) i) => i.text == what || i.text == "[" + what + "]";
-            var hit = items.FirstOrDefault(Is).element ?? inner.FirstOrDefault(Is).element
+            var hit = items.FirstOrDefault(i => Shows(i, what)).element ?? inner.FirstOrDefault(i => Shows(i, what)).element
                 ?? items.FirstOrDefault(i => i.text.Contains(what)).element;
             return hit ?? throw new ArgumentException("nothing on the screen is " + what);
         }

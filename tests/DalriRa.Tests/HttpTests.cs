@@ -112,14 +112,19 @@ namespace DalriRa.Tests
             return done.Task.WaitAsync(TimeSpan.FromSeconds(30));
         }
 
-        // As the start asks for it when the cached metadata is stale.
-        [Fact]
-        public async Task MetadataIsDownloadedAndReplacesTheCachedOne()
+        // The metadata, as the start asks for it when the cached copy is stale; the failure, if any.
+        internal static Exception DownloadMetadata()
         {
             var done = new TaskCompletionSource<Exception>();
             ConfigHttp.GetInstance().DownloadConfig(new AppConfigRequestModel { ConfigVersion = 0, UserDeviceInfo = UtilsForViewModels.GetUserDeviceInfo() },
                 (ex, version) => { done.SetResult(ex); return Task.CompletedTask; });
-            Assert.Null(await done.Task.WaitAsync(TimeSpan.FromSeconds(30)));
+            return done.Task.WaitAsync(TimeSpan.FromSeconds(30)).GetAwaiter().GetResult();
+        }
+
+        [Fact]
+        public void MetadataIsDownloadedAndReplacesTheCachedOne()
+        {
+            Assert.Null(DownloadMetadata());
             Assert.True(MetaDataUtils.CheckMatchMetaData());
             Assert.Equal("待勘察", MetaDataUtils.GetSurveyMetaDataByKey("5", "surveyMeta", "KCZT"));
         }

@@ -24,16 +24,6 @@ namespace DalriRa.Tests
     [Collection("Phone")]
     public class MapEditTests : MapTestsBase
     {
-        // The metadata the start downloads when its cached copy is stale: the forms' pickers.
-        static void DownloadMetadata()
-        {
-            if (MetaDataUtils.IsExistMetaData) return;
-            var done = new TaskCompletionSource<Exception>();
-            ConfigHttp.GetInstance().DownloadConfig(new AppConfigRequestModel { ConfigVersion = 0, UserDeviceInfo = UtilsForViewModels.GetUserDeviceInfo() },
-                (ex, version) => { done.SetResult(ex); return Task.CompletedTask; });
-            Assert.Null(done.Task.WaitAsync(TimeSpan.FromSeconds(30)).GetAwaiter().GetResult());
-        }
-
         // A button or a tappable label of a view pressed.
         static void Tap(Element view, string text) => Phone.Run(() =>
         {
@@ -42,15 +32,12 @@ namespace DalriRa.Tests
             else target.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(target);
         });
 
-        // The app takes a push or a pop within 500 ms of the last one for a double tap and drops it.
-        static void AfterTheLastPageChange() => Thread.Sleep(500);
-
         static Pin PinOf(BaiduMapPage page, PointInfo point) => page.MapView.Pins.Single(x => x.Info?.Id == point.Id);
 
         [Fact]
         public void SpanSplitSavesPolesWithTheFormsValues()
         {
-            DownloadMetadata();
+            if (!MetaDataUtils.IsExistMetaData) Assert.Null(HttpTests.DownloadMetadata());
             var (page, points) = SurveyMapTests.OpenZoneWithTwoPoles(true);
             var vm = page.baiduMapViewModel;
             // the end pole as the pole form stores it, its upstream pole among its fields
@@ -110,7 +97,7 @@ namespace DalriRa.Tests
 
             Phone.Run(() => PinOf(page, points[1]).DragTo(new Coordinate(28.7005, 115.98)));
             Phone.Run(() => page.MapView.Center = new Coordinate(28.72, 115.98));
-            Thread.Sleep(500);
+            AfterTheLastPageChange();
             Tap(page.lazyViewDragRiseView.Value, "保存");
             Tap(page.lazyViewDragRiseView.Value, "取消");
             Phone.Shown -= log;
@@ -167,7 +154,7 @@ namespace DalriRa.Tests
         [Fact]
         public void WiresSetOnASpanAreStored()
         {
-            DownloadMetadata();
+            if (!MetaDataUtils.IsExistMetaData) Assert.Null(HttpTests.DownloadMetadata());
             var (page, points) = SurveyMapTests.OpenZoneWithTwoPoles(true);
 
             TapMenu(page, "导线设置");

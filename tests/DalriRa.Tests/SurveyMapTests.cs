@@ -49,8 +49,7 @@ namespace DalriRa.Tests
     }
 
     // What the map's test classes share: the map's view model listens to the static MapEvents, so
-    // each test leaves the map, its dialogs answered, and the app drops a page pushed within 500 ms
-    // of the one before (NavigationProxyExtand).
+    // each test leaves the map, its dialogs answered.
     public abstract class MapTestsBase : IClassFixture<SurveyMapFixture>, IDisposable
     {
         public void Dispose()
@@ -63,8 +62,11 @@ namespace DalriRa.Tests
                     ((IPageController)page).SendDisappearing();
                     page.OnPop();
                 });
-            Thread.Sleep(500);
+            AfterTheLastPageChange();
         }
+
+        // The app takes a push or a pop within 500 ms of the last one for a double tap and drops it (NavigationProxyExtand).
+        internal static void AfterTheLastPageChange() => Thread.Sleep(500);
 
         internal static IEnumerable<Element> Tree(Element e) => new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Tree));
 
@@ -174,7 +176,7 @@ namespace DalriRa.Tests
 
             Assert.IsType<RodDetailPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
             Assert.Equal(28.7006, MapBaseViewModel.CurrentPoint.Latitude, 6);
-            Thread.Sleep(500);
+            AfterTheLastPageChange();
             Phone.Run(() => ((RodDetailPage)Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last()).Pop());
         }
 
@@ -196,7 +198,7 @@ namespace DalriRa.Tests
             Phone.Run(() => { });
             var form = Assert.IsType<RodDetailPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
             Assert.Equal(28.7008, MapBaseViewModel.CurrentPoint.Latitude, 6);
-            Thread.Sleep(500);
+            AfterTheLastPageChange();
             Phone.Run(() => form.Pop());
         }
 
