@@ -219,7 +219,7 @@ namespace Device
         /// <summary>A map shows as its pins (which can be tapped, held and dragged), lines and texts.</summary>
         void CollectMap(Map map)
         {
-            Add("<map " + At(map.Center) + " zoom " + map.ZoomLevel + ">", map);
+            Add("<map " + At(map.Center) + " zoom " + map.ZoomLevel + " " + map.MapType + (string.IsNullOrEmpty(map.TileMapUrl) ? "" : " tiles " + map.TileMapUrl) + ">", map);
             foreach (var pin in map.Pins.ToList())
             {
                 var stand = new Label();
@@ -228,8 +228,12 @@ namespace Device
             }
             foreach (var line in map.Polylines.ToList())
                 sbLines.Add("(line) " + line.Title + ": " + string.Join(" - ", line.Points.Select(At)));
+            foreach (var circle in map.Circles.ToList())
+                sbLines.Add("(circle) " + circle.Radius + " m @ " + At(circle.Coordinate));
             foreach (var text in map.Texts.ToList())
                 sbLines.Add("(text) " + text.Content + " @ " + At(text.Coordinate));
+            foreach (var text in map.TextImages.ToList())
+                sbLines.Add("(label) " + text.Content?.Replace("\n", " / ") + " @ " + At(text.Coordinate));
         }
 
         readonly List<string> sbLines = new List<string>();
@@ -337,6 +341,14 @@ namespace Device
                         break;
                     case "hold" when words.Length == 4 && words[1] == "map":
                         OnMain(() => { Screen(); FirstMap().SendLongClicked(ParseAt(words[2], words[3])); });
+                        break;
+                    case "move" when words.Length == 4 && words[1] == "map":
+                        OnMain(() => { Screen(); FirstMap().Center = ParseAt(words[2], words[3]); });
+                        break;
+                    case "location" when words.Length == 3:
+                        var fix = ParseAt(words[1], words[2]);
+                        Phone.Fix = (fix.Latitude, fix.Longitude, 5, 0);
+                        Thread.Sleep(1500);
                         break;
                     case "drag" when words.Length == 4:
                         OnMain(() =>

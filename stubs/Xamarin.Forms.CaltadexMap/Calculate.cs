@@ -3,11 +3,12 @@ using System;
 
 namespace Xamarin.Forms.CaltadexMap
 {
+    /// <summary>Numbered as the app's COORD_TYPE values ("1" for WGS84).</summary>
     public enum MapCoordType
     {
-        WGS84 = 0,
-        GCJ02 = 1,
-        BD09LL = 2,
+        WGS84 = 1,
+        GCJ02 = 2,
+        BD09LL = 3,
         GPS84 = WGS84
     }
 

@@ -94,11 +94,14 @@ namespace Xamarin.Forms.CaltadexMap
     }
 
     /// <summary>
-    /// The map's location source. While started it passes on the fixes that the platform hands it
-    /// (SendLocation / SendFailed); it has no position of its own.
+    /// The map's location source. While started it reports the phone's own fix (Phone.Fix, WGS84, as a GPS
+    /// fix) about once a second, and a failure while the phone has none; the platform may also hand it
+    /// fixes (SendLocation / SendFailed).
     /// </summary>
     public class LocationService
     {
+        private int run;
+
         public bool IsStarted { get; private set; }
 
         public event EventHandler<LocationUpdatedEventArgs> LocationUpdated;
@@ -107,7 +110,19 @@ namespace Xamarin.Forms.CaltadexMap
 
         public void Start()
         {
+            if (IsStarted) return;
             IsStarted = true;
+            int mine = ++run;
+            Device.StartTimer(TimeSpan.FromSeconds(1), () =>
+            {
+                if (!IsStarted || mine != run) return false;
+                var fix = global::Android.App.Phone.Fix;
+                if (fix == null)
+                    SendFailed("定位失败");
+                else
+                    SendLocation(new Coordinate(fix.Value.Latitude, fix.Value.Longitude), fix.Value.Accuracy, fix.Value.Altitude, LocationMode.GPS);
+                return true;
+            });
         }
 
         public void Stop()
