@@ -219,7 +219,9 @@ namespace Device
         /// <summary>A map shows as its pins (which can be tapped, held and dragged), lines and texts.</summary>
         void CollectMap(Map map)
         {
-            Add("<map " + At(map.Center) + " zoom " + map.ZoomLevel + " " + map.MapType + (string.IsNullOrEmpty(map.TileMapUrl) ? "" : " tiles " + map.TileMapUrl) + ">", map);
+            // the types drawn from the tile address
+            var tiled = map.MapType.ToString() is "TileMap" or "AMAPONLINE" or "GOOGLEONLINE" or "Satellite" or "GoogleSatellite";
+            Add("<map " + At(map.Center) + " zoom " + map.ZoomLevel + " " + map.MapType + (tiled ? " tiles " + map.TileMapUrl : "") + ">", map);
             foreach (var pin in map.Pins.ToList())
             {
                 var stand = new Label();
@@ -229,7 +231,7 @@ namespace Device
             foreach (var line in map.Polylines.ToList())
                 sbLines.Add("(line) " + line.Title + ": " + string.Join(" - ", line.Points.Select(At)));
             foreach (var circle in map.Circles.ToList())
-                sbLines.Add("(circle) " + circle.Radius + " m @ " + At(circle.Coordinate));
+                sbLines.Add("(circle) " + circle.Radius + " m" + (circle.FillColor.A > 0 ? " filled " + circle.FillColor.ToHex() : "") + " @ " + At(circle.Coordinate));
             foreach (var text in map.Texts.ToList())
                 sbLines.Add("(text) " + text.Content + " @ " + At(text.Coordinate));
             foreach (var text in map.TextImages.ToList())
