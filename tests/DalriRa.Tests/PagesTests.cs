@@ -16,6 +16,7 @@ namespace DalriRa.Tests
         /// <summary>As in a new phone process, nothing is kept from an earlier start of the app.</summary>
         internal static void AsNewProcess()
         {
+            Android.App.Phone.Fix = null;
             if (Application.Current == null) return;
             DalriRa.App.ViewModels.BeanFactory.Instance().ClearBean();
             DalriRa.App.App.isPushPage = DalriRa.App.App.isConfigFinished = false;
@@ -189,6 +190,42 @@ namespace DalriRa.Tests
             // the phone stand-in has no date dialog: the picked date is written as the page does
             Android.App.Phone.Run(() => launcher.TopPage.FindByName<Label>("dateLabel").Text = "2027-01-31");
             return launcher.Run("tap 确定");
+        }
+
+        // A zone's point placed where the phone stands, the zone finished and shared (job 17): the shared
+        // survey data holds the point.
+        [Fact]
+        public void SharedFinishedZoneHoldsItsPoints()
+        {
+            var launcher = LoggedIn();
+            CreateZone(launcher, "工程F", "台区F");
+            // the map page for the zone, past the list's role check, as DataItemTapped opens it
+            Android.App.Phone.Run(() =>
+            {
+                var zone = DalriRa.App.BLL.ProjectBLL.GetInstance().GetALLZoneInfo().First(z => z.ProjectName == "台区F");
+                DalriRa.App.CommonUtils.CoordinateUtils.SetMapCoordType(zone.SurveyCoordType);
+                var page = DalriRa.App.ViewModels.BeanFactory.Instance().GetBean<DalriRa.App.FormViews.BaiduMapPage>(typeof(DalriRa.App.FormViews.BaiduMapPage));
+                (page.ZoneInfoParamIn, page.CanNotUpdatePinAndCircleLocation, page.IsFinishedLoadData, page.isEntryFromProject) = (zone, false, false, true);
+                ((DalriRa.App.ViewModels.BaseContentPage)launcher.TopPage).PopAsyncToPage(page);
+            });
+            launcher.WaitIdle();
+            launcher.Run("location 28.7060 115.9770");
+            TapLater(launcher, "定位");
+            var vm = ((DalriRa.App.FormViews.BaiduMapPage)launcher.TopPage).baiduMapViewModel;
+            Android.App.Phone.Run(() => (vm.mapPageModel.PointType, vm.mapPageModel.RefPointType) = ("cable", "0"));
+            launcher.Run("tap 确定");
+            launcher.Run("swipe up");
+            launcher.Run("tap 保存");
+            TapLater(launcher, "返回");
+            launcher.Run("tap 台区F / 勘察中");
+            TapLater(launcher, "分享工程");
+            launcher.Run("tap 台区F / (image)");
+            var shown = launcher.Run("tap 确定");
+            for (int i = 0; i < 100 && !shown.Contains("(share)"); i++, Thread.Sleep(100)) shown += string.Join("\n", launcher.TakeShown());
+            var zip = shown.Split('\n').First(l => l.StartsWith("(share)")).Split(": ")[1].Trim();
+
+            using var archive = System.IO.Compression.ZipFile.OpenRead(zip);
+            Assert.Contains("\"LATITUDE_BD09\"", new StreamReader(archive.GetEntry("surveyData.json").Open()).ReadToEnd());
         }
 
         [Fact]

@@ -54,6 +54,7 @@ namespace DalriRa.Tests
     {
         public void Dispose()
         {
+            Phone.Fix = null;
             while (Phone.AnswerAlert(null)) { }
             var page = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
             if (page?.baiduMapViewModel != null)
@@ -67,6 +68,13 @@ namespace DalriRa.Tests
 
         // The app takes a push or a pop within 500 ms of the last one for a double tap and drops it (NavigationProxyExtand).
         internal static void AfterTheLastPageChange() => Thread.Sleep(500);
+
+        // The phone's own fix, as the launcher's `location` sets it: the map's location service reports it within a second.
+        internal static void FixAt(BaiduMapPage page, double latitude, double longitude)
+        {
+            Phone.Fix = (latitude, longitude, 5, 30);
+            for (int i = 0; i < 150 && page.localPosition.Latitude != latitude; i++) Thread.Sleep(20);
+        }
 
         internal static IEnumerable<Element> Tree(Element e) => new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Tree));
 
@@ -128,6 +136,7 @@ namespace DalriRa.Tests
                 CoordinateUtils.SetMapCoordType(detail.SurveyCoordType);
                 page = BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage));
                 page.ZoneInfoParamIn = detail;
+                page.CanNotUpdatePinAndCircleLocation = false;
                 page.IsFinishedLoadData = false;
                 page.isEntryFromProject = true;
                 ((IPageController)page).SendAppearing();
@@ -167,7 +176,7 @@ namespace DalriRa.Tests
         {
             var (page, points) = OpenZoneWithTwoPoles();
             var vm = page.baiduMapViewModel;
-            Phone.Run(() => page.MapView.LocationService.SendLocation(new Coordinate(28.7006, 115.98), 5, 30, LocationMode.GPS));
+            FixAt(page, 28.7006, 115.98);
 
             Phone.Run(() => vm.LocationCommand.Execute(null));
             Phone.Run(() => (vm.mapPageModel.Locationstyle, vm.mapPageModel.PointType, vm.mapPageModel.RefPointType) = ("ydLocation", "rod", points[1].Id));
@@ -253,7 +262,7 @@ namespace DalriRa.Tests
             for (int i = 0; i < 100 && provider.Provide() == null; i++) Thread.Sleep(20);
 
             // the phone's own fix arrives: the receiver's position is shown beside it
-            Phone.Run(() => page.MapView.LocationService.SendLocation(new Coordinate(28.7, 115.98), 5, 30, LocationMode.GPS));
+            FixAt(page, 28.7, 115.98);
             Phone.Run(() => { });
 
             Assert.Contains(page.gnssPin, page.MapView.Pins);
