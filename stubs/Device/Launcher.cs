@@ -1,6 +1,7 @@
 // Stand-in for the phone's launcher and screen: it starts the activity that the app marks MainLauncher,
 // runs its lifecycle, shows the page on top as text and carries out what a finger or the phone's user
-// does (tap, hold, swipe, type, pick, back, answer a dialog, hand in a file, a scanned code or GNSS text).
+// does (tap, hold, swipe, type, pick, back, answer a dialog, set the date dialog's date, turn the phone, hand
+// in a file, a scanned code or GNSS text).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -364,6 +365,12 @@ namespace Device
                         intent.SetDataAndType(Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(rest))), null);
                         OnMain(() => Activity.PerformNewIntent(intent));
                         break;
+                    case "date":
+                        var day = DateTime.ParseExact(rest, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
+                        OnMain(() => (Dialog.Showing.OfType<DatePickerDialog>().LastOrDefault() ?? throw new ArgumentException("no date dialog is open"))
+                            .UpdateDate(day.Year, day.Month - 1, day.Day));
+                        break;
+                    case "compass": Xamarin.Essentials.OrientationSensor.TurnTo(double.Parse(rest, System.Globalization.CultureInfo.InvariantCulture)); break;
                     case "gnss":
                         if (!Phone.SendGnss(File.ReadAllText(rest))) throw new InvalidOperationException("no Bluetooth link to the GNSS receiver is open");
                         break;

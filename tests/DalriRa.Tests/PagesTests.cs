@@ -186,8 +186,9 @@ namespace DalriRa.Tests
             launcher.Run("pick 8 第一批");
             launcher.Run("pick 12 10kV");
             launcher.Run("type 请输入勘察桩位移动范围 500");
-            // the phone stand-in has no date dialog: the picked date is written as the page does
-            Android.App.Phone.Run(() => launcher.TopPage.FindByName<Label>("dateLabel").Text = "2027-01-31");
+            launcher.Run("tap 截止日期");
+            launcher.Run("date 2027-01-31");
+            launcher.Run("answer OK");
             return launcher.Run("tap 确定");
         }
 

@@ -181,6 +181,28 @@ namespace DalriRa.Tests
         }
 
         [Fact]
+        public void CompassPlacesThePoleTheSpanAwayAlongThePhonesHeading()
+        {
+            var (page, _) = OpenZoneWithTwoPoles();
+            var vm = page.baiduMapViewModel;
+            Phone.Run(() => page.MapView.LocationService.SendLocation(new Coordinate(28.7006, 115.98), 5, 30, LocationMode.GPS));
+            Phone.Run(() => (vm.mapPageModel.Locationstyle, vm.mapPageModel.PointType, vm.mapPageModel.RefPointType, vm.mapPageModel.EntryDJText) = ("lpLocation", "rod", "0", "40"));
+            Phone.Run(() => vm.LocationCommand.Execute(null));
+            for (int i = 0; i < 100 && !Xamarin.Essentials.OrientationSensor.IsMonitoring; i++) Thread.Sleep(20);
+
+            // the phone turned to the north: the pole stands 40 m north of the fix
+            new Device.Launcher(Phone.Storage, null).Run("compass 0");
+            Phone.Run(() => vm.ConfirmCommand.Execute(null));
+            Phone.Run(() => { });
+
+            var form = Assert.IsType<RodDetailPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
+            Assert.Equal(28.70096, MapBaseViewModel.CurrentPoint.Latitude, 5);
+            Assert.Equal(115.98, MapBaseViewModel.CurrentPoint.Longitude, 6);
+            AfterTheLastPageChange();
+            Phone.Run(() => form.Pop());
+        }
+
+        [Fact]
         public void MapCentrePlacesAPointWhereNoneStands()
         {
             var (page, points) = OpenZoneWithTwoPoles();

@@ -1,5 +1,5 @@
 // Stand-in for Android.App's dialogs: a plain stand-in of the phone's dialogs. A dialog shows the texts
-// of its views; an alert dialog waits for one of its buttons (Phone.AnswerAlert).
+// of its views; an alert dialog waits for one of its buttons (Phone.AnswerAlert); the date dialog shows its date.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -57,7 +57,14 @@ namespace Android.App
 
         public void Hide() => Dismiss();
 
-        public void Cancel() => Dismiss();
+        /// <summary>Raised when the dialog is cancelled (back, or its cancel button).</summary>
+        public event EventHandler CancelEvent;
+
+        public void Cancel()
+        {
+            CancelEvent?.Invoke(this, EventArgs.Empty);
+            Dismiss();
+        }
 
         protected override void Dispose(bool disposing)
         {
@@ -80,7 +87,7 @@ namespace Android.App
 
         public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => buttons.Add((text, handler));
 
-        PhoneAlert alert;
+        protected PhoneAlert alert;
 
         /// <summary>A dismissed or hidden dialog leaves the screen with its buttons.</summary>
         public override void Dismiss()
@@ -96,7 +103,8 @@ namespace Android.App
             alert.Answer = chosen =>
             {
                 var i = alert.Buttons.IndexOf(chosen);
-                if (i >= 0) buttons[i].handler?.Invoke(this, new DialogClickEventArgs(-1 - i));
+                if (i < 0) { Cancel(); return; }
+                buttons[i].handler?.Invoke(this, new DialogClickEventArgs(-1 - i));
                 Dismiss();
             };
             Phone.ShowAlert("alert", alert);
@@ -115,6 +123,34 @@ namespace Android.App
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton(text, handler); return this; }
 
             public AlertDialog Show() { dialog.Show(); return dialog; }
+        }
+    }
+
+    /// <summary>The phone's date dialog: it shows its date (set with UpdateDate) and closes with OK or Cancel.</summary>
+    public partial class DatePickerDialog : AlertDialog
+    {
+        public DatePickerDialog(Context context, EventHandler<DateSetEventArgs> callBack, int year, int monthOfYear, int dayOfMonth) : base(context)
+        {
+            UpdateDate(year, monthOfYear, dayOfMonth);
+            SetButton("OK", (s, e) => callBack?.Invoke(this, new DateSetEventArgs(date)));
+            SetButton("Cancel", (s, e) => Cancel());
+        }
+
+        DateTime date;
+
+        /// <summary>Sets the date shown; the month counts from 0, as on Android.</summary>
+        public void UpdateDate(int year, int month, int dayOfMonth)
+        {
+            date = new DateTime(year, month + 1, dayOfMonth);
+            SetTitle(date.ToString("yyyy-MM-dd"));
+            if (alert != null) alert.Title = title;
+        }
+
+        public partial class DateSetEventArgs : EventArgs
+        {
+            public DateSetEventArgs(DateTime date) { Date = date; }
+
+            public DateTime Date { get; }
         }
     }
 

@@ -1,6 +1,7 @@
 // Stand-in for Forms' Android Platform: it lays pages out on the phone's screen, finds the page on top,
 // and gives each element that an assembly exports a renderer for that renderer (the other elements keep
-// no native view, as the stand-in phone draws nothing). Scroll requests are carried out at once.
+// no native view, as the stand-in phone draws nothing). Scroll requests are carried out at once; focus on a
+// date picker opens the phone's date dialog.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,6 +16,8 @@ namespace Xamarin.Forms.Platform.Android
         static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached("Renderer", typeof(IVisualElementRenderer), typeof(Platform), null);
         static readonly BindableProperty RenderedProperty = BindableProperty.CreateAttached("Rendered", typeof(bool), typeof(Platform), false);
         static readonly BindableProperty ScrollHookedProperty = BindableProperty.CreateAttached("ScrollHooked", typeof(bool), typeof(Platform), false);
+        static readonly BindableProperty DateDialogProperty = BindableProperty.CreateAttached("DateDialog", typeof(DatePickerDialog), typeof(Platform), null);
+        static readonly BindableProperty FocusHookedProperty = BindableProperty.CreateAttached("FocusHooked", typeof(bool), typeof(Platform), false);
 
         /// <summary>The screen left to the app, in dp, below the status bar.</summary>
         public static Rectangle Screen
@@ -38,6 +41,11 @@ namespace Xamarin.Forms.Platform.Android
                 {
                     scroll.SetValue(ScrollHookedProperty, true);
                     ((IScrollViewController)scroll).ScrollToRequested += OnScrollToRequested;
+                }
+                if (e is DatePicker date && !(bool)date.GetValue(FocusHookedProperty))
+                {
+                    date.SetValue(FocusHookedProperty, true);
+                    date.FocusChangeRequested += OnDateFocusRequested;
                 }
             }
         }
@@ -141,6 +149,36 @@ namespace Xamarin.Forms.Platform.Android
             }
             controller.SetScrolledPosition(x, y);
             controller.SendScrollFinished();
+        }
+
+        /// <summary>As Forms' date picker renderer does: focus opens the date dialog; OK sets the date, and
+        /// OK, Cancel or back end the focus (DateSelected, then Unfocused).</summary>
+        static void OnDateFocusRequested(object sender, VisualElement.FocusRequestArgs e)
+        {
+            var picker = (DatePicker)sender;
+            var controller = (IElementController)picker;
+            var dialog = (DatePickerDialog)picker.GetValue(DateDialogProperty);
+            e.Result = true;
+            if (e.Focus)
+            {
+                if (dialog != null && dialog.IsShowing) return;
+                controller.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
+                var d = picker.Date;
+                dialog = new DatePickerDialog(Forms.Context, (s, a) =>
+                {
+                    picker.Date = a.Date;
+                    controller.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+                }, d.Year, d.Month - 1, d.Day);
+                dialog.CancelEvent += (s, a) => picker.Unfocus();
+                picker.SetValue(DateDialogProperty, dialog);
+                dialog.Show();
+            }
+            else if (dialog != null)
+            {
+                dialog.Hide();
+                controller.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+                picker.SetValue(DateDialogProperty, null);
+            }
         }
 
         /// <summary>The element and every element under it, depth first.</summary>
