@@ -203,6 +203,34 @@ namespace DalriRa.Tests
         }
 
         [Fact]
+        public void PhotoPickedFromTheGalleryIsSavedWithThePole()
+        {
+            var (page, points) = OpenZoneWithTwoPoles();
+            var vm = page.baiduMapViewModel;
+            Phone.Run(() => page.MapView.LocationService.SendLocation(new Coordinate(28.7006, 115.98), 5, 30, LocationMode.GPS));
+            Phone.Run(() => vm.LocationCommand.Execute(null));
+            Phone.Run(() => (vm.mapPageModel.Locationstyle, vm.mapPageModel.PointType, vm.mapPageModel.RefPointType) = ("ydLocation", "rod", points[1].Id));
+            Phone.Run(() => vm.ConfirmCommand.Execute(null));
+            AfterTheLastPageChange();
+            var launcher = new Device.Launcher(Phone.Storage, null);
+            var root = AppContext.BaseDirectory;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(root, "DalriRa.sln"))) root = System.IO.Path.GetDirectoryName(root);
+
+            Assert.True(launcher.WaitFor("桩位逻辑编码"), launcher.Screen());
+            launcher.Run("swipe up");
+            launcher.Run("file " + System.IO.Path.Combine(root, "002_DalriRaApp", "src", "Images", "checked.png"));
+            launcher.Run("tap (image)");
+            var screen = launcher.Run("answer 相册");
+            // the loading box opened while the gallery was up, and closed with the picture
+            Assert.Contains("(dialog) 加载中...", screen);
+            Assert.DoesNotContain("[dialog] 加载中", screen);
+            Assert.Contains("(image " + Phone.Storage, screen);
+            launcher.Run("tap 保存");
+
+            Assert.Single(AttachmentBLL.GetInstance().GetAttachIdList(MapBaseViewModel.CurrentPoint.Id));
+        }
+
+        [Fact]
         public void MapCentrePlacesAPointWhereNoneStands()
         {
             var (page, points) = OpenZoneWithTwoPoles();

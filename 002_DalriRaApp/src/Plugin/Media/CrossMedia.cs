@@ -34,13 +34,13 @@ namespace Plugin.Media
 
         class PhoneMedia : IMedia
         {
-            public Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null) => Task.FromResult(NextFile());
+            public Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null) => NextFile();
 
-            public Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options) => Task.FromResult(NextFile());
+            public Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options) => NextFile();
 
-            static MediaFile NextFile()
+            static async Task<MediaFile> NextFile()
             {
-                var path = Phone.TakeNextFile();
+                var path = await Phone.PickFileAsync();
                 return path == null ? null : new MediaFile(path, () => File.OpenRead(path));
             }
         }

@@ -1,9 +1,10 @@
 // Stand-in for the phone itself: its storage (a folder of this machine), its main thread, the file that the
-// next picker or camera returns, and what it shows outside the app's pages (toasts, dialogs, shares).
+// next picker or camera returns (after a moment on the screen), and what it shows outside the app's pages (toasts, dialogs, shares).
 using System;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace Android.App
 {
@@ -34,6 +35,21 @@ namespace Android.App
             var f = NextFile;
             NextFile = null;
             return f;
+        }
+
+        /// <summary>A picker (camera, gallery, files) opened over the app: it is on the screen for a moment, then hands the
+        /// next file back on the main thread (null: the user cancels). The phone counts as busy meanwhile.</summary>
+        public static Task<string> PickFileAsync()
+        {
+            var path = TakeNextFile();
+            var picked = new TaskCompletionSource<string>();
+            Interlocked.Increment(ref busy);
+            Task.Delay(1000).ContinueWith(_ =>
+            {
+                Post(() => picked.SetResult(path));
+                Interlocked.Decrement(ref busy);
+            });
+            return picked.Task;
         }
 
         /// <summary>Raised when the phone shows something beside the page: (kind, text).</summary>

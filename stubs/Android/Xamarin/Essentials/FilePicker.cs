@@ -41,11 +41,11 @@ namespace Xamarin.Essentials
 
     public static partial class FilePicker
     {
-        public static Task<FileResult> PickAsync(PickOptions options = null)
+        public static async Task<FileResult> PickAsync(PickOptions options = null)
         {
-            var path = Phone.TakeNextFile();
+            var path = await Phone.PickFileAsync();
             Phone.Show("picker", (options?.PickerTitle ?? "") + " -> " + (path ?? "(cancelled)"));
-            return Task.FromResult(path == null ? null : new FileResult(path));
+            return path == null ? null : new FileResult(path);
         }
     }
 }
