@@ -176,6 +176,7 @@ namespace Device
                 case Label label:
                     var text = label.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(s => s.Text)) : label.Text;
                     if (!string.IsNullOrEmpty(text)) Add(text, label);
+                    else if (label.GestureRecognizers.Count > 0) Add("[ ]", label);
                     return;
                 case Button button:
                     Add("[" + button.Text + "]" + (button.IsEnabled ? "" : " (disabled)"), button);
@@ -190,7 +191,7 @@ namespace Device
                     Add("<search " + search.Placeholder + ": " + search.Text + ">", search);
                     return;
                 case Picker picker:
-                    Add("<picker " + picker.Title + ": " + (picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : "") + ">", picker);
+                    Add("<picker " + picker.Title + ": " + (picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : "") + ">" + (picker.IsEnabled ? "" : " (disabled)"), picker);
                     return;
                 case DatePicker date:
                     Add("<date " + date.Date.ToString(date.Format) + ">", date);
@@ -200,6 +201,9 @@ namespace Device
                     return;
                 case CheckBox check:
                     Add("<check " + (check.IsChecked ? "on" : "off") + ">", check);
+                    return;
+                case ZXing.Net.Mobile.Forms.ZXingBarcodeImageView code:
+                    Add("(code " + code.BarcodeValue + ")", code);
                     return;
                 case Image image when image.Source != null && (image.GestureRecognizers.Count > 0 || (image.Parent as View)?.GestureRecognizers.Count > 0):
                     Add("(image" + (image.Source is FileImageSource file ? " " + file.File : "") + ")", image);
@@ -531,7 +535,10 @@ namespace Device
             var choice = space < 0 ? "" : rest.Substring(space + 1);
             OnMain(() =>
             {
-                if (!(Find(what) is Picker picker) || !picker.IsEnabled) throw new ArgumentException(what + " is no picker");
+                // a picker by its title before a label that shows the same text
+                var picker = (Find(what) as Picker) ?? items.Select(i => i.element).OfType<Picker>().FirstOrDefault(p => p.Title == what)
+                    ?? throw new ArgumentException(what + " is no picker");
+                if (!picker.IsEnabled) throw new ArgumentException(what + " is disabled");
                 var index = picker.Items.IndexOf(choice);
                 if (index < 0) throw new ArgumentException("the picker has no " + choice);
                 picker.SetValueFromRenderer(Picker.SelectedIndexProperty, index);
