@@ -6,6 +6,8 @@ namespace DalriRa.App.FormViews
     {
         private sealed partial class so
         {
+            internal PointListPage root;
+
             /// <summary>
             /// Builds one list row as a new ViewCell, so each call must return fresh views and
             /// recognizers rather than reuse them across rows.
@@ -26,7 +28,7 @@ namespace DalriRa.App.FormViews
                 checkImage.SetBinding(Image.SourceProperty, new Binding("CheckedImage", BindingMode.Default, root.Resources["imageConverter"] as IValueConverter));
                 // No row or column is set, so this sits at row 0, column 0, the fixed 30-unit
                 // slot.
-                var checkLayout = new RelativeLayout() { WidthRequest = 30, Children = { checkImage } };
+                var checkLayout = new RelativeLayout() { WidthRequest = 30, Children = { { checkImage, (Constraint)null } } };
 
                 var codeLabel = new Label() { FontSize = 14, HeightRequest = 35, VerticalTextAlignment = TextAlignment.Center };
                 codeLabel.SetBinding(Label.TextProperty, new Binding("PointCode", BindingMode.Default));
@@ -60,7 +62,7 @@ namespace DalriRa.App.FormViews
                 // Same ClassId scheme as the check mark, so the position handler can find the
                 // point.
                 positionImage.SetBinding(Element.ClassIdProperty, new Binding("PointId", BindingMode.Default));
-                var positionLayout = new RelativeLayout() { WidthRequest = 30, Children = { positionImage } };
+                var positionLayout = new RelativeLayout() { WidthRequest = 30, Children = { { positionImage, (Constraint)null } } };
                 Grid.SetRow(positionLayout, 0);
                 Grid.SetColumn(positionLayout, 4);
                 // This hides the whole cell content, but column 4 still keeps its share of the
