@@ -12,6 +12,7 @@ using DalriRa.App.FormViews;
 using DalriRa.App.Models;
 using DalriRa.App.Utils;
 using DalriRa.App.ViewModels;
+using Device;
 using Xamarin.Forms;
 using Xamarin.Forms.CaltadexMap;
 using Xunit;
@@ -70,17 +71,29 @@ namespace DalriRa.Tests
 
         internal static IEnumerable<Element> Tree(Element e) => new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Tree));
 
-        // A side-menu entry tapped, as the user opens the menu and taps its icon.
+        // A side-menu entry tapped, as the user taps 菜单 in the header, laid out on the phone's screen, and the entry's icon.
         internal static void TapMenu(BaiduMapPage page, string text)
         {
-            Phone.Run(() => page.baiduMapViewModel.SlideCommand.Execute(null));
             Phone.Run(() =>
             {
-                var label = Tree(page.parentView.RightPanel).OfType<Label>().First(x => x.Text == text);
-                var item = Tree(label.Parent).OfType<View>().First(x => x.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
-                item.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(item);
+                Xamarin.Forms.Platform.Android.Platform.Enable(page);
+                page.Layout(Xamarin.Forms.Platform.Android.Platform.Screen);
+                var menu = Tree(page).OfType<Button>().Single(x => x.Text == "菜单");
+                double right = menu.Width;
+                for (var v = (VisualElement)menu; v != page; v = (VisualElement)v.Parent) right += v.X;
+                Assert.True(right <= page.Width, "菜单 ends at " + right);
+                ((IButtonController)menu).SendClicked();
             });
+            Tap(page.parentView.RightPanel, text);
         }
+
+        // What shows the text tapped: the first part under the text's parent that takes a tap.
+        internal static void Tap(Element root, string text) => Phone.Run(() =>
+        {
+            var label = Tree(root).OfType<Label>().First(x => x.Text == text);
+            var item = Tree(label.Parent).OfType<View>().First(x => x.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
+            item.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(item);
+        });
     }
 
     // The survey map: a zone opened on the map (job 20), a point placed by positioning (21), by long
@@ -185,7 +198,10 @@ namespace DalriRa.Tests
         {
             var (page, points) = OpenZoneWithTwoPoles();
             var vm = page.baiduMapViewModel;
-            Phone.Run(() => vm.MapModelCommandForSimple.Execute(new DalriRa.App.UIControlViews.IBItem { Value = "tzLocation" }));
+            // the location mode picker: its first mode, then 拖拽
+            Tap(page, "原地");
+            Tap(page, "拖拽");
+            Assert.Equal("tzLocation", vm.mapPageModel.Locationstyle);
             Phone.Run(() => (vm.mapPageModel.AddPointType, vm.mapPageModel.AddRefPointType) = ("rod", points[1].Id));
 
             // on an existing pole: refused
@@ -198,6 +214,8 @@ namespace DalriRa.Tests
             Phone.Run(() => { });
             var form = Assert.IsType<RodDetailPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
             Assert.Equal(28.7008, MapBaseViewModel.CurrentPoint.Latitude, 6);
+            // 003's renderer for every Entry draws a UserDefinedEntry only
+            Assert.All(Tree(form).OfType<Entry>(), x => Assert.IsType<DalriRa.App.UIControlViews.UserDefinedEntry>(x));
             AfterTheLastPageChange();
             Phone.Run(() => form.Pop());
         }
@@ -206,8 +224,14 @@ namespace DalriRa.Tests
         public void FillInPointOpensTheAddViewWithTheHighestNumberedPoleAsParent()
         {
             var (page, points) = OpenZoneWithTwoPoles(true);
+            var fill = Tree(page).OfType<Button>().Single(x => x.Text == "补点");
+            // offered where the point can be placed: at the map centre, in drag mode
+            Assert.False(fill.IsVisible);
+            Tap(page, "原地");
+            Tap(page, "拖拽");
+            Assert.True(fill.IsVisible);
 
-            Phone.Run(() => page.baiduMapViewModel.FixedPointCommand.Execute(null));
+            Phone.Run(() => ((IButtonController)fill).SendClicked());
 
             Assert.Contains(page.lazyAddPinView.Value, page.FindByName<RelativeLayout>("slideMenuLayout").Children);
             Assert.Equal(points[1].Id, page.baiduMapViewModel.mapPageModel.AddRefPointType);
@@ -274,6 +298,10 @@ namespace DalriRa.Tests
             var list = BeanFactory.Instance().GetBean<PointListPage>(typeof(PointListPage));
 
             Assert.Equal(points.Select(x => x.Id).OrderBy(x => x), list.viewModel.PageModel.PointListEntity.Select(x => x.PointId).OrderBy(x => x));
+            // each row shows its point's code
+            var screen = new Launcher(Phone.Storage, null).Screen();
+            Assert.Contains("- Z-1", screen);
+            Assert.Contains("- Z-2", screen);
             Phone.Run(() => list.viewModel.BackCommand.Execute(null));
         }
 
