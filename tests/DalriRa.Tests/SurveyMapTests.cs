@@ -299,10 +299,19 @@ namespace DalriRa.Tests
 
             Assert.Equal(points.Select(x => x.Id).OrderBy(x => x), list.viewModel.PageModel.PointListEntity.Select(x => x.PointId).OrderBy(x => x));
             // each row shows its point's code
-            var screen = new Launcher(Phone.Storage, null).Screen();
+            var launcher = new Launcher(Phone.Storage, null);
+            var screen = launcher.Screen();
             Assert.Contains("- Z-1", screen);
             Assert.Contains("- Z-2", screen);
-            Phone.Run(() => list.viewModel.BackCommand.Execute(null));
+            // in delete mode a single row is ticked by its check mark
+            launcher.Run("tap (image)");
+            launcher.Run("tap Z-2 / (image)");
+            Assert.Equal(new[] { points[1].Id }, list.viewModel.PageModel.PointListEntity.Where(x => x.IsChecked).Select(x => x.PointId));
+            Assert.False(list.viewModel.PageModel.IsAllChecked);
+            // out of delete mode, a row's position recentres the map on its point
+            launcher.Run("tap (image)");
+            launcher.Run("tap Z-2 / (image)");
+            Assert.Equal(page.MapView.Pins.First(x => x.Info?.Id == points[1].Id).Coordinate, page.MapView.Center);
         }
 
         static string Nmea(string body)

@@ -15,9 +15,14 @@ namespace DalriRa.App.Models
         public string PointState { get; set; }
 
         private bool _isChecked;
-        public bool IsChecked { get { return _isChecked; } set { _isChecked = value; OnPropertyChanged("IsChecked"); } }
+        public bool IsChecked { get { return _isChecked; } set { _isChecked = value; OnPropertyChanged("IsChecked"); CheckedImage = value ? "BrataLix.Images.checked.png" : "BrataLix.Images.unchecked.png"; } }
 
-        private bool _isCanViewPosition;
+        // the row's check mark (PointListPage.2's row template), as RodModelDetail's
+        private string _checkedImage = "BrataLix.Images.unchecked.png";
+        public string CheckedImage { get { return _checkedImage; } set { _checkedImage = value; OnPropertyChanged("CheckedImage"); } }
+
+        // a row shows its position outside delete mode, as RodModelDetail's
+        private bool _isCanViewPosition = true;
         public bool IsCanViewPosition { get { return _isCanViewPosition; } set { _isCanViewPosition = value; OnPropertyChanged("IsCanViewPosition"); } }
 
         private bool _isShowCheckBox;
