@@ -50,7 +50,8 @@ namespace Android.App
         public virtual void Show()
         {
             IsShowing = true;
-            Phone.Show("dialog", Text);
+            // an alert dialog is printed as an alert, with its buttons
+            if (!(this is AlertDialog)) Phone.Show("dialog", Text);
         }
 
         public virtual void Dismiss() => IsShowing = false;
