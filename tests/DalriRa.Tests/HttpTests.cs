@@ -35,6 +35,9 @@ namespace DalriRa.Tests
 
         public static string Host { get; private set; }
 
+        /// <summary>The checkout's top folder, the one that holds DalriRa.sln.</summary>
+        public static string Root { get; private set; }
+
         /// <summary>A new empty folder, e.g. the storage of a new phone.</summary>
         public static string Temp(string name)
         {
@@ -48,6 +51,7 @@ namespace DalriRa.Tests
         {
             var root = AppContext.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "DalriRa.sln"))) root = Path.GetDirectoryName(root);
+            Root = root;
             var data = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dalrira-server-" + Guid.NewGuid().ToString("N"))).FullName;
             foreach (var f in Directory.GetFiles(Path.Combine(root, "stubs", "Server", "data")))
                 File.Copy(f, Path.Combine(data, Path.GetFileName(f)));

@@ -207,7 +207,7 @@ namespace DalriRa.Tests
         {
             var (page, _) = OpenZoneWithTwoPoles();
             var vm = page.baiduMapViewModel;
-            Phone.Run(() => page.MapView.LocationService.SendLocation(new Coordinate(28.7006, 115.98), 5, 30, LocationMode.GPS));
+            FixAt(page, 28.7006, 115.98);
             Phone.Run(() => (vm.mapPageModel.Locationstyle, vm.mapPageModel.PointType, vm.mapPageModel.RefPointType, vm.mapPageModel.EntryDJText) = ("lpLocation", "rod", "0", "40"));
             Phone.Run(() => vm.LocationCommand.Execute(null));
             for (int i = 0; i < 100 && !Xamarin.Essentials.OrientationSensor.IsMonitoring; i++) Thread.Sleep(20);
@@ -229,18 +229,16 @@ namespace DalriRa.Tests
         {
             var (page, points) = OpenZoneWithTwoPoles();
             var vm = page.baiduMapViewModel;
-            Phone.Run(() => page.MapView.LocationService.SendLocation(new Coordinate(28.7006, 115.98), 5, 30, LocationMode.GPS));
+            FixAt(page, 28.7006, 115.98);
             Phone.Run(() => vm.LocationCommand.Execute(null));
             Phone.Run(() => (vm.mapPageModel.Locationstyle, vm.mapPageModel.PointType, vm.mapPageModel.RefPointType) = ("ydLocation", "rod", points[1].Id));
             Phone.Run(() => vm.ConfirmCommand.Execute(null));
             AfterTheLastPageChange();
             var launcher = new Device.Launcher(Phone.Storage, null);
-            var root = AppContext.BaseDirectory;
-            while (!System.IO.File.Exists(System.IO.Path.Combine(root, "DalriRa.sln"))) root = System.IO.Path.GetDirectoryName(root);
 
             Assert.True(launcher.WaitFor("桩位逻辑编码"), launcher.Screen());
             launcher.Run("swipe up");
-            launcher.Run("file " + System.IO.Path.Combine(root, "002_DalriRaApp", "src", "Images", "checked.png"));
+            launcher.Run("file " + System.IO.Path.Combine(TestServer.Root, "002_DalriRaApp", "src", "Images", "checked.png"));
             launcher.Run("tap (image)");
             var screen = launcher.Run("answer 相册");
             // the loading box opened while the gallery was up, and closed with the picture
