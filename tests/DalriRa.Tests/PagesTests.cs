@@ -233,6 +233,17 @@ namespace DalriRa.Tests
         public void ZoneCreatedByHandIsListed()
         {
             var launcher = LoggedIn();
+            // the page shows the year it saves; a name it refuses leaves the last one shown; a remark left
+            // from before is gone when it shows again
+            TapLater(launcher, "+");
+            Assert.Contains($"<picker 年份: {DateTime.Now.Year}>", TapLater(launcher, "新建工程"));
+            launcher.Run("type 请输入项目名称 工程A");
+            Assert.Contains("<entry 请输入项目名称: 工程A>", launcher.Run("type 请输入项目名称 工程A/"));
+            launcher.Run("type 17 旧备注");
+            TapLater(launcher, "返回");
+            TapLater(launcher, "+");
+            Assert.Contains("<editor : >", TapLater(launcher, "新建工程"));
+            TapLater(launcher, "返回");
             var screen = CreateZone(launcher, "工程A", "台区1");
 
             Assert.Equal("ProjectListPage", launcher.TopPage.GetType().Name);

@@ -4,6 +4,7 @@ using System.Linq;
 using System.IO;
 
 using DalriRa.App.Models;
+using DalriRa.App.Components;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.DAL;
 using DalriRa.App.BLL;
@@ -26,12 +27,12 @@ namespace DalriRa.App.ViewModels
 
         public SafeCommand SureCommand => new SafeCommand(SureHandle);
 
-        public ProjectCreation pageModel { set; get; }
+        public CreateProjectPageModel pageModel { set; get; }
         private IProjectBLL projectBLL = ProjectBLL.GetInstance();
 
         public CreateProjectViewModel()
         {
-            pageModel = new ProjectCreation();
+            pageModel = new CreateProjectPageModel();
         }
 
         /// <summary>
