@@ -118,14 +118,18 @@ namespace DalriRa.Tests
             Phone.Run(() => page.lazyRodPanelView.Value.DeletePointClickedCommand.Execute(null));
             Func<bool> stored = () => PointBLL.GetInstance().GetPointInfoBySurveyId(points[1].SurveyId).Any(x => x.Id == points[1].Id);
             Assert.False(stored());
+            // its code label goes with it
+            Assert.DoesNotContain(page.MapView.Texts, x => (string)x.Tag == points[1].Id);
 
             Phone.Run(() => vm.SurveyUndoCommand.Execute(null));
             Assert.True(stored());
             Assert.Contains(page.MapView.Pins, x => x.Info?.Id == points[1].Id);
+            Assert.Contains(page.MapView.Texts, x => (string)x.Tag == points[1].Id);
 
             Phone.Run(() => vm.SurveyRedoCommand.Execute(null));
             Assert.False(stored());
             Assert.DoesNotContain(page.MapView.Pins, x => x.Info?.Id == points[1].Id);
+            Assert.DoesNotContain(page.MapView.Texts, x => (string)x.Tag == points[1].Id);
         }
 
         [Fact]

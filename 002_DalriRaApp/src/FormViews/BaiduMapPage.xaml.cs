@@ -566,10 +566,10 @@ namespace DalriRa.App.FormViews
             {
                 if (args.MapTextIds != null)
                 {
-                    // Texts are matched by Info.EndId, not by Tag. Texts without Info or EndId are
-                    // never removed here.
+                    // Texts are matched by Info.EndId, or by Tag as a point's code label carries its
+                    // point id (RemoveMapTextByTextId).
                     var removeMapTextList = MapView.Texts.Where(x => x.Info != null && x.Info.EndId != null &&
-                        args.MapTextIds.Contains(x.Info.EndId))?.ToList();
+                        args.MapTextIds.Contains(x.Info.EndId) || args.MapTextIds.Contains((string)x.Tag))?.ToList();
                     // The result is copied into a list before removing, so Texts is not changed
                     // while it is being enumerated.
                     if (removeMapTextList == null) return;
