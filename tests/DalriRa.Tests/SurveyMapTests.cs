@@ -208,20 +208,24 @@ namespace DalriRa.Tests
             var (page, _) = OpenZoneWithTwoPoles();
             var vm = page.baiduMapViewModel;
             FixAt(page, 28.7006, 115.98);
-            Phone.Run(() => (vm.mapPageModel.Locationstyle, vm.mapPageModel.PointType, vm.mapPageModel.RefPointType, vm.mapPageModel.EntryDJText) = ("lpLocation", "rod", "0", "40"));
+            Phone.Run(() => (vm.mapPageModel.Locationstyle, vm.mapPageModel.PointType, vm.mapPageModel.RefPointType, vm.mapPageModel.EntryDJText) = ("lpLocation", "rod", "0", "50"));
             Phone.Run(() => vm.LocationCommand.Execute(null));
             for (int i = 0; i < 100 && !Xamarin.Essentials.OrientationSensor.IsMonitoring; i++) Thread.Sleep(20);
 
-            // the phone turned to the north: the pole stands 40 m north of the fix
-            new Device.Launcher(Phone.Storage, null).Run("compass 0");
+            // the phone turned to 60 degrees east of north: the pole stands 50 m from the fix at bearing 60
+            var launcher = new Device.Launcher(Phone.Storage, null);
+            launcher.Run("compass 60");
             Phone.Run(() => vm.ConfirmCommand.Execute(null));
-            Phone.Run(() => { });
-
-            var form = Assert.IsType<RodDetailPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
-            Assert.Equal(28.70096, MapBaseViewModel.CurrentPoint.Latitude, 5);
-            Assert.Equal(115.98, MapBaseViewModel.CurrentPoint.Longitude, 6);
             AfterTheLastPageChange();
-            Phone.Run(() => form.Pop());
+            Assert.IsType<RodDetailPage>(launcher.TopPage);
+            launcher.Run("swipe up");
+            launcher.Run("tap 保存");
+
+            var stored = PointBLL.GetInstance().FindPointInfo(MapBaseViewModel.CurrentPoint.Id);
+            double north = (stored.Latitude - 28.7006) * Math.PI / 180 * 6371000;
+            double east = (stored.Longitude - 115.98) * Math.PI / 180 * 6371000 * Math.Cos(28.7006 * Math.PI / 180);
+            Assert.InRange(Math.Atan2(east, north) * 180 / Math.PI, 59, 61);
+            Assert.InRange(Math.Sqrt(north * north + east * east), 49.5, 50.5);
         }
 
         [Fact]

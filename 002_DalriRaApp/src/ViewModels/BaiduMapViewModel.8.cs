@@ -88,6 +88,16 @@ namespace DalriRa.App.ViewModels
             return false;
         }
 
+        /// <summary>
+        /// The phone's heading from the sensor's quaternion: its turn about the vertical axis in
+        /// degrees, 0-360, counted counter-clockwise as the quaternion counts it, so that 360 minus
+        /// it (the bearing the handlers place at) is the heading clockwise from north.
+        /// </summary>
+        private static double HeadingOf(float x, float y, float z, float w)
+        {
+            return (Math.Atan2(2 * (w * z + x * y), 1 - 2 * (y * y + z * z)) * 180 / Math.PI + 360) % 360;
+        }
+
         //偏转角度值改变，重新定位中心点和指向线的端点，同时刷新地图上的偏转角度文字
         public void OrientationSensorValueChanged(float x, float y, float z, float w)
         {
@@ -127,7 +137,7 @@ namespace DalriRa.App.ViewModels
                 bMapPage.centerPin.Coordinate = refPointLocation;
                 bMapPage.centerCircle.Coordinate = refPointLocation;
                 //修正角度 以米为单位的档距
-                double degreeValue = 180 * z;
+                double degreeValue = HeadingOf(x, y, z, w);
                 mapPageModel.Angle = Math.Round(degreeValue).ToString();
 
                 mapPageModel.Degree = degreeValue;

@@ -38,7 +38,7 @@ namespace DalriRa.App.ViewModels
                 bMapPage.centerCircle.Coordinate = currpos;
 
                 //用一个公式计算得到弧度数,并转换为标准单位度
-                double angle = (180f * z);
+                double angle = HeadingOf(x, y, z, w);
                 //移动范围过小不刷新页面
                 if (!isoffset)
                 {
