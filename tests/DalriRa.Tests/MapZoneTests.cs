@@ -166,6 +166,9 @@ namespace DalriRa.Tests
             for (int i = 0; i < 250 && ProjectBLL.GetInstance().GetZoneInfoDetailByMainId(zone).SurveyStateValue != "8"; i++) Thread.Sleep(20);
 
             Assert.Equal("8", ProjectBLL.GetInstance().GetZoneInfoDetailByMainId(zone).SurveyStateValue);
+            // the details page and the map are left: the project list shows again
+            for (int i = 0; i < 100 && !(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last() is ProjectListPage); i++) Thread.Sleep(20);
+            Assert.IsType<ProjectListPage>(Assert.Single(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack));
         }
 
         private static CellModelInfoForZone Cell(string mainId, string key, string value, string option = null) =>

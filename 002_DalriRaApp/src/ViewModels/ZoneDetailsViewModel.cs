@@ -68,7 +68,7 @@ namespace DalriRa.App.ViewModels
             SynchronProjectHttp.GetInStance().GetSynchronProject(projectRequestModel, GetSynchronProjectCallBack);
         }
 
-        private void GetSynchronProjectCallBack(JObject responseData, Exception ex)
+        private async void GetSynchronProjectCallBack(JObject responseData, Exception ex)
         {
             try
             {
@@ -85,14 +85,13 @@ namespace DalriRa.App.ViewModels
                 }
                 var resp = responseData["data"].ToArray();
                 // An empty data array means the server no longer has the project. The local survey
-                // is marked "8" and two pages are popped, back past this detail page.
+                // is marked "8", this detail page is popped and the map is left as its 返回 leaves
+                // it, back to the project list.
                 if (resp.Count() == 0)
                 {
                     _projectBll.UpdateServeyState(zoneInfoDetail.SurveyId, "8");
-                    for (int i = 2; i > 0; i--)
-                    {
-                        Xamarin.Forms.Application.Current.MainPage.Navigation.PopAsync();
-                    }
+                    await Xamarin.Forms.Application.Current.MainPage.Navigation.PopAsync();
+                    BeanFactory.Instance().GetBean<BaiduMapPage>(typeof(BaiduMapPage)).baiduMapViewModel.Pop();
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel("台区已删除",false));
                     return;
                 }
