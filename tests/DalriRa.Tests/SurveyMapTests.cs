@@ -213,13 +213,13 @@ namespace DalriRa.Tests
             for (int i = 0; i < 100 && !Xamarin.Essentials.OrientationSensor.IsMonitoring; i++) Thread.Sleep(20);
 
             // the phone turned to 60 degrees east of north: the pole stands 50 m from the fix at bearing 60
-            var launcher = new Device.Launcher(Phone.Storage, null);
-            launcher.Run("compass 60");
+            new Device.Launcher(Phone.Storage, null).Run("compass 60");
             Phone.Run(() => vm.ConfirmCommand.Execute(null));
+            Phone.Run(() => { });
+            var form = Assert.IsType<RodDetailPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
             AfterTheLastPageChange();
-            Assert.IsType<RodDetailPage>(launcher.TopPage);
-            launcher.Run("swipe up");
-            launcher.Run("tap 保存");
+            // its 保存
+            Phone.Run(() => form.viewModel.SubmitCommand.Execute(null));
 
             var stored = PointBLL.GetInstance().FindPointInfo(MapBaseViewModel.CurrentPoint.Id);
             double north = (stored.Latitude - 28.7006) * Math.PI / 180 * 6371000;
