@@ -118,11 +118,12 @@ Post(User + "/updatePwd", body =>
     return Ok();
 });
 
+// A refused registration comes with empty data, which UserHttp.RegisterHttps reads as a refusal.
 Post(User + "/register", body =>
 {
     var name = (string?)body["userAccount"];
-    if (string.IsNullOrEmpty(name) || string.IsNullOrEmpty((string?)body["password"])) return Fail("账号和密码不能为空");
-    if (data.Account(name) != null) return Fail("该账号已存在");
+    if (string.IsNullOrEmpty(name) || string.IsNullOrEmpty((string?)body["password"])) return Reply("10400", "账号和密码不能为空", "");
+    if (data.Account(name) != null) return Reply("10400", "该账号已存在", "");
     data.Accounts().Add(new JsonObject
     {
         ["username"] = name,

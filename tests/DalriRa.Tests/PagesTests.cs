@@ -74,20 +74,39 @@ namespace DalriRa.Tests
         {
             AsOnIos(launcher, "RegisterBtn");
             TapLater(launcher, "注册账号");
+            SubmitRegistration(launcher, username, password);
+            Assert.True(launcher.WaitFor("[登     录]"), launcher.Screen());
+        }
+
+        /// <summary>Fills in the register page and submits it; what the phone showed until the server's reply.</summary>
+        static string SubmitRegistration(Launcher launcher, string username, string password)
+        {
             launcher.Run("type 请输入您的账号 " + username);
             launcher.Run("type 请输入密码 " + password);
             launcher.Run("type 请再次输入密码 " + password);
             launcher.Run("type 请输入用户名 " + username);
             launcher.Run("type 请输入电话号码 13900000001");
-            launcher.Run("tap 立即注册");
-            Assert.True(launcher.WaitFor("[登     录]"), launcher.Screen());
+            return launcher.Run("tap 立即注册");
         }
 
         [Fact]
         public void RegisteredAccountCanLogIn()
         {
             var launcher = AtLogin();
-            Register(launcher, "newuser", "abc123");
+            // a name the server already has: its message, and the register page stays open
+            AsOnIos(launcher, "RegisterBtn");
+            TapLater(launcher, "注册账号");
+            var shown = SubmitRegistration(launcher, "test", "abc123");
+            for (int i = 0; i < 100 && !shown.Contains("该账号已存在"); i++)
+            {
+                Thread.Sleep(100);
+                shown += string.Join("\n", launcher.TakeShown());
+            }
+            Assert.Contains("该账号已存在", shown);
+            Assert.Equal("RegisterPage", launcher.TopPage.GetType().Name);
+
+            SubmitRegistration(launcher, "newuser", "abc123");
+            Assert.True(launcher.WaitFor("[登     录]"), launcher.Screen());
             LogIn(launcher, "newuser", "abc123");
             Assert.True(launcher.WaitFor("[分享工程]"), launcher.Screen());
             launcher.Run("answer 确定");

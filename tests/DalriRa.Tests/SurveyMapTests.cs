@@ -250,6 +250,37 @@ namespace DalriRa.Tests
             Assert.Single(AttachmentBLL.GetInstance().GetAttachIdList(MapBaseViewModel.CurrentPoint.Id));
         }
 
+        // Job 25: the house form's coded fields are picked by name and stored as their keys.
+        [Fact]
+        public void HouseIsSavedWithStateTypeAndMeterBoxPickedByName()
+        {
+            if (!MetaDataUtils.IsExistMetaData) Assert.Null(HttpTests.DownloadMetadata());
+            var (page, _) = OpenZoneWithTwoPoles();
+            var vm = page.baiduMapViewModel;
+            FixAt(page, 28.7006, 115.98);
+            Phone.Run(() => vm.LocationCommand.Execute(null));
+            Phone.Run(() => (vm.mapPageModel.Locationstyle, vm.mapPageModel.PointType, vm.mapPageModel.RefPointType) = ("ydLocation", "house", "0"));
+            Phone.Run(() => vm.ConfirmCommand.Execute(null));
+            AfterTheLastPageChange();
+            var launcher = new Device.Launcher(Phone.Storage, null);
+            Assert.True(launcher.WaitFor("户表"), launcher.Screen());
+
+            // each picker shows its choice by name; a tap opens its list, a row and 确定 choose
+            foreach (var (shown, choice) in new[] { ("户表", "进户线横担"), ("原有", "拆除"), ("单相表箱", "三相表箱") })
+            {
+                launcher.Run("tap " + shown);
+                launcher.Run("tap - " + choice);
+                Assert.Contains(choice, launcher.Run("tap 确定"));
+            }
+            launcher.Run("swipe up");
+            launcher.Run("tap 保存");
+
+            var point = PointBLL.GetInstance().FindPointInfo(MapBaseViewModel.CurrentPoint.Id);
+            Assert.Equal("crossarm", point.Type);
+            var cells = PointBLL.GetInstance().GetCellModelByMainId(point.Id);
+            Assert.Equal(("3", "2"), (cells.Single(x => x.Key == "CROSSARM_STATE").FormValue, cells.Single(x => x.Key == "CROSSARM_TYPE").FormValue));
+        }
+
         [Fact]
         public void MapCentrePlacesAPointWhereNoneStands()
         {
