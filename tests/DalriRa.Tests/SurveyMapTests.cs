@@ -158,6 +158,16 @@ namespace DalriRa.Tests
             return (page, points);
         }
 
+        // 定位 on the spot (原地定位) at the phone's fix, the point type and connection point chosen, then 确定.
+        private static void PositionOnTheSpot(BaiduMapPage page, string pointType, string refPointType)
+        {
+            var vm = page.baiduMapViewModel;
+            FixAt(page, 28.7006, 115.98);
+            Phone.Run(() => vm.LocationCommand.Execute(null));
+            Phone.Run(() => (vm.mapPageModel.Locationstyle, vm.mapPageModel.PointType, vm.mapPageModel.RefPointType) = ("ydLocation", pointType, refPointType));
+            Phone.Run(() => vm.ConfirmCommand.Execute(null));
+        }
+
         [Fact]
         public void ZoneOpenedOnTheMapShowsItsPointsAndIsBeingSurveyed()
         {
@@ -188,12 +198,7 @@ namespace DalriRa.Tests
         public void PositioningOnTheSpotOpensThePoleFormAtThePhonesFix()
         {
             var (page, points) = OpenZoneWithTwoPoles();
-            var vm = page.baiduMapViewModel;
-            FixAt(page, 28.7006, 115.98);
-
-            Phone.Run(() => vm.LocationCommand.Execute(null));
-            Phone.Run(() => (vm.mapPageModel.Locationstyle, vm.mapPageModel.PointType, vm.mapPageModel.RefPointType) = ("ydLocation", "rod", points[1].Id));
-            Phone.Run(() => vm.ConfirmCommand.Execute(null));
+            PositionOnTheSpot(page, "rod", points[1].Id);
             Phone.Run(() => { });
 
             Assert.IsType<RodDetailPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
@@ -232,11 +237,7 @@ namespace DalriRa.Tests
         public void PhotoPickedFromTheGalleryIsSavedWithThePole()
         {
             var (page, points) = OpenZoneWithTwoPoles();
-            var vm = page.baiduMapViewModel;
-            FixAt(page, 28.7006, 115.98);
-            Phone.Run(() => vm.LocationCommand.Execute(null));
-            Phone.Run(() => (vm.mapPageModel.Locationstyle, vm.mapPageModel.PointType, vm.mapPageModel.RefPointType) = ("ydLocation", "rod", points[1].Id));
-            Phone.Run(() => vm.ConfirmCommand.Execute(null));
+            PositionOnTheSpot(page, "rod", points[1].Id);
             AfterTheLastPageChange();
             var launcher = new Device.Launcher(Phone.Storage, null);
 
@@ -260,11 +261,7 @@ namespace DalriRa.Tests
         {
             if (!MetaDataUtils.IsExistMetaData) Assert.Null(HttpTests.DownloadMetadata());
             var (page, _) = OpenZoneWithTwoPoles();
-            var vm = page.baiduMapViewModel;
-            FixAt(page, 28.7006, 115.98);
-            Phone.Run(() => vm.LocationCommand.Execute(null));
-            Phone.Run(() => (vm.mapPageModel.Locationstyle, vm.mapPageModel.PointType, vm.mapPageModel.RefPointType) = ("ydLocation", "house", "0"));
-            Phone.Run(() => vm.ConfirmCommand.Execute(null));
+            PositionOnTheSpot(page, "house", "0");
             AfterTheLastPageChange();
             var launcher = new Device.Launcher(Phone.Storage, null);
             Assert.True(launcher.WaitFor("户表"), launcher.Screen());
