@@ -555,6 +555,8 @@ namespace DalriRa.App.ViewModels
             pageModel.SortModeDataSource = MetaDataUtils.GetSurveyMetaDataByType("rodMeta", "PLFS");
             // When no sort mode is chosen yet, the options under parent value "1" are offered.
             pageModel.SortModePicker = InitSelectedPickerDataSource(pageModel.SortModeDataSource, pageModel.Rod.SortMode, "1");
+            //分段方式
+            pageModel.SegmentModePicker = MetaDataUtils.GetSurveyMetaDataByType("rodMeta", "FDFS");
             //开关类型
             pageModel.SwitchgearPicker = MetaDataUtils.GetSurveyMetaDataByType("rodMeta", "ZSKGSBLX");
             //开关型号
