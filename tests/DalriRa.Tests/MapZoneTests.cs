@@ -137,12 +137,13 @@ namespace DalriRa.Tests
             CellModelInfoForZoneDao.Instance().FirstDeleteByMainIdAndInsert("z1", new List<CellModelInfoForZone>
             { Cell("z1", "ID", "z1"), Cell("z1", "NAME", "旧台区"), Cell("z1", "MOVING_RANGE", "100") });
             CellModelInfoForZoneDao.Instance().FirstDeleteByMainIdAndInsert("s1", new List<CellModelInfoForZone>
-            { Cell("s1", "ID", "s1"), Cell("s1", "PROJECT_ID", "z1"), Cell("s1", "STATE", "7", "KCZT") });
+            { Cell("s1", "ID", "s1"), Cell("s1", "PROJECT_ID", "z1"), Cell("s1", "STATE", "7", "KCZT", "勘察状态") });
             var details = BeanFactory.Instance().GetBean<ZoneDetailsPage>(typeof(ZoneDetailsPage));
             details.ZoneId = "z1";
             Phone.Run(() => ((IPageController)details).SendAppearing());
             var vm = (ZoneDetailsViewModel)details.BindingContext;
             Assert.Equal("旧台区", vm.zoneInfoDetail.ProjectName);
+            Assert.Contains(Tree(details).OfType<Label>(), x => x.Text == "勘察状态");
 
             Phone.Run(() => vm.SynchronTimeCommand.Execute(null));
             for (int i = 0; i < 250 && vm.zoneInfoDetail.ProjectName == "旧台区"; i++) Thread.Sleep(20);
@@ -171,7 +172,7 @@ namespace DalriRa.Tests
             Assert.IsType<ProjectListPage>(Assert.Single(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack));
         }
 
-        private static CellModelInfoForZone Cell(string mainId, string key, string value, string option = null) =>
-            new CellModelInfoForZone { Id = Guid.NewGuid().ToString("N"), MainId = mainId, Key = key, FormValue = value, OptionName = option };
+        private static CellModelInfoForZone Cell(string mainId, string key, string value, string option = null, string label = null) =>
+            new CellModelInfoForZone { Id = Guid.NewGuid().ToString("N"), MainId = mainId, Key = key, FormValue = value, OptionName = option, FormLabel = label };
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
@@ -210,6 +211,7 @@ namespace DalriRa.Tests
         [Fact]
         public void CompassPlacesThePoleTheSpanAwayAlongThePhonesHeading()
         {
+            if (!MetaDataUtils.IsExistMetaData) Assert.Null(HttpTests.DownloadMetadata());
             var (page, _) = OpenZoneWithTwoPoles();
             var vm = page.baiduMapViewModel;
             FixAt(page, 28.7006, 115.98);
@@ -231,17 +233,24 @@ namespace DalriRa.Tests
             double east = (stored.Longitude - 115.98) * Math.PI / 180 * 6371000 * Math.Cos(28.7006 * Math.PI / 180);
             Assert.InRange(Math.Atan2(east, north) * 180 / Math.PI, 59, 61);
             Assert.InRange(Math.Sqrt(north * north + east * east), 49.5, 50.5);
+            // a first pole: its switchgear is 无
+            Assert.Equal("0", PointBLL.GetInstance().GetCellModelByMainId(stored.Id).Single(x => x.Key == "SWITCHGEAR_TYPE").FormValue);
         }
 
         [Fact]
         public void PhotoPickedFromTheGalleryIsSavedWithThePole()
         {
+            if (!MetaDataUtils.IsExistMetaData) Assert.Null(HttpTests.DownloadMetadata());
             var (page, points) = OpenZoneWithTwoPoles();
             PositionOnTheSpot(page, "rod", points[1].Id);
             AfterTheLastPageChange();
             var launcher = new Device.Launcher(Phone.Storage, null);
 
             Assert.True(launcher.WaitFor("桩位逻辑编码"), launcher.Screen());
+            // 分段方式 picked by name
+            launcher.Run("tap 不分段");
+            launcher.Run("tap - 负荷开关分段");
+            Assert.Contains("负荷开关分段", launcher.Run("tap 确定"));
             launcher.Run("swipe up");
             launcher.Run("file " + System.IO.Path.Combine(TestServer.Root, "002_DalriRaApp", "src", "Images", "checked.png"));
             launcher.Run("tap (image)");
@@ -253,6 +262,7 @@ namespace DalriRa.Tests
             launcher.Run("tap 保存");
 
             Assert.Single(AttachmentBLL.GetInstance().GetAttachIdList(MapBaseViewModel.CurrentPoint.Id));
+            Assert.Equal("3", PointBLL.GetInstance().GetCellModelByMainId(MapBaseViewModel.CurrentPoint.Id).Single(x => x.Key == "SEGMENT_MODE").FormValue);
         }
 
         // Job 25: the house form's coded fields are picked by name and stored as their keys.
@@ -267,12 +277,15 @@ namespace DalriRa.Tests
             Assert.True(launcher.WaitFor("户表"), launcher.Screen());
 
             // each picker shows its choice by name; a tap opens its list, a row and 确定 choose
-            foreach (var (shown, choice) in new[] { ("户表", "进户线横担"), ("原有", "拆除"), ("单相表箱", "三相表箱") })
+            foreach (var (shown, choice) in new[] { ("户表", "进户线横担"), ("原有", "拆除"), ("单横担", "双横担") })
             {
                 launcher.Run("tap " + shown);
                 launcher.Run("tap - " + choice);
                 Assert.Contains(choice, launcher.Run("tap 确定"));
             }
+            // a crossarm: its name row, and no meter fields
+            Assert.Contains("横担编号", launcher.Screen());
+            Assert.DoesNotContain("表位", launcher.Screen());
             launcher.Run("swipe up");
             launcher.Run("tap 保存");
 
@@ -353,6 +366,60 @@ namespace DalriRa.Tests
             Assert.Equal(points[1].Id, page.selectedPin.Info.Id);
             Assert.True(page.lazyRodPanelView.IsValueCreated);
             Assert.Contains(page.lazyRodPanelView.Value, page.parentView.Children);
+        }
+
+        // The panel of a new pole under one with two 10 kV circuits: its 排列方式 follows the count of 10 kV circuits as a
+        // circuit's voltage changes, and the linking rules narrow its height by that count.
+        [Fact]
+        public void PolePanelOffersTheArrangementsForItsCountOf10kVCircuits()
+        {
+            if (!MetaDataUtils.IsExistMetaData) Assert.Null(HttpTests.DownloadMetadata());
+            var (page, points) = OpenZoneWithTwoPoles(true);
+            var loops = LoopBLL.GetInstance().GetLoopListInfoByPoint(points[1].Id, "rod", true);
+            loops.AddRange(LoopBLL.GetInstance().GetNewLoopDetailList("rod"));
+            RodBLL.GetInstance().SavePointAndSegment(PointBLL.GetInstance().GetCellModelByMainId(points[1].Id), points[1], loops);
+            MapBaseViewModel.CurrentPoint = new PointInfo { Id = Guid.NewGuid().ToString("N"), Type = "rod", SurveyId = points[1].SurveyId, RecordState = 1, Latitude = 28.7008, Longitude = 115.98 };
+            page.baiduMapViewModel.mapPageModel.RefPointType = points[1].Id;
+            var panel = page.lazyRodPanelView.Value;
+            Phone.Run(() => panel.Prepare(PointDetailTypeEnum.SinglePointMode));
+            var pageModel = ((RodDetailViewModel)panel.BindingContext).pageModel;
+            var secondVoltage = Tree(Tree(panel).OfType<DalriRa.App.UIControlViews.LinkageStackLayout>().ElementAt(1)).OfType<DalriRa.App.UIControlViews.UserDefinedPicker>().First();
+
+            // the second circuit to 0.4 kV: one 10 kV circuit; back to 10 kV: two, and a 15 m pole by the rules
+            Phone.Run(() => secondVoltage.SelectedItem = "2");
+            Assert.Equal(new[] { "水平", "三角" }, pageModel.SortModePicker.Select(x => x.Value));
+            Phone.Run(() => secondVoltage.SelectedItem = "1");
+            Assert.Equal(new[] { "双回垂直", "双回三角" }, pageModel.SortModePicker.Select(x => x.Value));
+            Assert.Equal(("3", "3"), (pageModel.Rod.SortMode, pageModel.Rod.RodHeight));
+        }
+
+        // A road's page shows neither the river width nor the power line, a river's its width, a power line's
+        // its voltage and live crossing, which the save keeps.
+        [Fact]
+        public void FeatureShowsAndSavesTheFieldsOfItsType()
+        {
+            if (!MetaDataUtils.IsExistMetaData) Assert.Null(HttpTests.DownloadMetadata());
+            var (page, _) = OpenZoneWithTwoPoles();
+            PositionOnTheSpot(page, "feature", "0");
+            AfterTheLastPageChange();
+            var launcher = new Launcher(Phone.Storage, null);
+            Assert.True(launcher.WaitFor("地物类型"), launcher.Screen());
+            Assert.DoesNotContain("河流宽度", launcher.Screen());
+            Assert.DoesNotContain("电力线电压等级", launcher.Screen());
+
+            var screen = launcher.Run("pick 地物类型 河流");
+            Assert.Contains("河流宽度", screen);
+            Assert.DoesNotContain("电力线电压等级", screen);
+            screen = launcher.Run("pick 地物类型 电力线");
+            Assert.DoesNotContain("河流宽度", screen);
+            launcher.Run("pick " + Regex.Match(screen, @"(\d+)\. <picker 请选择: 10kV>").Groups[1].Value + " 0.4kV");
+            launcher.Run("pick " + Regex.Match(screen, @"(\d+)\. <picker 请选择: 可用>").Groups[1].Value + " 不可用");
+            launcher.Run("swipe up");
+            launcher.Run("tap 保存");
+
+            var cells = PointBLL.GetInstance().GetCellModelByMainId(MapBaseViewModel.CurrentPoint.Id);
+            Assert.Equal(("8", "2", "2"), (cells.Single(x => x.Key == "FEATURE_TYPE").FormValue,
+                cells.Single(x => x.Key == "FEATURE_VOLTAGE").FormValue, cells.Single(x => x.Key == "LIVE_CROSS").FormValue));
         }
 
         [Fact]
