@@ -44,14 +44,13 @@ namespace Android.App
         public bool IsShowing
         {
             get { lock (showing) return showing.Contains(this); }
-            private set { lock (showing) { showing.Remove(this); if (value) showing.Add(this); } }
+            protected set { lock (showing) { showing.Remove(this); if (value) showing.Add(this); } }
         }
 
         public virtual void Show()
         {
             IsShowing = true;
-            // an alert dialog is printed as an alert, with its buttons
-            if (!(this is AlertDialog)) Phone.Show("dialog", Text);
+            Phone.Show("dialog", Text);
         }
 
         public virtual void Dismiss() => IsShowing = false;
@@ -99,7 +98,8 @@ namespace Android.App
 
         public override void Show()
         {
-            base.Show();
+            // printed as an alert, with its buttons, not as a plain dialog
+            IsShowing = true;
             var alert = this.alert = new PhoneAlert { Title = title, Message = message, Buttons = buttons.ConvertAll(b => b.text) };
             alert.Answer = chosen =>
             {
