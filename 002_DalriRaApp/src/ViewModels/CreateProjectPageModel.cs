@@ -116,13 +116,12 @@ namespace DalriRa.App.Components
 
         public string GetProjectName()
         {
-            // Trims both ends; null stays null.
-            return ProjectName != null ? ProjectName.TrimStart().TrimEnd() : ProjectName;
+            return ProjectName?.Trim();
         }
 
         public string GetZoneName()
         {
-            return ZoneName != null ? ZoneName.TrimStart().TrimEnd() : ZoneName;
+            return ZoneName?.Trim();
         }
     }
 }
