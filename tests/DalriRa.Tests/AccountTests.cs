@@ -19,7 +19,7 @@ namespace DalriRa.Tests
     public class AccountTests
     {
         /// <summary>Waits until the phone shows the text beside the page (toast, intent ...), counting what the last command printed.</summary>
-        static bool Showed(Launcher launcher, string printed, string text)
+        internal static bool Showed(Launcher launcher, string printed, string text)
         {
             var seen = new StringBuilder(printed);
             for (int i = 0; i < 100 && !seen.ToString().Contains(text); i++)

@@ -97,12 +97,7 @@ namespace DalriRa.Tests
             AsOnIos(launcher, "RegisterBtn");
             TapLater(launcher, "注册账号");
             var shown = SubmitRegistration(launcher, "test", "abc123");
-            for (int i = 0; i < 100 && !shown.Contains("该账号已存在"); i++)
-            {
-                Thread.Sleep(100);
-                shown += string.Join("\n", launcher.TakeShown());
-            }
-            Assert.Contains("该账号已存在", shown);
+            Assert.True(AccountTests.Showed(launcher, shown, "该账号已存在"), shown);
             Assert.Equal("RegisterPage", launcher.TopPage.GetType().Name);
 
             SubmitRegistration(launcher, "newuser", "abc123");
