@@ -362,10 +362,13 @@ namespace DalriRa.App.ViewModels
             _attachmentBll.InitPointAttachmentInfo(pageModel.Rod);
 
             // Order matters. The pickers must exist before their default values are chosen, and
-            // InitShow reads SwitchModelDataSource, which InitPickerSource fills.
+            // InitShow reads SwitchModelDataSource, which InitPickerSource fills, and counts the
+            // 10 kV rows, which InitLinkageLayoutData loads.
             InitPickerSource();
             InitPickerDefineValue();
             ChangeDistance();
+            InitLinkLayout();
+            InitLinkageLayoutData();
             InitShow();
 
             //2.0初始化默认状态
@@ -665,8 +668,8 @@ namespace DalriRa.App.ViewModels
                 // ApiVersion is not checked for null here, unlike in InitSelectedPickerDataSource,
                 // so an entry without ApiVersion throws.
                 List<PullDownListEntity> newSource = pageModel.SortModeDataSource.FindAll(x => x.ParentValue == count.ToString() && x.ApiVersion.ToUpper() == "V3");
-                pageModel.Rod.SortMode = newSource.FirstOrDefault()?.Key;
                 pageModel.SortModePicker = newSource;
+                pageModel.Rod.SortMode = newSource.FirstOrDefault()?.Key;
             }
         }
         #endregion
