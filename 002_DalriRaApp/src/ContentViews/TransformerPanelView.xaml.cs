@@ -92,6 +92,7 @@ namespace DalriRa.App.ContentViews
 
             var rodPage = BeanFactory.Instance().GetBean<TransformerDetailPage>(typeof(TransformerDetailPage));
             rodPage.viewModel = viewModel;
+            rodPage.distance = viewModel.pageModel.transformerDetail.Distance;
             NavigationProxyExtand.GetInstance().PushAsync(rodPage, true);
             await FadeOut();
         }
