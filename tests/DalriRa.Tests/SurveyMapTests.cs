@@ -369,7 +369,8 @@ namespace DalriRa.Tests
         }
 
         // The panel of a new pole under one with two 10 kV circuits: its 排列方式 follows the count of 10 kV circuits as a
-        // circuit's voltage changes, and the linking rules narrow its height by that count.
+        // circuit's voltage changes, and the linking rules narrow its height by that count; saved and reopened on its
+        // panel, the pole keeps its arrangement, and a save keeps it.
         [Fact]
         public void PolePanelOffersTheArrangementsForItsCountOf10kVCircuits()
         {
@@ -391,6 +392,47 @@ namespace DalriRa.Tests
             Phone.Run(() => secondVoltage.SelectedItem = "1");
             Assert.Equal(new[] { "双回垂直", "双回三角" }, pageModel.SortModePicker.Select(x => x.Value));
             Assert.Equal(("3", "3"), (pageModel.Rod.SortMode, pageModel.Rod.RodHeight));
+            // the picker shows the new arrangement by name
+            var arrangement = Tree(panel).OfType<DalriRa.App.UIControlViews.AnotherCustomPicker>().Single(x => x.ItemsSource == pageModel.SortModePicker);
+            Assert.Contains(Tree(arrangement).OfType<Label>(), x => x.Text == "双回垂直");
+
+            Phone.Run(() => ((RodDetailViewModel)panel.BindingContext).SubmitCommand.Execute(null));
+            Phone.Run(() => panel.Prepare(PointDetailTypeEnum.SinglePointMode));
+            var reopened = (RodDetailViewModel)panel.BindingContext;
+            Assert.True(reopened.pageModel.Rod.isExistence);
+            Assert.Equal("3", reopened.pageModel.Rod.SortMode);
+            Phone.Run(() => reopened.SubmitCommand.Execute(null));
+            Assert.Equal("3", PointBLL.GetInstance().GetCellModelByMainId(MapBaseViewModel.CurrentPoint.Id).Single(x => x.Key == "SORT_MODE").FormValue);
+        }
+
+        // A house placed by 罗盘 through its panel: the 档距 typed in the panel places it that far along the phone's
+        // heading, and 更多 takes it to its page.
+        [Fact]
+        public void SpanTypedInTheHousePanelPlacesItAlongTheCompass()
+        {
+            if (!MetaDataUtils.IsExistMetaData) Assert.Null(HttpTests.DownloadMetadata());
+            var (page, _) = OpenZoneWithTwoPoles();
+            var vm = page.baiduMapViewModel;
+            FixAt(page, 28.7006, 115.98);
+            // 罗盘, then 下户 in the bottom panel
+            Phone.Run(() => vm.mapPageModel.Locationstyle = "lpLocation");
+            Phone.Run(() => vm.TypeSelectedCommand.Execute(new DalriRa.App.UIControlViews.IBItem { Label = "下户", Value = "house" }));
+            for (int i = 0; i < 100 && !Xamarin.Essentials.OrientationSensor.IsMonitoring; i++) Thread.Sleep(20);
+            var panel = page.lazyHousePanelView.Value;
+
+            Phone.Run(() => panel.FindByName<Entry>("EntryDJ").Text = "25");
+            new Device.Launcher(Phone.Storage, null).Run("compass 90");
+            var house = ((HouseDetailViewModel)panel.BindingContext).pageModel.House;
+            double north = (double.Parse(house.Latitude) - 28.7006) * Math.PI / 180 * 6371000;
+            double east = (double.Parse(house.Longitude) - 115.98) * Math.PI / 180 * 6371000 * Math.Cos(28.7006 * Math.PI / 180);
+            Assert.InRange(Math.Atan2(east, north) * 180 / Math.PI, 89, 91);
+            Assert.InRange(Math.Sqrt(north * north + east * east), 24.5, 25.5);
+
+            Phone.Run(() => panel.MoreInfoClickedCommand.Execute(null));
+            Phone.Run(() => { });
+            var form = Assert.IsType<HouseDetailPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
+            AfterTheLastPageChange();
+            Phone.Run(() => form.Pop());
         }
 
         // A road's page shows neither the river width nor the power line, a river's its width, a power line's
