@@ -78,6 +78,21 @@ namespace DalriRa.Tests
             for (int i = 0; i < 150 && page.localPosition.Latitude != latitude; i++) Thread.Sleep(20);
         }
 
+        // The compass placement starts the phone's orientation sensor; the launcher's `compass` turns the phone once it runs.
+        internal static void WaitForTheCompass()
+        {
+            for (int i = 0; i < 100 && !Xamarin.Essentials.OrientationSensor.IsMonitoring; i++) Thread.Sleep(20);
+        }
+
+        // A point placed by the compass from the fix at 28.7006, 115.98: the span (to 0.5 m) along the bearing (to 1 degree, east of north).
+        internal static void AssertAlongFromTheFix(double latitude, double longitude, double bearing, double span)
+        {
+            double north = (latitude - 28.7006) * Math.PI / 180 * 6371000;
+            double east = (longitude - 115.98) * Math.PI / 180 * 6371000 * Math.Cos(28.7006 * Math.PI / 180);
+            Assert.InRange(Math.Atan2(east, north) * 180 / Math.PI, bearing - 1, bearing + 1);
+            Assert.InRange(Math.Sqrt(north * north + east * east), span - 0.5, span + 0.5);
+        }
+
         internal static IEnumerable<Element> Tree(Element e) => new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Tree));
 
         // A side-menu entry tapped, as the user taps 菜单 in the header, laid out on the phone's screen, and the entry's icon.
@@ -217,7 +232,7 @@ namespace DalriRa.Tests
             FixAt(page, 28.7006, 115.98);
             Phone.Run(() => (vm.mapPageModel.Locationstyle, vm.mapPageModel.PointType, vm.mapPageModel.RefPointType, vm.mapPageModel.EntryDJText) = ("lpLocation", "rod", "0", "50"));
             Phone.Run(() => vm.LocationCommand.Execute(null));
-            for (int i = 0; i < 100 && !Xamarin.Essentials.OrientationSensor.IsMonitoring; i++) Thread.Sleep(20);
+            WaitForTheCompass();
 
             // the phone turned to 60 degrees east of north: the pole stands 50 m from the fix at bearing 60
             new Device.Launcher(Phone.Storage, null).Run("compass 60");
@@ -229,10 +244,7 @@ namespace DalriRa.Tests
             Phone.Run(() => form.viewModel.SubmitCommand.Execute(null));
 
             var stored = PointBLL.GetInstance().FindPointInfo(MapBaseViewModel.CurrentPoint.Id);
-            double north = (stored.Latitude - 28.7006) * Math.PI / 180 * 6371000;
-            double east = (stored.Longitude - 115.98) * Math.PI / 180 * 6371000 * Math.Cos(28.7006 * Math.PI / 180);
-            Assert.InRange(Math.Atan2(east, north) * 180 / Math.PI, 59, 61);
-            Assert.InRange(Math.Sqrt(north * north + east * east), 49.5, 50.5);
+            AssertAlongFromTheFix(stored.Latitude, stored.Longitude, 60, 50);
             // a first pole: its switchgear is 无
             Assert.Equal("0", PointBLL.GetInstance().GetCellModelByMainId(stored.Id).Single(x => x.Key == "SWITCHGEAR_TYPE").FormValue);
         }
@@ -417,16 +429,13 @@ namespace DalriRa.Tests
             // 罗盘, then 下户 in the bottom panel
             Phone.Run(() => vm.mapPageModel.Locationstyle = "lpLocation");
             Phone.Run(() => vm.TypeSelectedCommand.Execute(new DalriRa.App.UIControlViews.IBItem { Label = "下户", Value = "house" }));
-            for (int i = 0; i < 100 && !Xamarin.Essentials.OrientationSensor.IsMonitoring; i++) Thread.Sleep(20);
+            WaitForTheCompass();
             var panel = page.lazyHousePanelView.Value;
 
             Phone.Run(() => panel.FindByName<Entry>("EntryDJ").Text = "25");
             new Device.Launcher(Phone.Storage, null).Run("compass 90");
             var house = ((HouseDetailViewModel)panel.BindingContext).pageModel.House;
-            double north = (double.Parse(house.Latitude) - 28.7006) * Math.PI / 180 * 6371000;
-            double east = (double.Parse(house.Longitude) - 115.98) * Math.PI / 180 * 6371000 * Math.Cos(28.7006 * Math.PI / 180);
-            Assert.InRange(Math.Atan2(east, north) * 180 / Math.PI, 89, 91);
-            Assert.InRange(Math.Sqrt(north * north + east * east), 24.5, 25.5);
+            AssertAlongFromTheFix(double.Parse(house.Latitude), double.Parse(house.Longitude), 90, 25);
 
             Phone.Run(() => panel.MoreInfoClickedCommand.Execute(null));
             Phone.Run(() => { });
