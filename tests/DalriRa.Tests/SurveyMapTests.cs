@@ -334,6 +334,28 @@ namespace DalriRa.Tests
             Phone.Run(() => form.Pop());
         }
 
+        // The bottom bar follows the location mode: 射线 and 分档 grey 下户 and 电缆转角, which a tap refuses; 原地 offers them again.
+        [Fact]
+        public void BottomBarGreysTheHouseAndCornerInRayAndDivisionModes()
+        {
+            var (page, _) = OpenZoneWithTwoPoles();
+            var launcher = new Launcher(Phone.Storage, null);
+            var bar = page.BottomPanel;
+            Color Shown(string text) => Tree(bar).OfType<Label>().Single(x => x.Text == text).TextColor;
+
+            foreach (var (from, mode) in new[] { ("原地", "射线"), ("射线", "分档") })
+            {
+                Tap(page, from);
+                Tap(page, mode);
+                Assert.Equal((Color.Gray, Color.Gray), (Shown("下户"), Shown("电缆转角")));
+            }
+            Phone.Run(() => DalriRa.App.Gestures.GestureHandler.Tap((DalriRa.App.Gestures.IGestureAwareControl)Tree(bar).OfType<Label>().Single(x => x.Text == "下户").Parent));
+            Assert.True(AccountTests.Showed(launcher, "", "当前定位模式下不支持勘测此点位"));
+            Tap(page, "分档");
+            Tap(page, "原地");
+            Assert.Equal((Color.White, Color.White), (Shown("下户"), Shown("电缆转角")));
+        }
+
         [Fact]
         public void FillInPointOpensTheAddViewWithTheHighestNumberedPoleAsParent()
         {
