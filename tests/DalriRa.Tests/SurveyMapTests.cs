@@ -258,7 +258,7 @@ namespace DalriRa.Tests
             AfterTheLastPageChange();
             var launcher = new Device.Launcher(Phone.Storage, null);
 
-            Assert.True(launcher.WaitFor("桩位逻辑编码"), launcher.Screen());
+            Assert.True(launcher.WaitFor("桩位编码"), launcher.Screen());
             // 分段方式 picked by name
             launcher.Run("tap 不分段");
             launcher.Run("tap - 负荷开关分段");
