@@ -2,7 +2,7 @@ using Android.Runtime;
 
 namespace Com.Renlera.Base.AE.Gmap.Bean {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.renlera.base.ae.gmap.bean']/interface[@name='ITileSourceProvider']"
-	[Register ("com/renlera/base/ae/gmap/bean/TileSourceProvider", "", "Com.Renlera.Base.AE.Gmap.Bean.ITileSourceProviderInvoker")]
+	[Register ("com/renlera/base/ae/gmap/bean/ITileSourceProvider", "", "Com.Renlera.Base.AE.Gmap.Bean.ITileSourceProviderInvoker")]
 	public partial interface ITileSourceProvider : global::Com.Amap.Api.Maps.Model.ITileProvider {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.base.ae.gmap.bean']/interface[@name='ITileSourceProvider']/method[@name='cancel' and count(parameter)=1 and parameter[1][@type='com.renlera.base.ae.gmap.bean.TileSourceReq']]"
