@@ -8,8 +8,7 @@ namespace Com.Renlera.Base.AE.Gmap {
 
 	public partial class GLMapEngine : global::Java.Lang.Object, global::Com.Renlera.Amap.Api.Mapcore.IGLMapEngine, global::Com.Renlera.Base.Amap.Mapcore.Maploader.NetworkState.INetworkChangeListener {
 		/// <summary>
-		/// Holds the JNI class binding for the outer Java type. The MapViewInitParam accessors
-		/// resolve their fields through this too.
+		/// Holds the JNI class binding for the outer Java type.
 		/// </summary>
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/renlera/base/ae/gmap/GLMapEngine", typeof (GLMapEngine));
 
@@ -356,8 +355,10 @@ namespace Com.Renlera.Base.AE.Gmap {
 				}
 			}
 
+			static readonly JniPeerMembers _members = new XAPeerMembers ("com/renlera/base/ae/gmap/GLMapEngine$MapViewInitParam", typeof (MapViewInitParam));
+
 			/// <summary>
-			/// Resolves through the outer class's _members, so this handle refers to the outer Java
+			/// Resolves through this class's own _members, so this handle refers to the nested Java
 			/// class.
 			/// </summary>
 			internal static IntPtr class_ref {
