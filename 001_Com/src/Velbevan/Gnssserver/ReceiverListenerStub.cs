@@ -416,8 +416,8 @@ namespace Com.Velbevan.Gnssserver
         }
 
         /// <summary>
-        /// Every id in this file is resolved against this class name. The Proxy reads the same
-        /// instance, so its calls resolve against the Stub class as well.
+        /// Every id outside the Proxy is resolved against this class name. The Proxy declares its
+        /// own instance, so its calls resolve against the Proxy class.
         /// </summary>
         static readonly JniPeerMembers _members = new XAPeerMembers("com/velbevan/gnssserver/IReceiverListener$Stub", typeof(ReceiverListenerStub));
         private static Delegate GetGetSourceTable_Lcom_velbevan_gnssserver_gnss_data_receiver_DataSourceList_Handler()
