@@ -194,7 +194,7 @@ namespace DalriRa.App.BLL
             pointSurvey.PointType = PointTypeConsts.PointTypeDics.FirstOrDefault(c => c.Key == point.Type).Value; ;
             pointSurvey.IsShowCodeName = true;
             pointSurvey.CodeValue = PointTypeConsts.GetPointCode(cellModelInfoList);
-            pointSurvey.TypeValue = DynamicModelUtils.GetFieldValueByProperty(cellModelInfoList, "lowCrossarm_TYPE", PointCellModelInfoPropertyConsts.Key, PointCellModelInfoPropertyConsts.FormValue);
+            pointSurvey.TypeValue = DynamicModelUtils.GetFieldValueByProperty(cellModelInfoList, "LOW_CROSSARM_TYPE", PointCellModelInfoPropertyConsts.Key, PointCellModelInfoPropertyConsts.FormValue);
             pointSurvey.DistanceLabel = DynamicModelUtils.GetFieldValueByProperty(cellModelInfoList, PointDescPropertyConsts.DISTANCE, PointCellModelInfoPropertyConsts.Key, PointCellModelInfoPropertyConsts.FormLabel);
             string parentId = DynamicModelUtils.GetFieldValueByProperty(cellModelInfoList, PointDescPropertyConsts.PARENT, PointCellModelInfoPropertyConsts.Key, PointCellModelInfoPropertyConsts.FormValue);
             pointSurvey.Parent = _pointBll.GetPointCodeByMainId(parentId);
