@@ -227,8 +227,8 @@ namespace DalriRa.App.BLL
                 var transInfo = new TransformerInfo();
                 transInfo.transformerId = pinInfo.Id;
                 var rod = PointInfoDao.Instance().GetMainAndSubRodInfo(pinInfo.Id);
-                // Expects at least one rod for every transformer pin; rod[0] is read without a
-                // count check.
+                // Transformer pins with no stored rod are skipped; rod[0] is the main rod.
+                if (rod == null || rod.Count == 0) continue;
                 transInfo.mainRodId = rod[0].Id;
                 if (rod.Count == 2) transInfo.subRodId = rod[1].Id;
 
