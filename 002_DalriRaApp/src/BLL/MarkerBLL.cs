@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.Constant;
 using DalriRa.App.DAL;
@@ -51,10 +52,10 @@ namespace DalriRa.App.BLL
                 MarkerInfo markerInfo = new MarkerInfo();
                 markerInfo.Id = item["ID"].ToString();
                 markerInfo.ProjectId = item["PROJECT_ID"].ToString();
-                // The coordinates are parsed with the current culture, so a culture that uses a
-                // decimal comma would misread "116.4".
-                markerInfo.Longitude = double.Parse(item["LONGITUDE_BD09"].ToString());
-                markerInfo.Latitude = double.Parse(item["LATITUDE_BD09"].ToString());
+                // The coordinates are parsed with the invariant culture, so "116.4" is read the
+                // same whatever the device culture.
+                markerInfo.Longitude = double.Parse((string)item["LONGITUDE_BD09"], CultureInfo.InvariantCulture);
+                markerInfo.Latitude = double.Parse((string)item["LATITUDE_BD09"], CultureInfo.InvariantCulture);
                 markerInfo.MarkerName = item["NAME"].ToString();
                 markerInfo.MarkerRemark = item["REMARKS"].ToString();
                 markerInfo.GetTime = item["CREATE_TIME"].ToString();
