@@ -50,7 +50,7 @@ namespace DalriRa.App.BLL
             // the zone id.
             ZoneInfoDetail zoneInfoDetail = (ZoneInfoDetail)cellModelInfoForZoneList;
             // The survey cells carry the state under Key "STATE"; if no such cell exists,
-            // surveyState is null and the next line throws.
+            // surveyState is an empty cell and the label and state value stay null.
             var surveyState = surveyCellModelList.GetDynamicModelByProperty("STATE", "Key");
             zoneInfoDetail.SurveyStateLabel = surveyState.FormLabel;
             string stateValue = surveyState.FormValue;
@@ -227,7 +227,9 @@ namespace DalriRa.App.BLL
         public List<CellModelInfoForZone> GetSurveyDetailListByProjectId(string zoneId)
         {
             var surveyInfo = SurveyInfoDao.Instance().GetByColumnValue("ZoneId", zoneId).FirstOrDefault();
-            // Throws if the zone has no survey, because FirstOrDefault then gives null.
+            // Returns an empty list if the zone has no survey, because FirstOrDefault then gives null.
+            if (surveyInfo == null)
+                return new List<CellModelInfoForZone>();
             var surveyId = surveyInfo.Id;
             // Loads every survey cell and filters in memory by MainId.
             var surveyCellModelList = CellModelForSurveyDao.Instance().GetAllSurveyInfoList();
