@@ -36,6 +36,10 @@ namespace DalriRa.App.BnsCommand
 
         public bool Undo()
         {
+            if (this.undoStack.Count == 0)
+            {
+                return false;
+            }
             IBnsCommand command = this.undoStack.Pop();
             command.Undo();
             this.redoStack.Push(command);
@@ -44,6 +48,10 @@ namespace DalriRa.App.BnsCommand
 
         public bool Redo()
         {
+            if (this.redoStack.Count == 0)
+            {
+                return false;
+            }
             IBnsCommand command = this.redoStack.Pop();
             command.Redo();
             this.undoStack.Push(command);
