@@ -200,6 +200,7 @@ namespace BrataLix.ViewModels.Survey
                     yuanshijisuanhou.LatSecond = i.Latitude.Split('′')[1].Split('″')[0];
                     yuanshijisuanhou.IsChecked = false;
                     yuanshijisuanhou.IsShowCheckBox = false;
+                    yuanshijisuanhou.CreateTime = i.CreateTime;
                     pageModel.AidedNavigationList.Add(yuanshijisuanhou);
                 }
             }
