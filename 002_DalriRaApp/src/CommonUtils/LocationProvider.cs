@@ -154,7 +154,15 @@ namespace DalriRa.App.CommonUtils
                 // UI in the callbacks.
                 Task.Factory.StartNew(async () =>
                 {
-                    bool result = await Init(BluetoothDevice);
+                    bool result;
+                    try
+                    {
+                        result = await Init(BluetoothDevice);
+                    }
+                    catch (Exception)
+                    {
+                        result = false;
+                    }
                     Device.BeginInvokeOnMainThread(() =>
                     {
                         if (result)
