@@ -38,9 +38,9 @@ namespace DalriRa.App.CommonUtils
                 foreach (var o in array)
                 {
                     JObject obj2 = (JObject)o;
-                    // dataKey.Equals is compared with a string, so a non-string key such as an int
-                    // never matches.
-                    if (dataKey.Equals(obj2["key"].ToString()))
+                    // dataKey is compared by its string form, so a non-string key such as an int
+                    // matches the same text.
+                    if (dataKey.ToString().Equals(obj2["key"].ToString()))
                     {
                         value = obj2.GetValue("formValue").ToString();
                         break;
