@@ -90,7 +90,7 @@ namespace DalriRa.App.CommonUtils
 
             if (metaType != null && metaDataByGroup.Keys.Contains(metaType))
 
-                value = GetPullDownListEntity(metaDataByGroup, metaType).Key;
+                value = GetPullDownListEntity(metaDataByGroup, metaType)?.Key;
 
 
 
@@ -110,15 +110,15 @@ namespace DalriRa.App.CommonUtils
 
 
 
-            var parentMetaType = currentDataList.FirstOrDefault().ParentCode;
+            var parentMetaType = currentDataList.FirstOrDefault()?.ParentCode;
 
             // The parent code is compared against the literal text "null", and the first entry of
             // the group decides the parent for the whole group.
-            if (parentMetaType != "null" && metaDataByGroup.Keys.Contains(parentMetaType))
+            if (parentMetaType != null && parentMetaType != "null" && metaDataByGroup.Keys.Contains(parentMetaType))
 
             {
 
-                var parentValue = GetPullDownListEntity(metaDataByGroup, parentMetaType).Key;
+                var parentValue = GetPullDownListEntity(metaDataByGroup, parentMetaType)?.Key;
 
                 currentDataList = currentDataList.FindAll(x => x.ParentValue == parentValue);
 
