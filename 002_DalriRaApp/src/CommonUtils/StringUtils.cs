@@ -17,14 +17,14 @@ namespace DalriRa.App.CommonUtils
         {
             // Notes look like "a=1||b=2". The first segment with a part equal to key returns the
             // text after the first "=". If key sits after the "=", the value part is returned
-            // instead, and a segment with no "=" throws.
+            // instead, and a matching segment with no "=" gives an empty string.
             string[] notesArray = notes.Split(new string[] { splitString }, StringSplitOptions.None);
             foreach (var item in notesArray)
             {
                 var entry = item.Split(new string[] { matchString }, StringSplitOptions.None);
                 if (entry.Any(x => x == key))
                 {
-                    return entry[1];
+                    return entry.Length > 1 ? entry[1] : string.Empty;
                 }
             }
             // A missing key gives an empty string, not null.
