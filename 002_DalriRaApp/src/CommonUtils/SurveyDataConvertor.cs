@@ -420,7 +420,7 @@ namespace DalriRa.App.CommonUtils
                         }
                     }
                     // Unlike lines, channels are not checked for found endpoints here. A missing
-                    // end point makes endClass null, and the ContainsKey call below throws.
+                    // end point makes endClass null, and no survey time is copied.
                     Dictionary<string, object> startClass = getPointFromLoop(data["START_ID"].ToString(), startType, rodList, electricList, cableList, houseList, cornerList, crossarmList, layingList, substationList, lowCrossarmList);
                     int endType = 0;
                     if (data.ContainsKey("END_TYPE"))
@@ -431,7 +431,7 @@ namespace DalriRa.App.CommonUtils
                         }
                     }
                     Dictionary<string, object> endClass = getPointFromLoop(data["END_ID"].ToString(), endType, rodList, electricList, cableList, houseList, cornerList, crossarmList, layingList, substationList, lowCrossarmList);
-                    if (endClass.ContainsKey("SUREY_TIME") && !CommonUtils.CheckNull(endClass["SUREY_TIME"]))
+                    if (endClass != null && endClass.ContainsKey("SUREY_TIME") && !CommonUtils.CheckNull(endClass["SUREY_TIME"]))
                     {
                         data["SUREY_TIME"] = endClass["SUREY_TIME"].ToString();
                     }
@@ -1468,7 +1468,10 @@ namespace DalriRa.App.CommonUtils
                         // Overwrites the raw switchgear codes with their labels. After this point,
                         // these fields no longer hold codes.
                         rod["SWITCHGEAR_TYPE"] = MetaUtils.QueryDictItemValueQ("rodMeta", "ZSKGSBLX", rod["SWITCHGEAR_TYPE"]);
-                        rod["SWITCHGEAR_MODEL"] = MetaUtils.QueryDictItemValueQ("rodMeta", "ZSKGSBXH", rod["SWITCHGEAR_MODEL"]);
+                        if (rod.ContainsKey("SWITCHGEAR_MODEL"))
+                        {
+                            rod["SWITCHGEAR_MODEL"] = MetaUtils.QueryDictItemValueQ("rodMeta", "ZSKGSBXH", rod["SWITCHGEAR_MODEL"]);
+                        }
                         rod["SWITCHGEAR_STATE"] = MetaUtils.QueryDictItemValueQ("rodMeta", "ZSKGSBZT", rod["SWITCHGEAR_STATE"]);
                     }
 
@@ -1502,7 +1505,11 @@ namespace DalriRa.App.CommonUtils
         private static Boolean validateLoopInfo(Dictionary<String, Object> loop)
         {
             // True means the line is rejected. A type-6 start may only end at type 4, 6, 7 or 8.
-            // Both types must parse as integers.
+            // A missing or empty start type counts as 0. Otherwise both types must parse as integers.
+            if (!loop.ContainsKey("START_TYPE") || CommonUtils.IsEmpty(loop["START_TYPE"].ToString()))
+            {
+                return false;
+            }
             return int.Parse(loop["START_TYPE"].ToString()) == 6 && (
                 int.Parse(loop["END_TYPE"].ToString()) != 6 && int.Parse(loop["END_TYPE"].ToString()) != 8 && int.Parse(loop["END_TYPE"].ToString()) != 4 && int.Parse(loop["END_TYPE"].ToString()) != 7);
         }
@@ -1816,18 +1823,20 @@ namespace DalriRa.App.CommonUtils
                 {
                     passage["END_TYPE"] = "";
                 }
+                passage["REFORM_FLAG"] = point["REFORM_FLAG"];
+                passage["PASSAGE_STATE"] = point.ContainsKey("PASSAGE_STATE") ? point["PASSAGE_STATE"] : null;
                 if (passage.ContainsKey("REFORM_FLAG") && !CommonUtils.CheckNull(passage["REFORM_FLAG"]))
                 {
                     if (int.Parse(passage["REFORM_FLAG"].ToString()).Equals(1))
                     {
-                        if (int.Parse(passage["PASSAGE_STATE"].ToString()).Equals(1))
+                        if (!CommonUtils.CheckNull(passage["PASSAGE_STATE"]) && int.Parse(passage["PASSAGE_STATE"].ToString()).Equals(1))
                         {
                             passage["PASSAGE_STATE"] = (2 + "") ?? "";
                         }
                     }
                     else
                     {
-                        passage["PASSAGE_STATE"] = point["PASSAGE_STATE"];
+                        passage["PASSAGE_STATE"] = point.ContainsKey("PASSAGE_STATE") ? point["PASSAGE_STATE"] : null;
                     }
                 }
                 // Values on the child point override the inherited ones.
