@@ -48,11 +48,13 @@ namespace DalriRa.App.CommonUtils
                     byte[] buffer = new byte[fs.Length];
                     fs.Read(buffer, 0, buffer.Length);
 
-                    // Only the file name is kept, so nested folders are flattened. Two files with
-                    // the same name in different folders produce duplicate entry names.
-                    string tempfile = file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar) + 1);
+                    // The path relative to the zipped folder is kept, so nested folders are preserved.
+                    // A single file is stored under its file name only.
+                    string tempfile = file.Length > staticFile.Length && file.StartsWith(staticFile)
+                        ? file.Substring(staticFile.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).Replace('\\', '/')
+                        : file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
-                    //压缩后文件中的路径是从压缩文件根目录开始的相对路径，如果希望带文件夹需要在这里更改。
+                    //压缩后文件中的路径是相对于要打包的文件夹的相对路径。
                     ZipEntry entry = new ZipEntry(tempfile)
                     {
                         DateTime = DateTime.Now,
