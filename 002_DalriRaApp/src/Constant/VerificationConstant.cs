@@ -14,9 +14,9 @@ namespace DalriRa.App.Constant
 		public const string NON_NUMERIC = @"^[+-]?\d+\.?\d*$";
 		public const string POSITIVE_INTEGER = @"^\+?[1-9][0-9]*$";
 		/// <summary>
-		/// The | lies outside the anchors, so each branch matches only one end of the text.
+		/// The | lies inside a group between the anchors, so each branch must match the whole text.
 		/// </summary>
-		public const string POSITIVE_REAL_NUMVER = @"^([1-9]\d*(\.\d*[1-9])?)|(0\.\d*[1-9])$";
+		public const string POSITIVE_REAL_NUMVER = @"^(?:([1-9]\d*(\.\d*[1-9])?)|(0\.\d*[1-9]))$";
 		public const string NONNEGATIVE_INTEGER = @"^\d+$";
 	}
 }
