@@ -15,6 +15,8 @@ namespace DalriRa.App.ContentViews
     {
         private CableDetailViewModel viewModel;
 
+        private TapGestureRecognizer parentRecognizer;
+
         public CablePanelView(BaiduMapViewModel mapViewModel) : base(mapViewModel)
         {
             this.InitializeComponent();
@@ -108,9 +110,11 @@ namespace DalriRa.App.ContentViews
         {
             // View mode leaves the parent label without a tap handler, so the parent cannot be
             // changed.
+            this.ParentSelectedLabel.GestureRecognizers.Remove(this.parentRecognizer);
+            this.parentRecognizer = null;
             if (pointDetailType == PointDetailTypeEnum.ViewPointMode)
                 return;
-            TapGestureRecognizer parentRecognizer = new TapGestureRecognizer();
+            this.parentRecognizer = new TapGestureRecognizer();
             parentRecognizer.Tapped += this.ParentSelectedLabelTapped;
             this.ParentSelectedLabel.GestureRecognizers.Add(parentRecognizer);
         }
