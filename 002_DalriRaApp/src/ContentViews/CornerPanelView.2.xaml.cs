@@ -94,7 +94,6 @@ namespace DalriRa.App.ContentViews
                         #region 保存数据
                         if (viewModel.MapHandle != null && viewModel.MapHandle.InnerMapPointList != null)
                         {
-                            if (viewModel.MapHandle.InnerMapPointList.Count > 0)
                             {
                                 // A point counts as already stored when the map-config
                                 // recorder-number field of its attributes matches this corner's
