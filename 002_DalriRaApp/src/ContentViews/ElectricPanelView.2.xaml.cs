@@ -28,6 +28,7 @@ namespace DalriRa.App.ContentViews
         /// </summary>
         protected override async void OnPropertyChanged(string propertyName = null)
         {
+            base.OnPropertyChanged(propertyName);
             if (propertyName is null)
                 return;
             //材料质保明细加载完成
@@ -45,7 +46,7 @@ namespace DalriRa.App.ContentViews
 
                             if (query.Count() > 0)
                             {
-                                var queryLists = linkageItemsList.Where(p => linkageItemsList.Select(pp => pp.LinkDetailFields).Contains(query.Select(q => q.Path).ToList()));
+                                var queryLists = linkageItemsList.Where(p => query.Any(q => p.LinkDetailFields.Contains(q.Path)));
 
                                 if (queryLists != null && queryLists.Count() > 0)
                                 {
@@ -188,7 +189,7 @@ namespace DalriRa.App.ContentViews
                                     //模拟选择1
                                     var items = LinkageItems.Where(p => p.Item.ToString().Contains(compImage));
 
-                                    if (items != null)
+                                    if (items != null && items.Any())
                                     {
                                         // Replays the first selection level (index 0) using the
                                         // comma-separated fields of the linkage item whose text
@@ -198,7 +199,7 @@ namespace DalriRa.App.ContentViews
                                         //不是最后一个
                                         if (!compImage.Equals(vm.pageModel.WaterMarkSource.LastOrDefault()))
                                         {
-                                            compImage = compImages.Skip(1).FirstOrDefault();
+                                            compImage = compImages.Skip(1).FirstOrDefault() ?? compImage;
                                             items = LinkageItems.Where(p => p.Item.ToString().Contains(compImage));
                                         }
                                     }
@@ -206,7 +207,7 @@ namespace DalriRa.App.ContentViews
                                     //模拟选择2
                                     if (compImages.Count() > 1 || (compImages.Count() == 1 && !compImage.Equals(vm.pageModel?.WaterMarkSource.LastOrDefault())))
                                     {
-                                        if (items != null)
+                                        if (items != null && items.Any())
                                         {
                                             var result = await linkageView.InvokesLinkageItemSelect(items.FirstOrDefault().Item.Split(',').ToList(), 1);
 
@@ -231,7 +232,7 @@ namespace DalriRa.App.ContentViews
                                     //模拟选择3 最后一个
                                     if (compImages.Count() == 1 && !compImage.Equals(vm.pageModel?.WaterMarkSource.FirstOrDefault()))
                                     {
-                                        if (items != null)
+                                        if (items != null && items.Any())
                                         {
                                             var result = await linkageView.InvokesLinkageItemSelect(items.FirstOrDefault().Item.Split(',').ToList(), 2);
                                         }
