@@ -15,6 +15,7 @@ namespace DalriRa.App.ContentViews
     public partial class ElectricPanelView : PointOverview
     {
         private ElectricDetailViewModel viewModel;
+        private TapGestureRecognizer parentTapGesture;
         
         public ElectricPanelView(BaiduMapViewModel mapViewModel) : base(mapViewModel)
         {
@@ -107,6 +108,11 @@ namespace DalriRa.App.ContentViews
 
         private void InitParentTapped(PointDetailTypeEnum pointDetailType)
         {
+            if (parentTapGesture != null)
+            {
+                ParentSelectedLabel.GestureRecognizers.Remove(parentTapGesture);
+                parentTapGesture = null;
+            }
             // In view mode, the parent label gets no tap handler, so the parent can't be changed.
             if (pointDetailType == PointDetailTypeEnum.ViewPointMode)
                 return;
@@ -118,6 +124,7 @@ namespace DalriRa.App.ContentViews
                 CustomPicker.GetInstance().InitCustomPicker(GetRelativeLayout(), viewModel.pageModel.ParentPicker, UpdateParentValue, selectValue);
             };
             
+            parentTapGesture = tapGesture;
             ParentSelectedLabel.GestureRecognizers.Add(tapGesture);
         }
 
