@@ -145,7 +145,7 @@ namespace DalriRa.App.ContentViews
                     // set, so the panel still refreshes.
                     if (selectedValue == null)
                     {
-                        selectedValue = viewModel.pageModel.LowCrossarm.Parent != null ? viewModel.pageModel.LowCrossarm.Parent : "";
+                        selectedValue = viewModel?.pageModel.LowCrossarm.Parent ?? "";
                     }
                     // The selection handler may be called off the UI thread; bound properties are
                     // updated on the main thread.
