@@ -117,6 +117,7 @@ namespace DalriRa.App.ContentViews
         public SafeCommand MoreInfoClickedCommand => new SafeCommand(MoreInfoClicked, true);
         private async void MoreInfoClicked(object param)
         {
+            if (viewModel?.pageModel == null) return;
 
             //验证是否合法
             if (!viewModel.pageModel.Rod.isExistence)
