@@ -146,8 +146,8 @@ namespace DalriRa.App.DAL
                                                     AND s.Type = 'loop' AND s.ReformFlag = ? AND s.RecordState = '1' AND( ts.KEY = 'START_ID' OR ts.KEY = 'END_ID' OR ts.KEY = 'END_TYPE' OR ts.KEY = 'LINE_VOLTAGE')
                                                     AND EXISTS (
                                                     SELECT subTable.MainId FROM T_CellModelInfoForSegment subTable WHERE ts.MainId = subTable.MainId AND subTable.KEY = 'END_ID'
-                                                    AND EXISTS ( SELECT subT.mainId FROM T_CellModelInfoForSegment t JOIN T_CellModelInfoForSegment subT ON t.MainId = subT.mainId WHERE t.KEY = 'END_ID'
-                                                    AND subT.KEY = 'SORT' AND subTable.MainId = subT.mainId AND subTable.FormValue = t.FormValue 
+                                                    AND subTable.MainId = ( SELECT subT.mainId FROM T_CellModelInfoForSegment t JOIN T_CellModelInfoForSegment subT ON t.MainId = subT.mainId WHERE t.KEY = 'END_ID'
+                                                    AND subT.KEY = 'SORT' AND subTable.FormValue = t.FormValue 
 													AND EXISTS ( SELECT Id FROM T_Segment WHERE RecordState = ?
                                                     AND subT.mainId = Id )
 													ORDER BY subT.FormValue LIMIT 1 
@@ -325,10 +325,10 @@ IN('" + string.Join("','", cellModelForPointCodes.Select(x => x.MainId?.Replace(
         public void UpdateLastSegmentLengthByEndId(string endId, string length)
         {
             //在上下关联中找到回路ID
-            string sql = @"UPDATE T_CellModelInfoForSegment SET FormValue = ? WHERE MainId = (SELECT MainId FROM T_CellModelInfoForSegment WHERE KEY = 'END_ID' AND FormValue = ?) AND KEY = 'LINE_LENGTH'";
+            string sql = @"UPDATE T_CellModelInfoForSegment SET FormValue = ? WHERE MainId IN (SELECT c.MainId FROM T_CellModelInfoForSegment c JOIN T_Segment s ON c.MainId = s.Id WHERE c.KEY = 'END_ID' AND c.FormValue = ? AND s.RecordState = ?) AND KEY = 'LINE_LENGTH'";
             lock (DaoHelper.LockObj)
             {
-                db.Execute(sql, length, endId);
+                db.Execute(sql, length, endId, (int)RecordStateEnum.Normal);
             }
         }
     }
