@@ -167,9 +167,10 @@ namespace DalriRa.App.DAL
         {
             lock (DaoHelper.LockObj)
             {
-                // The transaction has no rollback, so an exception here leaves it open on the
-                // shared connection.
+                // An exception here rolls the transaction back on the shared connection.
                 db.BeginTransaction();
+                try
+                {
                 // A point not yet stored gets its cell rows inserted; an existing one only updates
                 // values for keys it already has, so new keys are dropped.
                 if (Get(point.Id) == null)
@@ -187,6 +188,12 @@ namespace DalriRa.App.DAL
                 // Runs after the cell rows so both commit together.
                 InsertOrReplace(point);
                 db.Commit();
+                }
+                catch
+                {
+                    db.Rollback();
+                    throw;
+                }
             }
         }
 
@@ -215,12 +222,20 @@ namespace DalriRa.App.DAL
             lock (DaoHelper.LockObj)
             {
                 db.BeginTransaction();
+                try
+                {
                 //更新cellModel信息
                 foreach (var cellModel in cellModelList)
                 {
                     db.Execute("Update T_CellModelInfoForPoint Set FormValue=? Where Key=? AND MainId=?", cellModel.FormValue, cellModel.Key, cellModel.MainId);
                 }
                 db.Commit();
+                }
+                catch
+                {
+                    db.Rollback();
+                    throw;
+                }
             }
         }
 
