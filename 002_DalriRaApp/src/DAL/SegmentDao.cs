@@ -131,6 +131,8 @@ namespace DalriRa.App.DAL
             lock (DaoHelper.LockObj)
             {
                 db.BeginTransaction();
+                try
+                {
                 //将与此参数endId关联的区段的RecordState赋值为2
                 db.Execute($"UPDATE T_Segment SET RecordState='{(int)RecordStateEnum.Delete}' WHERE Id IN({deleteIds})", deleteIdList.Cast<object>().ToArray());
 
@@ -145,6 +147,12 @@ namespace DalriRa.App.DAL
                     db.Execute("Update T_CellModelInfoForSegment Set FormValue=? Where Key=? AND MainId=?", model.FormValue, model.Key, model.MainId);
                 }
                 db.Commit();
+                }
+                catch
+                {
+                    db.Rollback();
+                    throw;
+                }
             }
         }
 
