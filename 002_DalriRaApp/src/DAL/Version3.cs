@@ -76,7 +76,7 @@ namespace DalriRa.App.DAL
                     + "AND MainId=(SELECT FormValue FROM T_CellModelInfoForSegment s WHERE s.MainId=T_CellModelInfoForSegment.MainId AND s.Key='END_ID')) "
                     + "WHERE Key='LINE_STATE' AND MainId in (SELECT MainId FROM T_CellModelInfoForSegment WHERE Key='END_ID' AND FormValue in(SELECT Id FROM T_PointInfo WHERE Type='house')) "
                     + "AND EXISTS(SELECT FormValue FROM T_CellModelInfoForPoint JOIN T_PointInfo p ON MainId=p.Id WHERE Key='LINE_STATE' AND p.Type='house' "
-                    + "AND MainId IN (SELECT FormValue FROM T_CellModelInfoForSegment WHERE Key='END_ID'))");
+                    + "AND MainId IN (SELECT FormValue FROM T_CellModelInfoForSegment s2 WHERE s2.MainId=T_CellModelInfoForSegment.MainId AND s2.Key='END_ID'))");
 
                 // Reached only if every step succeeded; any exception above skips the commit.
                 conn.Commit();
