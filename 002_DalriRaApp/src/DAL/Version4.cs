@@ -52,6 +52,7 @@ namespace DalriRa.App.DAL
                 conn.Rollback();
                 string exceptionMessage = $"Method:Version4.Update,Details:DB Update to Version 4 is failed";
                 Logger.Logger_Error(new Exception(exceptionMessage, ex));
+                return false;
             }
 
             return true;
