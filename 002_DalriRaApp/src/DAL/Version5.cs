@@ -35,6 +35,7 @@ namespace DalriRa.App.DAL
                 conn.Rollback();
                 string exceptionMessage = $"Method:Version5.Update,Details:DB Update to Version 5 is failed";
                 Logger.Logger_Error(new Exception(exceptionMessage, ex));
+                return false;
             }
             return true;
         }
