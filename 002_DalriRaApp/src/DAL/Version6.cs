@@ -32,6 +32,7 @@ namespace DalriRa.App.DAL
                 conn.Rollback();
                 string exceptionMessage = $"Method:Version6.Update,Details:DB Update to Version 6 is failed";
                 Logger.Logger_Error(new Exception(exceptionMessage, ex));
+                return false;
             }
             return true;
         }
