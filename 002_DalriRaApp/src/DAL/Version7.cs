@@ -48,6 +48,7 @@ namespace DalriRa.App.DAL
                 conn.Rollback();
                 string exceptionMessage = $"Method:Version7.Update,Details:DB Update to Version 7 is failed";
                 Logger.Logger_Error(new Exception(exceptionMessage, ex));
+                return false;
             }
             return true;
         }
