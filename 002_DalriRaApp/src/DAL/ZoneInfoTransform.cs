@@ -136,11 +136,10 @@ namespace DalriRa.App.DAL
             zoneInfo.Year = GetValue("Year", zoneList);
             zoneInfo.YearLable = GetValue("YearLable", zoneList);
             zoneInfo.State = GetValue("State", zoneList);
-            // These label properties are read with the value field name, so they get whatever
-            // GetValue returns for that field.
-            zoneInfo.StateLabel = GetValue("State", zoneList);
+            // These label properties are read with their label field names, like the other labels.
+            zoneInfo.StateLabel = GetValue("StateLabel", zoneList);
             zoneInfo.LockFlag = GetValue("LockFlag", zoneList);
-            zoneInfo.LockFlagLabel = GetValue("LockFlag", zoneList);
+            zoneInfo.LockFlagLabel = GetValue("LockFlagLabel", zoneList);
             // The company is computed from the raw rows, not from the fields set above.
             zoneInfo.BeloneCompany = GetBeloneCompany(zoneList);
 
