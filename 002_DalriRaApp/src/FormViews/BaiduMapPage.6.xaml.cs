@@ -97,15 +97,18 @@ namespace DalriRa.App.FormViews
                     // leaves the branch state untouched.
                     if (choice.Result == true)
                     {
-                        // These view-model writes run on a thread-pool thread, not the UI thread,
-                        // so any bound UI they update is changed off the main thread.
-                        this.viewModel.mapPageModel.BranchSaveImageName = null;
-                        // BranchCloseCommand is run twice on purpose, each call undoing one step,
-                        // so both steps are undone before branch mode is left.
-                        this.viewModel.BranchCloseCommand?.Execute(null);// 第一次撤消
-                        this.viewModel.BranchCloseCommand?.Execute(null);// 第二次撤消
-                        this.viewModel.mapPageModel.IsBranchModel = false;
-                        this.viewModel.mapPageModel.IsCanSaveBranch = true;
+                        // These view-model writes are posted to the UI thread, so any bound UI
+                        // they update is changed on the main thread.
+                        MainThread.BeginInvokeOnMainThread(() =>
+                        {
+                            this.viewModel.mapPageModel.BranchSaveImageName = null;
+                            // BranchCloseCommand is run twice on purpose, each call undoing one step,
+                            // so both steps are undone before branch mode is left.
+                            this.viewModel.BranchCloseCommand?.Execute(null);// 第一次撤消
+                            this.viewModel.BranchCloseCommand?.Execute(null);// 第二次撤消
+                            this.viewModel.mapPageModel.IsBranchModel = false;
+                            this.viewModel.mapPageModel.IsCanSaveBranch = true;
+                        });
                     }
                 });
 
