@@ -12,6 +12,7 @@ namespace DalriRa.App.FormViews
     public partial class CableDetailPage : SurveyBaseContentPage
     {
         public CableDetailViewModel viewModel;
+        private TapGestureRecognizer parentTapGestureRecognizer;
 
         public CableDetailPage()
         {
@@ -65,6 +66,11 @@ namespace DalriRa.App.FormViews
                 string showText = viewModel.pageModel.ParentPicker?.FirstOrDefault(x => x.Key == viewModel.pageModel.cableDetail.Parent)?.Value;
                 CustomPicker.GetInstance().InitCustomPicker(CableDetailPageView, viewModel.pageModel.ParentPicker, UpdateParentValue, showText);
             };
+            if (parentTapGestureRecognizer != null)
+            {
+                ParentSelectdLabel.GestureRecognizers.Remove(parentTapGestureRecognizer);
+            }
+            parentTapGestureRecognizer = tapGestureRecognizer;
             ParentSelectdLabel.GestureRecognizers.Add(tapGestureRecognizer);
         }
 
