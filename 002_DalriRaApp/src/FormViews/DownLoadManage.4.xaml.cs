@@ -189,7 +189,7 @@ namespace DalriRa.App.FormViews
                     // running download and blocks the toolbar action. This list differs from the
                     // one in OnButtonClicked: "未开始" is not excluded here, so a task in that status
                     // also blocks the toolbar.
-                    var doingTask = (from p in vm.DownList where p.Status != "材料准备中" && p.Status != "材料已完整" && p.Status != "原图数据下载完成" && p.Status != "智图构建中（大约5分钟）" && p.Status != "智图下载中" && p.Status != "智图压缩包解压中" && p.Status != "未下载"  && p.Status != "下载失败" && p.Status != "智图构建中" && p.Status != "智图已构建" select p).FirstOrDefault();
+                    var doingTask = (from p in vm.DownList where p.Status != "材料准备中" && p.Status != "材料已完整" && p.Status != "原图数据下载完成" && p.Status != "智图构建中（大约5分钟）" && p.Status != "智图下载中" && p.Status != "智图压缩包解压中" && p.Status != "未下载"  && p.Status != "下载失败" && p.Status != "智图构建中" && p.Status != "智图已构建" && p.Status != "下载成功" select p).FirstOrDefault();
                     if (doingTask != null)
                     {
                         CustomerToast.Toast("操作", "当前有正在进行的下载任务,请稍后再试！");
@@ -266,10 +266,10 @@ namespace DalriRa.App.FormViews
                     vm.IsDel = false;
                 return;
             }
-            // This list is the toolbar's list plus "未开始", so a not-yet-started row does not block
-            // a button download. Any other status in DownList, such as an active download, stops
-            // the new one.
-            var doingTask = (from p in vm.DownList where p.Status != "材料准备中" && p.Status != "材料已完整" && p.Status != "原图数据下载完成" && p.Status != "智图构建中（大约5分钟）" && p.Status != "智图下载中" && p.Status != "智图压缩包解压中" && p.Status != "智图构建中" && p.Status != "智图已构建" && p.Status != "未开始" && p.Status != "未下载" && p.Status != "下载失败" select p).FirstOrDefault();
+            // This list is the toolbar's list plus "未开始" and the statuses handled below, so a
+            // not-yet-started row does not block a button download. Any other status in DownList,
+            // such as an active download, stops the new one.
+            var doingTask = (from p in vm.DownList where p.Status != "材料准备中" && p.Status != "材料已完整" && p.Status != "原图数据下载完成" && p.Status != "智图构建中（大约5分钟）" && p.Status != "智图下载中" && p.Status != "智图压缩包解压中" && p.Status != "智图构建中" && p.Status != "智图已构建" && p.Status != "未开始" && p.Status != "未下载" && p.Status != "下载失败" && p.Status != "下载成功" && p.Status != "漏洞已修复" && p.Status != "地图构建失败" && p.Status != "地图已构建" select p).FirstOrDefault();
             if (doingTask != null)
             {
                 CustomerToast.Toast("操作", "当前有正在进行的下载任务,请稍后再试！");
