@@ -26,10 +26,15 @@ namespace DalriRa.App.FormViews
             InitializeComponent();
             Content.HeightRequest = AppNatureProxy.GetInstance().GetAppScreenHeight();
             Content.WidthRequest = AppNatureProxy.GetInstance().GetAppScreenWidth();
-            // Handlers are attached in the constructor, not in OnAppearing, so they are attached
-            // once per page instance and stay attached after the page is left.
-            offlineMap.Downloading += DownLoadData;
-            offlineMap.HasUpdate += OfflineMap_HasUpdate;
+            // Handlers are attached in OnAppearing and detached in OnDisappearing, so they are
+            // only attached while the page is shown.
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            offlineMap.Downloading -= DownLoadData;
+            offlineMap.HasUpdate -= OfflineMap_HasUpdate;
         }
 
         protected override void OnAppearing()
@@ -39,6 +44,10 @@ namespace DalriRa.App.FormViews
             viewModel = new OfflineMapViewModel();
             viewModel.InitManageList();
             this.Content.BindingContext = viewModel;
+            offlineMap.Downloading -= DownLoadData;
+            offlineMap.HasUpdate -= OfflineMap_HasUpdate;
+            offlineMap.Downloading += DownLoadData;
+            offlineMap.HasUpdate += OfflineMap_HasUpdate;
         }
 
         public void CityListClicked(object sender, EventArgs e)
