@@ -72,20 +72,26 @@ namespace DalriRa.App.FormViews
             // 不是公共点，第一次添加的单户地址,显示其他时
             if (this.viewModel.pageModel.pointDetailTypeEnum != PointDetailTypeEnum.FirstHouse)
             {
-                // A new gesture recognizer is added to the label on each load and none are
-                // removed, so after several loads one tap can open the picker more than once.
+                // The gesture recognizer added on a previous load is removed before a new one is
+                // added, so one tap opens the picker once.
                 InitParentTapped();
             }
 
             viewModel.ParentIdChanged();
         }
 
+        private TapGestureRecognizer parentTap;
+
         /// <summary>
         /// 初始化点击地址视图
         /// </summary>
         private void InitParentTapped()
         {
+            if (parentTap != null)
+                this.ParentSelectdLabel.GestureRecognizers.Remove(parentTap);
+
             TapGestureRecognizer tap = new TapGestureRecognizer();
+            parentTap = tap;
             tap.Tapped += (sender, e) =>
             {
                 // The tap can fire after PageDisappearing has cleared the view model, so it
