@@ -61,8 +61,9 @@ namespace DalriRa.App.FormViews
             if (_initType == EntryModeEnum.Manual) return;
             if (Device.RuntimePlatform == "Android")
             {
-                // Each appearance adds the static handler again, so repeated appearances leave it
-                // subscribed more than once.
+                // The static handler is removed before being added, so repeated appearances leave
+                // it subscribed only once.
+                LocalNotification.LocalService.NotyOpenCommand -= LocalService_NotyOpenCommand;
                 LocalNotification.LocalService.NotyOpenCommand += LocalService_NotyOpenCommand;
             }
             InitialPage();
