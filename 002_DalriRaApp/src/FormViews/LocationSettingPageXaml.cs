@@ -134,6 +134,11 @@ namespace DalriRa.App.FormViews
                 bool ret = await LocationProvider.GetInstance().Init(Devices[addr]);
                 Logger.Logger_Info(string.Format("连接蓝牙设备：Init {0}", ret));
                 CrossModalViewFactory.Current.PopCustomModal();
+                if (!ret)
+                {
+                    Connecting = false;
+                    return;
+                }
                 LocationProvider.GetInstance().SetBluetoothDevice(device);
                 LocationProvider.GetInstance().SetupProvider();
                 Connecting = false;
