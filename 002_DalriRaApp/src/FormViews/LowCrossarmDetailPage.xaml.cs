@@ -54,7 +54,13 @@ namespace DalriRa.App.FormViews {
             viewModel.isLoadedView = true;
         }
         
+        private bool parentTappedAdded;
+
         private void InitParentTapped() {
+            if (parentTappedAdded) {
+                return;
+            }
+            parentTappedAdded = true;
             //绑定站点数据
             var ParentTapped = new TapGestureRecognizer();
             ParentTapped.Tapped += (sender, e) => {
