@@ -186,7 +186,7 @@ namespace DalriRa.App.FormViews
                     return;
                 targetCity = UtilsForViewModels.InitCityStatus(targetCity, OfflineStatusEnum.DownLoaded);
                 //判断当前这条数据是否是最后一条数据
-                var isAllAlreadyDownCity = parentProvince.Any(c => c.Status != "已下载");
+                var isAllAlreadyDownCity = parentProvince.Any(c => c.CityId != parentProvince.Id && c.Status != "已下载");
                 if (!isAllAlreadyDownCity)
                 {
                     // The province's own row is the entry whose CityId equals the group Id. Once
