@@ -28,6 +28,10 @@ namespace DalriRa.App.FormViews
         /// List数据集合
         /// </summary>
         public ListView projectListView;
+        /// <summary>
+        /// 头像点击手势
+        /// </summary>
+        private TapGestureRecognizer headPicRecognizer;
         #endregion
 
         #region 构造函数
@@ -138,8 +142,12 @@ namespace DalriRa.App.FormViews
                 this.ProjectDeleteWithBackChange();
             }
 
-            // A new recognizer is added on every appearance and never removed, so after the page
-            // has been shown N times one tap runs N handlers.
+            // The recognizer from the previous appearance is removed before a new one is added,
+            // so one tap runs one handler.
+            if (this.headPicRecognizer != null)
+            {
+                this.HeadPicBtn.GestureRecognizers.Remove(this.headPicRecognizer);
+            }
             var headPicBtnTapped = new TapGestureRecognizer();
             headPicBtnTapped.Tapped += (s, e) =>
             {
@@ -148,6 +156,7 @@ namespace DalriRa.App.FormViews
                 this.Push(page, true);
             };
             this.HeadPicBtn.GestureRecognizers.Add(headPicBtnTapped);
+            this.headPicRecognizer = headPicBtnTapped;
         }
 
         /// <summary>更改操作为操作之后的方法(强制修改)</summary>
