@@ -12,6 +12,7 @@ namespace DalriRa.App.FormViews
     {
         public RodDetailViewModel viewModel;
         public bool isOpenSwitchEquip = false;
+        private bool isTapInited = false;
         public RodDetailPage()
         {
             InitializeComponent();
@@ -51,10 +52,11 @@ namespace DalriRa.App.FormViews
             }
 
             this.Content.BindingContext = viewModel;
-            // On INIT_CREATE the model and parent labels get no tap handlers. Each other load adds
-            // another recognizer, as none are removed.
-            if (viewModel.pageModel.pointDetailTypeEnum != PointDetailTypeEnum.INIT_CREATE)
+            // On INIT_CREATE the model and parent labels get no tap handlers. Other loads add the
+            // recognizers once; later loads reuse them.
+            if (viewModel.pageModel.pointDetailTypeEnum != PointDetailTypeEnum.INIT_CREATE && !isTapInited)
             {
+                isTapInited = true;
                 InitSwitchModelTapped();
                 InitParentTapped();
             }
