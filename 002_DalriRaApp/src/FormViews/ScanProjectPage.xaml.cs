@@ -62,6 +62,7 @@ namespace DalriRa.App.FormViews
             {
                 // Scanning stops before any await so that repeated detections of the same code
                 // cannot start a second prompt or pop the page twice.
+                if (!this.zxingScanner.IsScanning) return;
                 this.zxingScanner.IsScanning = false;
                 scanViewModel.ScanResult = scanViewModel.UnzipString(result.Text);
                 // An empty result after unzipping is treated as an unreadable code; the page pops
