@@ -53,11 +53,16 @@ namespace DalriRa.App.FormViews
             viewModel.ParentIdChanged();
         }
 
+        TapGestureRecognizer parentTapGestureRecognizer;
+
         void InitParentTapped()
         {
+            if (parentTapGestureRecognizer != null)
+                ParentSelectdLabel.GestureRecognizers.Remove(parentTapGestureRecognizer);
             TapGestureRecognizer parentSelectedLocationGestureRecognizer = new TapGestureRecognizer();
             parentSelectedLocationGestureRecognizer.Tapped += ParentModify;
             ParentSelectdLabel.GestureRecognizers.Add(parentSelectedLocationGestureRecognizer);
+            parentTapGestureRecognizer = parentSelectedLocationGestureRecognizer;
         }
 
     }
