@@ -18,6 +18,8 @@ namespace DalriRa.App.FormViews
         public string sideTowerId { get; set; }
         public string distance { get; set; }
 
+        private bool towerTappedInited;
+
         public TransformerDetailPage()
         {
             InitializeComponent();
@@ -43,14 +45,19 @@ namespace DalriRa.App.FormViews
             // Pole pickers and the distance are set up only when the detail type is not zero.
             if (viewModel.pageModel.pointDetailTypeEnum != 0)
             {
-                InitMainTowerTapped();
-                InitSideTowerTapped();
+                if (!towerTappedInited)
+                {
+                    InitMainTowerTapped();
+                    InitSideTowerTapped();
+                    towerTappedInited = true;
+                }
                 UpdateDistance();
             }
-
-            // This runs on every load, so the distance passed into the page overwrites whatever
-            // UpdateDistance has just worked out.
-            viewModel.pageModel.transformerDetail.Distance = distance;
+            else
+            {
+                // Without the pole pickers, the distance passed into the page is used.
+                viewModel.pageModel.transformerDetail.Distance = distance;
+            }
         }
 
         public override void PageDisappearing(object sender, EventArgs e)
@@ -90,8 +97,7 @@ namespace DalriRa.App.FormViews
             await Navigation.PushModalAsync(typeActionSheetPage);
 
             // The handler is attached after the modal push returns, so it runs when the sheet
-            // closes; the caller's UpdateDistance has already run by then, so a new pick shows up
-            // in the distance only on a later tap or load.
+            // closes and recomputes the distance from the new pick.
             typeActionSheetPage.Disappearing += delegate
             {
                 var code = typeActionSheetPage.Code;
@@ -104,6 +110,7 @@ namespace DalriRa.App.FormViews
                 }
                 viewModel.pageModel.transformerDetail.MainRodId = idPicker.Key;
                 viewModel.pageModel.transformerDetail.MainRodCode = idPicker.Value;
+                UpdateDistance();
             };
         }
 
@@ -141,6 +148,7 @@ namespace DalriRa.App.FormViews
                 }
                 viewModel.pageModel.transformerDetail.SubRodId = idPicker.Key;
                 viewModel.pageModel.transformerDetail.SubRodCode = idPicker.Value;
+                UpdateDistance();
             };
         }
 
