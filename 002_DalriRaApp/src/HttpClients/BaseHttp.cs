@@ -136,9 +136,8 @@ namespace DalriRa.App.HttpClients
             if (jsonObject.GetValue("status").ToString() == "10503")
             {
                 //说明服务升级维护
-                message = jsonObject.GetValue("message").ToString();
-                // The message stays null-checked only by convention here. A 10503 reply without a
-                // message throws instead of returning.
+                message = jsonObject.GetValue("message")?.ToString() ?? string.Empty;
+                // A 10503 reply without a message returns with an empty message.
                 return jsonObject;
             }
             //验证message
