@@ -56,8 +56,7 @@ namespace DalriRa.App.HttpClients
             if (model == null) return;
             int curVersion = model.ConfigVersion;
 
-            // When offline, ex is set but the delegate is never called. Only the online path
-            // reports back.
+            // When offline, ex is set and reported to the delegate.
             if (!CrossConnectivity.Current.IsConnected)
             {
                 // Offline with no usable local metadata produces a blocking message. Otherwise the
@@ -71,6 +70,7 @@ namespace DalriRa.App.HttpClients
                     this.ex = new Exception("当前网络不可用，请选择网络！");
                     MetaDataUtils.RestoreMetaData();
                 }
+                await configHttpDelegate(this.ex, curVersion);
             }
             else
             {

@@ -48,8 +48,7 @@ namespace DalriRa.App.HttpClients
             if (!CrossConnectivity.Current.IsConnected)
             {
                 this.ex = new Exception("当前网络不可用，下载资源库数据失败！");
-                // Unlike ConfigHttp, the offline path here still calls the delegate, with the
-                // no-network error.
+                // As in ConfigHttp, the offline path calls the delegate with the no-network error.
                 await LibraryHttpHttpDelegate(this.ex);
             }
             else
