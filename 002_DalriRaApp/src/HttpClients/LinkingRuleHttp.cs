@@ -53,6 +53,7 @@ namespace DalriRa.App.HttpClients
                 this.ex = new Exception("当前网络不可用，下载联动数据失败！");
 
                     LinkingRuleDataUtils.RestoreRuleData();
+                await configHttpDelegate(this.ex, curVersion);
             }
             else
             {
