@@ -105,9 +105,9 @@ namespace DalriRa.App.HttpClients
             string requestUri = HttpConstant.UPDATE_PWD;
             await SendRequestAndGetResponse(requestUri, model, false, false);
             bool isSuccess = true;
-            // After a transport error, this method returns without calling the delegate.
+            // After a transport error, this method reports failure and ex to the delegate.
             // RegisterHttps and CancelAccountHttps behave the same way.
-            if (ex != null) return;
+            if (ex != null) { changePasswordDelegate(false, ex); return; }
             string message;
             JObject array = CheckResponseData(result, out message, null);
             if (array == null)
@@ -132,7 +132,7 @@ namespace DalriRa.App.HttpClients
             string requestUri = HttpConstant.REGISTER;
             await SendRequestAndGetResponse(requestUri, model, false, false);
             bool isSuccess = true;
-            if (ex != null) return;
+            if (ex != null) { cancelDelegate(false, ex); return; }
             string message;
             JObject array = CheckResponseData(result, out message, null);
             if (array == null)
@@ -156,7 +156,7 @@ namespace DalriRa.App.HttpClients
             string requestUri = HttpConstant.DEREGISTER;
             await SendRequestAndGetResponse(requestUri, model, false, false);
             bool isSuccess = true;
-            if (ex != null) return;
+            if (ex != null) { cancelDelegate(false, ex); return; }
             string message = string.Empty;
             JObject array = null;
             try
