@@ -47,11 +47,13 @@ namespace DalriRa.App.UIControlViews
         }
 
         /// <summary>
-        /// Clears first so rows do not pile up across assignments. Expects a non-null collection.
+        /// Clears first so rows do not pile up across assignments. A null collection leaves no rows.
         /// </summary>
         private void InitAidedNavigationLayout()
         {
             this.Children.Clear();
+            if (ItemsSource == null)
+                return;
             foreach (var data in ItemsSource)
             {
                 var aidedNavigationItem = new AidedNavigationItem(data);
