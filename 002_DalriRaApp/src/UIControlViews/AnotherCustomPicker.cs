@@ -208,7 +208,7 @@ namespace DalriRa.App.UIControlViews
             // preselected instead, so pressing 确定 always has an item to submit.
             if (!string.IsNullOrEmpty(defaultValue))
             {
-                listView.SelectedItem = ItemsSource.Find(
+                listView.SelectedItem = ItemsSource?.Find(
                     obj => obj.Key.Equals(defaultValue));
                 if (listView.SelectedItem != null)
                 {
@@ -216,7 +216,7 @@ namespace DalriRa.App.UIControlViews
                 }
                 else
                 {
-                    if (ItemsSource.Count > 0)
+                    if (ItemsSource?.Count > 0)
                     {
                         listView.SelectedItem = ItemsSource[0];
                         ScrollToSelectedItem();
@@ -404,7 +404,8 @@ namespace DalriRa.App.UIControlViews
             // 反选下拉选项
             if (listView?.SelectedItem != null)
             {
-                this.SelectedItem = (listView.SelectedItem as PullDownListEntity)?.Key;
+                if (ItemsSource?.Find(obj => obj.Key.Equals(this.SelectedItem)) != null)
+                    this.SelectedItem = (listView.SelectedItem as PullDownListEntity)?.Key;
                 ScrollToSelectedItem();
             }
         }
