@@ -15,11 +15,12 @@ namespace DalriRa.App.UIControlViews
     public class ChooseMultiPicture : RelativeLayout
     {
         /// <summary>
-        /// The default list instance is shared by every control that never sets PictureSource, so
-        /// in-place adds reach all of those controls.
+        /// Each control that never sets PictureSource gets its own default list, so in-place adds
+        /// stay with that control.
         /// </summary>
         public static readonly BindableProperty PictureSourceProperty = BindableProperty.Create(nameof(PictureSource),
-            typeof(List<string>), typeof(ChooseMultiPicture), new List<string>(), defaultBindingMode: BindingMode.OneWay,
+            typeof(List<string>), typeof(ChooseMultiPicture), null, defaultBindingMode: BindingMode.OneWay,
+            defaultValueCreator: bindable => new List<string>(),
             propertyChanged: (bindable, oldValue, newValue) =>
             {
                 var control = (ChooseMultiPicture) bindable;
@@ -75,11 +76,11 @@ namespace DalriRa.App.UIControlViews
         /// ColumnNum is recalculated from the width on every measure, allowing ColumnWidth plus 10
         /// per column. The height reserves 80 per row for MaxPictureNum slots. Example: width 300
         /// and ColumnWidth 60 give 4 columns, and 10 pictures need 3 rows, so the height is 240. A
-        /// width below 70 makes ColumnNum 0, and the division then throws.
+        /// width below 70 still gives one column.
         /// </summary>
         protected override SizeRequest OnMeasure(double widthConstraint, double heightConstraint)
         {
-            ColumnNum = (int) widthConstraint / (ColumnWidth + 10);
+            ColumnNum = Math.Max(1, (int) widthConstraint / (ColumnWidth + 10));
             var rowNum = MaxPictureNum / ColumnNum;
             if (MaxPictureNum % ColumnNum != 0) rowNum++;
 
@@ -403,6 +404,8 @@ namespace DalriRa.App.UIControlViews
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex.Message);
+                CrossModalViewFactory.Current.PopCustomModal();
+                IsStartChoose = false;
             }
         }
 
