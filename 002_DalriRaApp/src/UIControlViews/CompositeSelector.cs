@@ -172,9 +172,13 @@ namespace DalriRa.App.UIControlViews
                     foreach (var item in condition.ItemSource.ItemValues)
                     {
                         // The caption shows the display text paired with the stored value key.
-                        // Columns with no entry keep their current caption.
+                        // Columns with no entry show their own name again.
                         if (item.Key == selectItems[condition.ItemSource.Key]) condition.label.Text = item.Value;
                     }
+                }
+                else
+                {
+                    condition.label.Text = condition.ItemSource.ItemDiplayName;
                 }
             }
             this.CloseSelectItem();
@@ -186,6 +190,7 @@ namespace DalriRa.App.UIControlViews
             // it acts on the views currently shown.
             CloseSelectItem();
             Init();
+            this.Children.Clear();
             InitLayout();
             this.RaiseClearSelectItemHandler();
         }
