@@ -98,12 +98,16 @@ namespace DalriRa.App.UIControlViews
 
         public void InitCustomPicker(RelativeLayout relativeLayout, List<PullDownListEntity> pullDownListEntities, CustomPickerDelegate pickerDelegate, String defaultValue)
         {
-            // A second open request is ignored while a pop-up is showing; the lock is released
-            // only by PromptBoxCloseHandle, so a pop-up that is never closed blocks all later
-            // ones.
+            // A second open request on the same layout is ignored while a pop-up is showing; a
+            // request from another layout (e.g. after the old page was left) closes the old
+            // pop-up through PromptBoxCloseHandle, which releases the lock.
             if (isLocked)
             {
-                return;
+                if (relativeLayout == parentRelativeLayout)
+                {
+                    return;
+                }
+                PromptBoxCloseHandle(null);
             }
             isLocked = true;
             customPickerDelegate = pickerDelegate;
