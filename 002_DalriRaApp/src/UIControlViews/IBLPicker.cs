@@ -39,9 +39,9 @@ namespace DalriRa.App.UIControlViews
                 var value = newValue as string;
                 self.SelectedItem = value;
                 if (value == null) return;
-                // The lookup needs ItemsSource to be set whenever a non-null value arrives; an
-                // unknown value leaves the icon and label cleared through item being null.
-                var item = self.ItemsSource.Find(o => value.Equals(o?.Value));
+                // A value that arrives before ItemsSource is set, or an unknown value, leaves the
+                // icon and label cleared through item being null.
+                var item = self.ItemsSource?.Find(o => value.Equals(o?.Value));
                 if (self.SelectedImg != null)
                 {
                     self.SelectedImg.Source = Xamarin.Forms.ImageSource.FromResource(item?.Icon);
@@ -102,14 +102,17 @@ namespace DalriRa.App.UIControlViews
         }
 
         /// <summary>
-        /// This rebuilds the control from scratch: the collapsed button shows the first item, and
+        /// This rebuilds the control from scratch: the collapsed button shows the selected item, and
         /// the hidden row holds one button per item in list order. It needs at least one item
         /// because list[0] is read.
         /// </summary>
         void OnItemsSourceChanged(IList<IBItem> list)
         {
+            var selected = SelectedItem;
+            var index = selected == null ? -1 : list.ToList().FindIndex(o => selected.Equals(o?.Value));
+            if (index < 0) index = 0;
             Children.Clear();
-            var selectedBtn = InitSelectedLayout(list[0]);
+            var selectedBtn = InitSelectedLayout(list[index]);
             Children.Add(selectedBtn);
             ItemLayout = new StackLayout() { Orientation = StackOrientation.Horizontal, Spacing = 0, IsVisible = false };
             foreach (var item in list)
@@ -118,8 +121,8 @@ namespace DalriRa.App.UIControlViews
                 ItemLayout.Children.Add(btn);
             }
             Children.Add(ItemLayout);
-            // Selecting index 0 overwrites any SelectedItem bound before the list arrived.
-            SelectedItemByIndex(0);
+            // A SelectedItem bound before the list arrived is kept when it names an item; otherwise index 0 is selected.
+            SelectedItemByIndex(index);
         }
 
         Grid InitSelectedLayout(IBItem item)
