@@ -108,8 +108,8 @@ namespace DalriRa.App.UIControlViews
             Children.Clear();
             if (list == null || list.Count == 0)
                 return;
-            // The header starts with the first item's label and index 0 is highlighted, regardless
-            // of any SelectedItem already bound.
+            // The header starts with the first item's label and index 0 is highlighted, unless a
+            // SelectedItem already bound matches an item's Value.
             Grid selected = InitSelectedLayout(list[0]);
             Children.Add(selected);
             this.ItemLayout = new StackLayout
@@ -125,6 +125,9 @@ namespace DalriRa.App.UIControlViews
             }
             Children.Add(ItemLayout);
             SelectedItemByIndex(0);
+            var current = SelectedItem == null ? null : list.FirstOrDefault(o => SelectedItem.Equals(o?.Value));
+            if (current != null)
+                SelectedItemByIndex(current.Index);
         }
 
 
