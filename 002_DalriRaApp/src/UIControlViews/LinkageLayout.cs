@@ -13,6 +13,9 @@ namespace DalriRa.App.UIControlViews
 
         private bool isShowCollapsibleItem = false;
 
+        // 最后一项被移除前保存的选择，用于列表清空后重新增加
+        private Dictionary<string, string> numberTemplate;
+
         // 初始数据集
         public List<LinkageModel> ItemsSource
         {
@@ -92,9 +95,9 @@ namespace DalriRa.App.UIControlViews
         {
             LinkageLayout linkageLayout = (LinkageLayout)bindable;
 
-            // With no items there is no template to copy, so an empty or null list ignores Number
-            // completely, including the events.
-            if (linkageLayout.ItemsList == null || linkageLayout.ItemsList.Count < 1)
+            // With no items and no saved selections there is no template to copy, so such a list
+            // or a null list ignores Number completely, including the events.
+            if (linkageLayout.ItemsList == null || (linkageLayout.ItemsList.Count < 1 && linkageLayout.numberTemplate == null))
                 return;
 
             int number = newValue == null ? 0 : int.Parse((string)newValue);
@@ -107,18 +110,21 @@ namespace DalriRa.App.UIControlViews
             {
                 if (number > linkageLayout.ItemsList.Count)
                 {
-                    // New copies always take their selections from the first item and get a fresh
-                    // Key, so each count change shares no dictionary instance with the template.
-                    var itemone = linkageLayout.ItemsList[0];
+                    // New copies take their selections from the first item, or from the saved
+                    // selections when the list is empty, and get a fresh Key, so each count change
+                    // shares no dictionary instance with the template.
+                    var template = linkageLayout.ItemsList.Count > 0 ? linkageLayout.ItemsList[0].LinkDictionary : linkageLayout.numberTemplate;
                     LinkDetailModel temp = new LinkDetailModel();
                     temp.Key = Guid.NewGuid().ToString("N");
-                    temp.LinkDictionary = new Dictionary<string, string>(itemone.LinkDictionary);
+                    temp.LinkDictionary = new Dictionary<string, string>(template);
                     linkageLayout.ItemsList.Add(temp);
                 }
                 else
                 {
                     // Removal always takes the last item, so items further up keep their
                     // selections when the count goes down.
+                    if (linkageLayout.ItemsList.Count == 1)
+                        linkageLayout.numberTemplate = new Dictionary<string, string>(linkageLayout.ItemsList[0].LinkDictionary);
                     linkageLayout.ItemsList.RemoveAt(linkageLayout.ItemsList.Count - 1);
                 }
             }
