@@ -66,6 +66,7 @@ namespace DalriRa.App.UIControlViews
         {
             var layout = (LinkageStackLayout) bindable;
             layout.ItemsSource = (List<LinkageModel>) newValue;
+            layout.Children.Clear();
             // GetPickerSource finds a row's parent among rows already added, so parent models must
             // come before their dependents in ItemsSource.
             for (int i = 0; i < layout.ItemsSource.Count; i++)
@@ -108,11 +109,11 @@ namespace DalriRa.App.UIControlViews
             var parentLayout = (LinkageRelativeLayout) picker.Parent.Parent;
             RaiseSelectItemEventHandler(parentLayout.Key, picker.SelectedItem);
             int selectedIndex = picker.SelectedIndex;
-            // With nothing selected, the first option drives the filtering, so this needs a
-            // non-empty option list.
+            // With nothing selected, the first option drives the filtering; an empty option list
+            // gives no key, so its dependent rows get no options.
             if (selectedIndex == -1)
                 selectedIndex = 0;
-            string selectedKey = picker.ItemsSource[selectedIndex].Key;
+            string selectedKey = picker.ItemsSource.Count > 0 ? picker.ItemsSource[selectedIndex].Key : null;
             // Row 0 is never refiltered. Children[i] and ItemsSource[i] are assumed to line up one
             // to one; row 2 is skipped when its model has no options.
             for (int i = 1; i < Children.Count; i++)
@@ -123,11 +124,13 @@ namespace DalriRa.App.UIControlViews
                 }
 
                 LinkageRelativeLayout layout = (LinkageRelativeLayout) Children[i];
+                LinkageModel model = this.ItemsSource.Find(x => x.pickerKey.formValue == layout.Key);
                 // Only the first option's ParentCode is checked, so every option in a row is
-                // expected to share one parent.
-                if (layout.stackItemLayout.picker.ItemsSource[0].ParentCode == parentLayout.type)
+                // expected to share one parent. The row's full options are checked, so a row
+                // filtered down to no options is filled again by a later choice.
+                if (model.pickerScoure.Count > 0 &&
+                    model.pickerScoure[0].ParentCode == parentLayout.type)
                 {
-                    LinkageModel model = this.ItemsSource.Find(x => x.pickerKey.formValue == layout.Key);
                     layout.stackItemLayout.picker.ItemsSource =
                         model.pickerScoure.FindAll(x =>
                             x.ParentCode == parentLayout.type && x.ParentValue == selectedKey);
@@ -165,7 +168,7 @@ namespace DalriRa.App.UIControlViews
             int selectedIndex = picker.SelectedIndex;
             if (selectedIndex == -1)
                 selectedIndex = 0;
-            string selectedKey = picker.ItemsSource[selectedIndex].Key;
+            string selectedKey = picker.ItemsSource?.Count > 0 ? picker.ItemsSource[selectedIndex].Key : null;
             for (int i = 1; i < Children.Count; i++)
             {
                 if (i == 2 && ItemsSource[i].pickerScoure.Count == 0)
@@ -273,7 +276,7 @@ namespace DalriRa.App.UIControlViews
                 foreach (View child in Children)
                 {
                     LinkageRelativeLayout parentLayout = (LinkageRelativeLayout) child;
-                    if (parentLayout.type == layout.stackItemLayout.picker.ItemsSource[0].ParentCode)
+                    if (parentLayout.type == model.pickerScoure[0].ParentCode)
                     {
                         int selectedIndex = parentLayout.stackItemLayout.picker.SelectedIndex;
                         if (selectedIndex == -1)
@@ -282,7 +285,7 @@ namespace DalriRa.App.UIControlViews
                         layout.stackItemLayout.picker.ItemsSource = model.pickerScoure.FindAll(x =>
                             x.ParentCode == parentLayout.type && x.ParentValue == selectedKey);
 
-                        if (parentLayout.type == layout.stackItemLayout.searchPicker.ItemsSource[0].ParentCode)
+                        if (parentLayout.type == model.pickerScoure[0].ParentCode)
                         {
                             int index = parentLayout.stackItemLayout.searchPicker.SelectedIndex;
                             if (index == -1)
