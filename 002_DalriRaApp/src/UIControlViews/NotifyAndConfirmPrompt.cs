@@ -104,8 +104,9 @@ namespace DalriRa.App.UIControlViews
             promptBoxRelativeLayout.Panel = new PromptBoxLayout();
 
             // Closing is driven by IsVisible going false, whether from a button or an overlay tap.
-            // It detaches the box and releases the lock. An overlay tap never completes the task
-            // or invokes the callback.
+            // It detaches the box and releases the lock. An overlay tap also invokes the callback
+            // and completes the task with false.
+            var closedByButton = false;
             promptBoxRelativeLayout.PropertyChanged += (sender, e) =>
             {
                 if (e.PropertyName == "IsVisible")
@@ -116,6 +117,12 @@ namespace DalriRa.App.UIControlViews
                         // Nulling the field makes a later PromptBoxCloseHandle call return early.
                         promptBoxRelativeLayout = null;
                         isLocked = false;
+                        if (!closedByButton && !taskRetFalse.Task.IsCompleted)
+                        {
+                            action?.Invoke(doNotNotifyAgain);
+                            IsShowing = false;
+                            taskRetFalse.TrySetResult(false);
+                        }
                     }
                 }
             };
@@ -177,6 +184,7 @@ namespace DalriRa.App.UIControlViews
                      {
                          // The callback and close run before the task completes, so an awaiting
                          // caller resumes with the dialog already hidden.
+                         closedByButton = true;
                          CancelHandle(doNotNotifyAgain);
                          taskRetFalse.TrySetResult(false);
                      })
@@ -192,6 +200,7 @@ namespace DalriRa.App.UIControlViews
                 BackgroundColor = Color.Transparent,
                 Command = new Command(obj =>
                 {
+                    closedByButton = true;
                     ConfirmHandle(doNotNotifyAgain);
                     taskRetFalse.TrySetResult(true);
                 })
