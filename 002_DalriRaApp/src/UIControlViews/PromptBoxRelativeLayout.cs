@@ -178,8 +178,8 @@ namespace DalriRa.App.UIControlViews
            });
 
         /// <summary>
-        /// Each assignment adds the value as another child. The overlay's order relative to the
-        /// panel depends on whether the property-changed callback runs before this Add.
+        /// Each assignment adds the value as a child unless it is one already. The property-changed
+        /// callback adds the overlay first and then the panel, so the panel sits above the overlay.
         /// </summary>
         public PromptBoxLayout Panel
         {
@@ -191,6 +191,7 @@ namespace DalriRa.App.UIControlViews
             {
                 SetValue(PanelProperty, value);
 
+                if (!Children.Contains(value))
                 Children.Add(value,
                     Constraint.RelativeToParent((parent) =>
                     {
