@@ -24,6 +24,7 @@ namespace DalriRa.App.UIControlViews
         private string recorderFile;
 
         private bool isStopTimer;
+        private bool isAutoStopped;
         private double _fontSize = 14;
         private bool isRecorderPermissionEnabled;
         private bool isPlaying;
@@ -147,6 +148,7 @@ namespace DalriRa.App.UIControlViews
 
 
             isStopTimer = false;
+            isAutoStopped = false;
             CrossModalViewFactory.Current.PushCustomModal("正在录音...", 160, 100);
 
             // The one-second tick pushes a countdown modal once fewer than 10 seconds remain; past
@@ -165,8 +167,9 @@ namespace DalriRa.App.UIControlViews
                 if (audioTime > MaxRecorderTimeSpan)
                 {
                     mediaProxy.StopRecorder();
+                    isAutoStopped = true;
 
-                    // StopRecording compares against this exact string to tell that the recording
+                    // StopRecording checks the auto-stop flag to tell that the recording
                     // already stopped on its own.
                     RecordTimeSpan = MaxRecorderTimeSpan + "s";
                     RecordFilePath = GetAttachFilePath(recorderFile);
@@ -193,7 +196,7 @@ namespace DalriRa.App.UIControlViews
                 return;
 
             // 录音自动停止
-            if (RecordTimeSpan == MaxRecorderTimeSpan + "s")
+            if (isAutoStopped)
                 return;
 
             string recorderTime = mediaProxy.StopRecorder();
@@ -428,7 +431,11 @@ namespace DalriRa.App.UIControlViews
             });
 
         public static BindableProperty IsResetProperty =
-            BindableProperty.Create("IsReset", typeof(bool), typeof(RecordButton), false, BindingMode.TwoWay);
+            BindableProperty.Create("IsReset", typeof(bool), typeof(RecordButton), false, BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) =>
+            {
+                if ((bool)newValue)
+                    ((RecordButton)bindable).ResetControl();
+            });
 
         public static BindableProperty IsEnabledEditProperty =
             BindableProperty.Create("IsEnabledEdit", typeof(bool), typeof(RecordButton), true, BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) =>
