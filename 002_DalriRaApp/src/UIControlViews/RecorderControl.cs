@@ -215,6 +215,7 @@ namespace DalriRa.App.UIControlViews
             string path = deviceProxy.GetPathFromInput(deviceProxy.GetAppDataRootPath(), "temp");
             recorderFile = mediaProxy.BeginRecorder(path, "aac");
             isStopTimer = false;
+            RecordTimeSpan = string.Empty;
             CrossModalViewFactory.Current.PushCustomModal("正在录音...", 160, 100);
             // Each tick counts one elapsed second. With the default maximum of 45, the 46th tick
             // stops the recorder, so this path has already stopped it before the button is
