@@ -34,6 +34,7 @@ namespace DalriRa.App.UIControlViews
         public async Task<bool> InitCustomPicker(RelativeLayout relativeLayout, Action<bool> pickerDelegate)
         {
             var src = new TaskCompletionSource<bool>();
+            var confirmed = false;
 
             // A second call while a panel is open returns false at once instead of stacking
             // another overlay.
@@ -72,6 +73,11 @@ namespace DalriRa.App.UIControlViews
                         parentRelativeLayout.Children.Remove(promptBoxRelativeLayout);
                         promptBoxRelativeLayout = null;
                         isLocked = false;
+                        if (!confirmed)
+                        {
+                            action?.Invoke(doNotNotifyAgain);
+                            src.TrySetResult(false);
+                        }
                     }
             };
 
@@ -113,6 +119,7 @@ namespace DalriRa.App.UIControlViews
                 {
                     // Runs the callback and hides the panel before the awaited task completes, so
                     // the caller resumes after the lock is already released.
+                    confirmed = true;
                     SubmitHandle(doNotNotifyAgain);
                     src.TrySetResult(true);
                 })
@@ -127,8 +134,8 @@ namespace DalriRa.App.UIControlViews
                 Constraint.RelativeToParent((parent) => AppNatureProxy.GetInstance().GetAppScreenHeight()));
 
             IsShowing = true;
-            // When the panel is closed by tapping outside, src is never completed, so this await
-            // does not return.
+            // When the panel is closed by tapping outside, the IsVisible handler invokes the
+            // callback and completes src with false.
             return await src.Task;
         }
 
