@@ -149,7 +149,16 @@ namespace DalriRa.App.UIControlViews
         {
             set
             {
-                SetValue(LeftPanelProperty, value);
+                if (!ReferenceEquals(LeftPanel, value))
+                {
+                    // The change callback calls this setter again with the stored value, which adds the panel.
+                    SetValue(LeftPanelProperty, value);
+                    return;
+                }
+                if (value == null)
+                {
+                    return;
+                }
                 // The panel sits one panel width to the left of the parent, and ShowLeftPanel
                 // moves it right by that width. Example: with width 150, X is -150, and
                 // TranslationX 150 puts it at 0. With width 0, X becomes parent.Width.
@@ -208,7 +217,10 @@ namespace DalriRa.App.UIControlViews
                 animation.Commit(this, "HideLeftPanelAnimation", 16, 0);
                 // Waits out the fade before hiding the overlay, so it does not vanish mid-fade.
                 await Task.Delay((int)speedAnimatePanel);
-                leftTransparentGestures.IsVisible = false;
+                if (!IsShowLeftPanel)
+                {
+                    leftTransparentGestures.IsVisible = false;
+                }
             }
         }
 
@@ -239,7 +251,12 @@ namespace DalriRa.App.UIControlViews
         {
             set
             {
-                SetValue(RightPanelProperty, value);
+                if (!ReferenceEquals(RightPanel, value))
+                {
+                    // The change callback calls this setter again with the stored value, which adds the panel.
+                    SetValue(RightPanelProperty, value);
+                    return;
+                }
                 // The panel sits at X = parent.Width, just past the right edge, and ShowRightPanel
                 // moves it left by RightPanelWidth. Example: on a 400-wide parent with width 150,
                 // it ends at 250 to 400. Width 0 makes it as wide as the parent.
@@ -271,7 +288,7 @@ namespace DalriRa.App.UIControlViews
                 }, 0, 1, Easing.Linear, null));
                 animation.Add(0, 1, new Animation(async v =>
                 {
-                    await RightPanel.TranslateTo(0 - RightPanelWidth, RightPanel.TranslationY, speedAnimatePanel, Easing.CubicOut);
+                    await RightPanel.TranslateTo(0 - (RightPanelWidth == 0 ? Width : RightPanelWidth), RightPanel.TranslationY, speedAnimatePanel, Easing.CubicOut);
                 }, 0, 1, Easing.Linear, null));
                 animation.Commit(this, "ShowRightPanelAnimation", 16, 0);
             }
@@ -289,7 +306,10 @@ namespace DalriRa.App.UIControlViews
                     }, 0, 1, Easing.Linear, null));
                 animation.Commit(this, "HideRightPanelAnimation", 16, 0);
                 await Task.Delay((int)speedAnimatePanel);
-                rightTransparentGestures.IsVisible = false;
+                if (!IsShowRightPanel)
+                {
+                    rightTransparentGestures.IsVisible = false;
+                }
             }
         }
     }
