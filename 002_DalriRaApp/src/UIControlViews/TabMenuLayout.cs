@@ -44,9 +44,10 @@ namespace DalriRa.App.UIControlViews
         {
             if (TapCommand != null)
             {
-                LastLabel.TextColor = Color.FromRgb(223, 223, 223);
+                _lastLabel.TextColor = Color.FromRgb(223, 223, 223);
                 var lb = sender as Label;
                 lb.TextColor = Color.Black;
+                _lastLabel = lb;
                 LastLabel = lb;
                 // ClassId holds the item's Value. The leading label gets none from InitLayout.
                 var tag = lb.ClassId;
@@ -65,7 +66,7 @@ namespace DalriRa.App.UIControlViews
                 control.Children.RemoveAt(0);
             }
             //获取value的模型
-            control.InitLayout();
+            if (control.ItemSource != null) control.InitLayout();
         }
 
         private Label InitLabel()
@@ -98,6 +99,7 @@ namespace DalriRa.App.UIControlViews
                 label.Text = "全部";
                 label.TextColor = Color.Black;
                 contentStack.Children.Add(label);
+                _lastLabel = label;
                 LastLabel = label;
             }
             foreach (var item in ItemSource)
@@ -111,8 +113,10 @@ namespace DalriRa.App.UIControlViews
             Children.Add(scrollView);
         }
         /// <summary>
-        /// Static, so one highlighted label is shared by every TabMenuLayout instance.
+        /// Static; holds the label most recently highlighted in any TabMenuLayout instance.
         /// </summary>
         public static Label LastLabel;
+
+        private Label _lastLabel;
     }
 }
