@@ -83,11 +83,10 @@ namespace DalriRa.App.ViewModels
                     Logger.Logger_Error(new Exception("台变异常数据产生:ExitHandle"));
                 }
 
-                // If there are no polylines the method returns here, so the remaining points are
-                // not saved and UnBindingViewAndEvent is not run.
+                // If there are no polylines the line update is skipped for this point.
                 if (bMapPage.MapView.Polylines == null)
                 {
-                    return;
+                    continue;
                 }
 
                 // Only lines whose start or end is this point are rewritten, using the coordinates
@@ -156,11 +155,10 @@ namespace DalriRa.App.ViewModels
                 _mapBll.UpdateUnionLineCoordinate(point.Id, originalCoordinate, bMapPage.MapView.Polylines);
                 MapEvents.RaiseUpdateMapTextEventHandler((PointInfo)pin.Info);
 
-                // If there are no polylines the method returns here, so later points are skipped
-                // and the correction state is not reset.
+                // If there are no polylines the line update is skipped for this point.
                 if (bMapPage.MapView.Polylines == null)
                 {
-                    return;
+                    continue;
                 }
 
                 var readyUpdateLine = bMapPage.MapView.Polylines.Where(x =>
