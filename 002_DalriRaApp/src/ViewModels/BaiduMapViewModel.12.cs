@@ -38,7 +38,6 @@ namespace DalriRa.App.ViewModels
                 bMapPage.MapView.Pins.Where(x => x != bMapPage.centerPin
                     && x.Info.Type != SurveyConstant.PointInfoType.Marker
                         && x.Info.Type != SurveyConstant.PointInfoType.NavigationPoint).ForEach(x => bMapPage.MapView.Pins.Remove(x));
-                return;
             }
 
             // The database reads run off the UI thread. All pin and line changes are marshalled
@@ -139,7 +138,7 @@ namespace DalriRa.App.ViewModels
                 ButtonList.IBItem menu = null;
                 // Leaving link type "2" for another type needs a pile number and cable plate from
                 // the crew. An empty answer cancels the whole change before anything is executed.
-                if (currentLinkType.Key == "2" && changeLinkType.Key != "2")
+                if (currentLinkType?.Key == "2" && changeLinkType.Key != "2")
                 {
                     var code = await bMapPage.DisplayPrompt("请维护桩号与电缆码牌");
                     if (string.IsNullOrEmpty(code))
