@@ -87,6 +87,7 @@ namespace DalriRa.App.ViewModels
 
         private void InitMapData()
         {
+            var modalPushed = false;
             try
             {
                 if (bMapPage.ZoneInfoParamIn.MainId == null)
@@ -105,11 +106,14 @@ namespace DalriRa.App.ViewModels
                 };
                 MapEvents.IsShowMapDragModel = false;
                 CrossModalViewFactory.Current.PushCustomModal(" 数据加载中...",160,100);
+                modalPushed = true;
                 List<Point> pointList = _pointBll.GetPointInfoByReformFlag(bMapPage.ZoneInfoParamIn.SurveyId, 0);
                 List<PolylineInfo> loopDetailList = _loopBll.GetLineDetailsBySurveyId(bMapPage.ZoneInfoParamIn.SurveyId, 0);
                 List<MarkerInfo> markerList = _markerBll.GetMarkerInfoListByProjectId(bMapPage.ZoneInfoParamIn.MainId);
                 Device.BeginInvokeOnMainThread(() =>
                 {
+                  try
+                  {
                     InitialLocalPostion(pointList, bMapPage.ZoneInfoParamIn.SurveyCoordType);
 
                     bMapPage.MapView.Center = bMapPage.localPosition;
@@ -146,12 +150,29 @@ namespace DalriRa.App.ViewModels
                     bMapPage.MapView.ShowScaleBar = true;
                     bMapPage.MapView.ShowUserLocation = false;
                     CrossModalViewFactory.Current.PopCustomModal();
+                    modalPushed = false;
                     bMapPage.IsFinishedLoadData = true;
                     TryToConnectDevice();
+                  }
+                  catch (Exception ex)
+                  {
+                      if (modalPushed)
+                      {
+                          modalPushed = false;
+                          CrossModalViewFactory.Current.PopCustomModal();
+                      }
+                      string cbMsg = "method:InitMapData, details:ex:" + ex.Message;
+                      Logger.Logger_Error(new Exception(cbMsg, ex));
+                  }
                 });
             }
             catch (Exception e)
             {
+                if (modalPushed)
+                {
+                    modalPushed = false;
+                    CrossModalViewFactory.Current.PopCustomModal();
+                }
                 string msg = "method:InitMapData, details:ex:" + e.Message;
                 Logger.Logger_Error(new Exception(msg, e));
             }
