@@ -356,8 +356,8 @@ namespace DalriRa.App.ViewModels
             }
 
             var newTextImage = new TextImage { TextColor = bMapPage.TextColor, TextSize = 30 };
-            newTextImage.Coordinate = new Coordinate((polylist.Points[0].Latitude + currentCoordinate.Latitude) / 2, (polylist.Points[0].Longitude + currentCoordinate.Longitude) / 2);
-            newTextImage.Content = CoordinateUtils.CalCoodinateDistance(polylist.Points[0], currentCoordinate).ToString();
+            newTextImage.Coordinate = new Coordinate((polylist.Points[0].Latitude + polylist.Points[1].Latitude) / 2, (polylist.Points[0].Longitude + polylist.Points[1].Longitude) / 2);
+            newTextImage.Content = CoordinateUtils.CalCoodinateDistance(polylist.Points[0], polylist.Points[1]).ToString();
             newTextImage.Tag = "dragId";
             MapEvents.RaiseAddTextImageEventHandler(newTextImage);
         }
