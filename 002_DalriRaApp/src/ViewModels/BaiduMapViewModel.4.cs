@@ -72,10 +72,12 @@ namespace DalriRa.App.ViewModels
                     );
                 }
 
-                // The panel height is read before the slide. This means the first time the panel
-                // opens the height may still be unmeasured (0 or -1), so the panel may not move
-                // fully into view.
+                // The panel height is read before the slide. The first time the panel opens the
+                // height may still be unmeasured (0 or -1), so the panel is measured against the
+                // parent width instead.
                 var height = bMapPage.lazyLocationView.Value.Height;
+                if (height <= 0)
+                    height = bMapPage.lazyLocationView.Value.Measure(bMapPage.parentView.Width, double.PositiveInfinity).Request.Height;
 
                 bMapPage.parentView?.RaiseChild(bMapPage.lazyLocationView.Value);
 
