@@ -78,7 +78,7 @@ namespace DalriRa.App.ViewModels
             }
             // This pattern also matches an empty string, but an empty StartNumber is already
             // rejected above.
-            Regex reg = new Regex(@"^\d*$");
+            Regex reg = new Regex(@"^[0-9]*$");
             if (!reg.IsMatch(mapPageModel.SetCodesInfo.StartNumber))
             {
                 AlertUtils.DisplayAlert(new DisplayToastOptionModel("起始编号需为非负整数", false));
