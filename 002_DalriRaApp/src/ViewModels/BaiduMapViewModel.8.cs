@@ -656,9 +656,11 @@ namespace DalriRa.App.ViewModels
             else
             {
                 Pin refPin = this.bMapPage.MapView.Pins.FirstOrDefault(X => X?.Info?.Id == this.mapPageModel?.RefPointType);
-                // The reference pin is assumed to be on the map here; unlike
-                // CalculateDestCoordinate there is no fallback.
-                refPointLocation = new Coordinate(refPin.Info.Latitude, refPin.Info.Longitude);
+                // When the reference pin is not on the map, the device position is used, matching
+                // the start of the compass line drawn by the sensor handler.
+                refPointLocation = refPin != null
+                    ? new Coordinate(refPin.Info.Latitude, refPin.Info.Longitude)
+                    : new Coordinate(bMapPage.localPosition.Latitude, bMapPage.localPosition.Longitude);
             }
 
 
