@@ -29,7 +29,7 @@ namespace DalriRa.App.ViewModels
 
                 Coordinate currpos = new Coordinate(bMapPage.localPosition.Latitude, bMapPage.localPosition.Longitude);
                 //偏离了，方向线与角度跟着变了
-                bool isoffset = bMapPage.MapView.Center.Latitude - currpos.Latitude > 0.00001 || bMapPage.MapView.Center.Longitude - currpos.Longitude > 0.00001;
+                bool isoffset = System.Math.Abs(bMapPage.MapView.Center.Latitude - currpos.Latitude) > 0.00001 || System.Math.Abs(bMapPage.MapView.Center.Longitude - currpos.Longitude) > 0.00001;
                 //地图中心点与当前点平移
                 bMapPage.MapView.Center = currpos;
                 //地图中心定位杆
