@@ -182,9 +182,8 @@ namespace DalriRa.App.ViewModels
                 }
                 Pin pin = args.MapPin;
                 if (pin.Info.Type == null) return;
-                // canClick acts as a re-entrancy guard. It is only set back to true on the success
-                // path, so a "feature" pin, an exception or an early return leaves further pin
-                // clicks blocked until InitMapEvent resets it.
+                // canClick acts as a re-entrancy guard. It is set back to true once the click has
+                // been handled, including for a "feature" pin or when an exception is thrown.
                 if (canClick == false) return;
                 canClick = false;
                 InitialPageClick();
@@ -197,15 +196,17 @@ namespace DalriRa.App.ViewModels
                 PointSurveyInfo surveyInfo = _pointBll.GetPointSurveyInfoByPoint(CurrentPoint);
                 surveyInfo.IsShowEdit = bMapPage.ZoneInfoParamIn.SurveyEnable;
                 MapEvents.RaiseEditPinRiseViewEventHandle(surveyInfo);
-                if (pin.Info.Type == "feature") return;
+                if (pin.Info.Type == "feature") { canClick = true; return; }
                 // A switch type of "0" or empty means this is not switch equipment, and the pin
                 // then gets the selected image for its plain type value.
                 bool isSwitchEquip = mapPageModel.IsOpenSwitchEquip && !string.IsNullOrEmpty(surveyInfo.SwitchType) && surveyInfo.SwitchType != "0";
                 pin.Image = ResourceUtils.GetSelectedPinImageSource(pin.Info.Type, isSwitchEquip ? surveyInfo.SwitchType : surveyInfo.TypeValue, isSwitchEquip);
                 canClick = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                canClick = true;
+                Logger.Logger_Error(ex);
             }
         }
         #endregion
