@@ -52,9 +52,12 @@ namespace DalriRa.App.ViewModels
                     return;
                 }
 
-                // This runs before ValidationDatas, so a latitude or longitude that is not a
-                // number throws here and lands in the catch below, where it is logged with no
-                // toast. Any point returned at the entered position blocks the save.
+                // Validation has to come before the segments are built and saved because it can
+                // fill in CornerName. When the name is empty it generates one, and that name is
+                // what gets stored. It also rejects a latitude or longitude that is not a number.
+                if (!ValidationDatas(pageModel.Corner, pageModel.passageDetail)) return;
+
+                // Any point returned at the entered position blocks the save.
                 var pointList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo()
                 {
                     Id = CurrentPoint.Id,
@@ -67,10 +70,6 @@ namespace DalriRa.App.ViewModels
                     return;
                 }
 
-                // Validation has to come before the segments are built and saved because it can
-                // fill in CornerName. When the name is empty it generates one, and that name is
-                // what gets stored.
-                if (!ValidationDatas(pageModel.Corner, pageModel.passageDetail)) return;
                 var loopDetailList = _loopBll.GetCellModelSegmentList(pageModel.LinkageItemsList, pageModel.LinkageModels);
                 var passageDetail = _passageBll.GetCellModelSegmentList(pageModel.PassageItemsList, pageModel.PassageModels, pageModel.passageDetail);
                 // The entered coordinates are copied onto CurrentPoint before saving, so the
