@@ -565,6 +565,7 @@ namespace DalriRa.App.ViewModels
                             {
                                 Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
                                 {
+                                    CrossModalViewFactory.Current.PopCustomModal();
                                     AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点", false));
                                 });
 
@@ -672,6 +673,11 @@ namespace DalriRa.App.ViewModels
                 // The location check uses the coordinates typed into the form, not CurrentPoint,
                 // and passes CurrentPoint.Id so the point under edit does not count as its own
                 // duplicate.
+                if (!double.TryParse(pageModel.ElectricDetailEntity.Latitude, out _) || !double.TryParse(pageModel.ElectricDetailEntity.Longitude, out _))
+                {
+                    ValidationDatas(pageModel.ElectricDetailEntity, pageModel.passageDetail);
+                    return;
+                }
                 List<PointInfo> pointInfoLLList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo() { Id = CurrentPoint.Id, Latitude = double.Parse(pageModel.ElectricDetailEntity.Latitude), Longitude = double.Parse(pageModel.ElectricDetailEntity.Longitude) }, CurrentPoint.ReformFlag);
                 if ((pointInfoLLList != null) && pointInfoLLList.Count > 0)
                 {
@@ -681,10 +687,9 @@ namespace DalriRa.App.ViewModels
 
                 if (IsSyncSurvey && !pageModel.ElectricDetailEntity.isExistence && (pageModel.ElectricDetailEntity.ElectricState == "2" || pageModel.ElectricDetailEntity.ElectricState == "3"))
                 {
-                    // Unlike the check above, this one uses CurrentPoint's coordinates, which
-                    // still hold the pre-edit values because they are only overwritten after
-                    // validation.
-                    pointInfoLLList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, CurrentPoint, 0);
+                    // Like the check above, this one uses the coordinates typed into the form,
+                    // because CurrentPoint's coordinates are only overwritten after validation.
+                    pointInfoLLList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo() { Id = CurrentPoint.Id, Latitude = double.Parse(pageModel.ElectricDetailEntity.Latitude), Longitude = double.Parse(pageModel.ElectricDetailEntity.Longitude) }, 0);
                     if ((pointInfoLLList != null) && pointInfoLLList.Count > 0)
                     {
                         AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点", false));
