@@ -549,6 +549,7 @@ namespace DalriRa.App.ViewModels
             {
                 string msg = "method: SubmitHandleForFeatureDetailViewModel,  details:currentPoint:" + pageModel.Feature.MainId + ", ex:" + ex.Message;
                 Logger.Logger_Error(new Exception(msg, ex));
+                AlertUtils.DisplayAlert(new DisplayToastOptionModel("保存失败，请检查输入的数据后重试"));
             }
         }
     }
