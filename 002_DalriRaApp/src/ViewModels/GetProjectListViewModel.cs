@@ -340,9 +340,9 @@ namespace DalriRa.App.ViewModels {
                     }
                     needToSaveZoneIds.Add(item.ProjectId);
                     var webState = item.SurveyStateValue;
-                    // The flag is overwritten on every loop pass, so only the last selected zone
-                    // that can be saved decides whether the database file is copied.
-                    flagNeedCopyDb = IsNeedCopyDb(isExistInDb, webState);
+                    // The flag stays set once any selected zone that can be saved needs the
+                    // database file to be copied.
+                    flagNeedCopyDb = flagNeedCopyDb || IsNeedCopyDb(isExistInDb, webState);
                     // The overwrite question is asked only for zones that are already stored and
                     // whose server state is "2".
                     if (IsNeedCoverZoneByWebState(isExistInDb, webState)) {
@@ -1171,9 +1171,8 @@ namespace DalriRa.App.ViewModels {
 
         private async void fileToLocal(List<ShareFile> files, string dirRoot) {
             try {
-                // The async lambda makes StartNew return Task<Task>. The outer await only covers
-                // the work up to the first await inside, so exceptions raised after that are not
-                // caught here.
+                // The async lambda makes StartNew return Task<Task>. Unwrap lets the await cover
+                // the whole copy, so exceptions raised inside are caught here.
                 await Task.Factory.StartNew(async () => {
                     if (!Directory.Exists(dirRoot)) {
                         Directory.CreateDirectory(dirRoot);
@@ -1191,7 +1190,7 @@ namespace DalriRa.App.ViewModels {
                             }
                         }
                     }
-                });
+                }).Unwrap();
             } catch (Exception exception) {
                 var exceptionMessage = "method:fileToLocal, details:ex:" + exception.Message;
                 Logger.Logger_Error(new Exception(exceptionMessage, exception));
