@@ -188,11 +188,18 @@ namespace DalriRa.App.ViewModels
                 // Looks for any other point at the edited coordinates in the same survey and
                 // reform layer. Id is passed so the point being edited does not count as a
                 // duplicate of itself.
+                if (!double.TryParse(pageModel.House.Latitude, out double editedLat) ||
+                    !double.TryParse(pageModel.House.Longitude, out double editedLng))
+                {
+                    // The coordinate checks in ValidationDatas show the alert for this input.
+                    ValidationDatas(pageModel.House);
+                    return;
+                }
                 var pointList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo()
                 {
                     Id = CurrentPoint.Id,
-                    Latitude = double.Parse(pageModel.House.Latitude),
-                    Longitude = double.Parse(pageModel.House.Longitude)
+                    Latitude = editedLat,
+                    Longitude = editedLng
                 },(int) CurrentPoint.ReformFlag);
                 if (pointList != null && pointList.Count > 0)
                 {
@@ -206,7 +213,12 @@ namespace DalriRa.App.ViewModels
                 if (IsSyncSurvey && !pageModel.House.isExistence &&
                     (pageModel.House.HouseState == "2" || pageModel.House.HouseState == "3"))
                 {
-                    pointList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, CurrentPoint, 0);
+                    pointList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo()
+                    {
+                        Id = CurrentPoint.Id,
+                        Latitude = editedLat,
+                        Longitude = editedLng
+                    }, 0);
                     if (pointList != null && pointList.Count > 0)
                     {
                         AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点"));
