@@ -150,21 +150,31 @@ namespace DalriRa.App.ViewModels
 
         private async void ChangeAlertAndPushToChangePsdPage(UserDetails userDetails)
         {
-            CrossModalViewFactory.Current.PopCustomModal();
-
-            bool isChange = await Application.Current.MainPage.DisplayAlert("提示", "登录密码为弱密码，是否修改密码?", "立即修改", "稍后修改");
-
-            if (!isChange)
+            try
             {
-                CrossModalViewFactory.Current.PushCustomModal(" 登录中...");
+                CrossModalViewFactory.Current.PopCustomModal();
 
-                LoginAndPushToNext(userDetails);
-                return;
+                bool isChange = await Application.Current.MainPage.DisplayAlert("提示", "登录密码为弱密码，是否修改密码?", "立即修改", "稍后修改");
+
+                if (!isChange)
+                {
+                    CrossModalViewFactory.Current.PushCustomModal(" 登录中...");
+
+                    LoginAndPushToNext(userDetails);
+                    return;
+                }
+
+                ChangePasswordPage changePasswordPage = BeanFactory.Instance().GetBean<ChangePasswordPage>(typeof(ChangePasswordPage));
+                changePasswordPage.IsPushFromLogin = true;
+                Push(changePasswordPage, true);
             }
+            catch (Exception e)
+            {
+                CrossModalViewFactory.Current.PopCustomModal();
 
-            ChangePasswordPage changePasswordPage = BeanFactory.Instance().GetBean<ChangePasswordPage>(typeof(ChangePasswordPage));
-            changePasswordPage.IsPushFromLogin = true;
-            Push(changePasswordPage, true);
+                string err = string.Format("method: ChangeAlertAndPushToChangePsdPage, details:userDetails:{0}, ex:{1}", userDetails, e.Message);
+                Logger.Logger_Error(new Exception(err, e));
+            }
         }
 
         private void LoginAndPushToNext(UserDetails userDetails)
