@@ -398,8 +398,9 @@ namespace DalriRa.App.ViewModels
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel("当前操作点位原始点位不一致，请退出该页面重新操作"));
                     return;
                 }
-                // This runs before ValidationDatas, so a non-numeric latitude or longitude throws
-                // here and is only logged, with no toast.
+                // ValidationDatas runs first, so a non-numeric latitude or longitude shows a
+                // toast instead of throwing here.
+                if (!ValidationDatas(pageModel.LowCrossarm)) return;
                 var pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo { Id = CurrentPoint.Id, Latitude = double.Parse(pageModel.LowCrossarm.Latitude), Longitude = double.Parse(pageModel.LowCrossarm.Longitude) }, CurrentPoint.ReformFlag);
                 if (pointInfoList != null && pointInfoList.Count > 0)
                 {
@@ -416,7 +417,6 @@ namespace DalriRa.App.ViewModels
                         return;
                     }
                 }
-                if (!ValidationDatas(pageModel.LowCrossarm)) return;
                 List<LoopDetail> loopDetailList = new List<LoopDetail>();
                 // Root points are saved with no segments.
                 if (pageModel.LowCrossarm.Parent != "0" && !string.IsNullOrEmpty(pageModel.LowCrossarm.Parent))
@@ -600,9 +600,9 @@ namespace DalriRa.App.ViewModels
                             repeatPointInfoList = _pointBll.GetPointInfoByLatLngs(CurrentPoint.SurveyId, pointInfoList, 0);
                             if (repeatPointInfoList != null && repeatPointInfoList.Count > 0)
                             {
-                                // The progress modal is not popped on this branch.
                                 Device.BeginInvokeOnMainThread(() =>
                                 {
+                                    CrossModalViewFactory.Current.PopCustomModal();
                                     AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点"));
                                 });
                                 (param as Next)?.Invoke(false);
