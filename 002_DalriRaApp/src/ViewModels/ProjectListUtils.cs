@@ -176,7 +176,7 @@ namespace DalriRa.App.ViewModels
                zoneProjectRelationInfo.ProjectType = 1;
                zoneProjectRelationList.Add(zoneProjectRelationInfo);
                // Indexing throws for a missing key, so the null check after it only catches a key
-               // that is present with a null value. The same applies to markerListDic below.
+               // that is present with a null value. markerListDic below is read without throwing.
                List<CellModelInfoForProject> projectInfo = projectListDic[projectId];
                if (projectInfo != null)
                {
@@ -188,8 +188,8 @@ namespace DalriRa.App.ViewModels
                   }
                }
                // InitialZoneAndProjectInfo never fills markerListDic. Zones loaded only by that
-               // method make this lookup throw.
-               List<MarkerInfo> markerInfo = markerListDic[zoneId];
+               // method have no marker entry, so a missing key is treated as no markers.
+               markerListDic.TryGetValue(zoneId, out List<MarkerInfo> markerInfo);
                if (markerInfo != null)
                {
                   markerInfoList.AddRange(markerInfo);
