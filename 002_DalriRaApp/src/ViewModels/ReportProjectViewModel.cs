@@ -119,6 +119,8 @@ namespace DalriRa.App.ViewModels
             // Building the payload reads the database and serializes it, so it runs off the UI
             // thread; the await only waits for the request to be handed over, and the result
             // arrives through the callback.
+            try
+            {
             await Task.Factory.StartNew(()=> {
                 var reportModel = new ReportRequestModel {
                     Token = SharedPreferencesProxy.GetInstance().GetFunc("Token"),
@@ -130,6 +132,12 @@ namespace DalriRa.App.ViewModels
                 reportModel.AttachSource = attachSource;
                 ExceptionReportHttp.GetInstance().ReportSubmitRequest(reportModel, new ReportSubmitDelegate(GetReportSubmitCallBack));
             });
+            }
+            catch (Exception e)
+            {
+                Logger.Logger_Error(new Exception("method:ReportHandle, details:ex:" + e.Message, e));
+                GetReportSubmitCallBack(e);
+            }
         }
 
         private void GetReportSubmitCallBack(Exception ex)
@@ -267,7 +275,7 @@ namespace DalriRa.App.ViewModels
                     // rest are dropped.
                     var segment = segmentList.FirstOrDefault(x => x.Id == segmentId);
                     model.Type = segment.Type;
-                    model.ReformFlag = model.ReformFlag;
+                    model.ReformFlag = segment.ReformFlag;
                     segmentModelInfoList.Add(model);
                 }
             }
