@@ -385,6 +385,8 @@ namespace DalriRa.App.ViewModels
         /// </summary>
         private void sendCodeBtnTheout(object source, ElapsedEventArgs e)
         {
+            Device.BeginInvokeOnMainThread(() =>
+            {
             //3)	倒计时结束时，获取验证码按钮字号改为“获取验证码”,同时按钮允许使用。如果前一次发送验证码点击计数器超过6次做重置操作
             if (sendBtnSecond <= 1)
             {
@@ -412,6 +414,7 @@ namespace DalriRa.App.ViewModels
                 PasswordEntity.SendCodeBtnColor = Color.FromHex("#999");
                 PasswordEntity.SendCodeBtnEnabled = false;
             }
+            });
         }
 
         /// <summary>
