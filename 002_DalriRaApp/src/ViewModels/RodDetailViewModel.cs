@@ -965,7 +965,7 @@ namespace DalriRa.App.ViewModels
                         if (infos != null && infos.Count > 0)
                         {
                             // The progress modal must be closed on the main thread; the second
-                            // duplicate check below does not close it.
+                            // duplicate check below closes it as well.
                             Device.BeginInvokeOnMainThread(() => {
                                 CrossModalViewFactory.Current.PopCustomModal();
                                 AlertUtils.DisplayAlert(new DisplayToastOptionModel(mode + "线路中，点位与已存在点位重复，请勿重复打点", false));
@@ -980,6 +980,7 @@ namespace DalriRa.App.ViewModels
                             if (infos != null && infos.Count > 0)
                             {
                                 Device.BeginInvokeOnMainThread(() => {
+                                    CrossModalViewFactory.Current.PopCustomModal();
                                     AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点", false));
                                 });
                                 (param as Next)?.Invoke(false);
@@ -1231,11 +1232,11 @@ namespace DalriRa.App.ViewModels
         //用户选择新的杆塔的上级数据
         public void ParentIdChanged()
         {
-            // The first change after returning from the detail page is skipped; the flag is left
-            // set.
+            // The first change after returning from the detail page is skipped; the flag is then
+            // cleared.
             if (isToDetailPage)
             {
-                isToDetailPage = true;
+                isToDetailPage = false;
             }
             else
             {
