@@ -102,8 +102,9 @@ namespace DalriRa.App.ViewModels
             markerListDic = new Dictionary<string, List<MarkerInfo>>();
             ProjectListUtils.InitialZoneAndProjectDetail(array, projectListDic,zoneListDic,surveyListDic,markerListDic,zoneProjectRelation);
             // Only the first zone in the payload supplies zoneId, ZoneName and zoneState. If no
-            // zone was found the key is null, and the lookup below throws.
+            // zone was found the key is null, and nothing more is read.
             zoneId = zoneListDic?.FirstOrDefault().Key;
+            if (zoneId == null) return;
             ZoneName = DynamicModelUtils.GetFieldValueByProperty(zoneListDic[zoneId], "NAME", "Key", "FormValue");
             // The survey entry for zoneId must exist under the same key as the zone, or this
             // lookup throws.
