@@ -523,8 +523,8 @@ namespace DalriRa.App.ViewModels
                         bMapPage.IsFinishedLoadData = false;
                         var coordinate = new Coordinate(CurrentPoint.Latitude, CurrentPoint.Longitude);
                         // IsFinishedLoadData is held false while overlays are drawn.
-                        // cellModelSegmentList[0] requires at least one loop row.
-                        BatchDrawMapOverlays(pointInfoList, cellModelForPointList, coordinate, cellModelSegmentList[0].LineVoltage, null, false);
+                        // The first loop row, when present, supplies the line voltage.
+                        BatchDrawMapOverlays(pointInfoList, cellModelForPointList, coordinate, cellModelSegmentList.FirstOrDefault()?.LineVoltage, null, false);
                         // LastPoint becomes the end of the batch, and the map is centred on it.
                         LastPoint = pointInfoList.Last();
                         bMapPage.IsFinishedLoadData = true;
@@ -565,6 +565,10 @@ namespace DalriRa.App.ViewModels
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel("当前操作点位原始点位不一致，请退出该页面重新操作", false));
                     return;
                 }
+                if (!ValidationDatas(pageModel.substation, pageModel.passageDetail))
+                {
+                    return;
+                }
 
                 // The collision check uses the typed coordinates and passes its own Id, so the
                 // point is not reported as colliding with itself.
@@ -590,11 +594,6 @@ namespace DalriRa.App.ViewModels
                         return;
                     }
                 }
-                if (!ValidationDatas(pageModel.substation, pageModel.passageDetail))
-                {
-                    return;
-                }
-
                 List<LoopDetail> loopDetailList = new List<LoopDetail>();
                 PassageDetail passageDetail = new PassageDetail();
                 // Loops and passage are collected only when there is a real parent. Root points
@@ -831,6 +830,10 @@ namespace DalriRa.App.ViewModels
                 if (pageModel.LinkageItemsList.Count < 1)
                 {
                     GetNewLoopDetailList();
+                }
+                else if (pageModel.PassageItemsList == null)
+                {
+                    pageModel.PassageItemsList = _passageBll.GetLinkageDataByPassages(pageModel.passageDetail, pageModel.PassageModels);
                 }
                 pageModel.substation.LoopNumber = pageModel.LinkageItemsList.Count.ToString();
             }
