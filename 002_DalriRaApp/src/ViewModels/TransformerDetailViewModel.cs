@@ -400,7 +400,6 @@ namespace DalriRa.App.ViewModels
             {
                 string msg = "method:GetWeatherCallBack, ex:" + ex.Message;
                 Logger.Logger_Error(new Exception(msg, ex));
-                throw ex;
             }
         }
 
