@@ -28,6 +28,10 @@ namespace DalriRa.App.Andrioid
                 permissions.Add((Manifest.Permission.Bluetooth, true));
                 permissions.Add((Manifest.Permission.BluetoothAdmin, true));
                 permissions.Add((Manifest.Permission.AccessCoarseLocation, true));
+                if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Q)
+                {
+                    permissions.Add((Manifest.Permission.AccessFineLocation, true));
+                }
                 return permissions.ToArray();
             }
         }
