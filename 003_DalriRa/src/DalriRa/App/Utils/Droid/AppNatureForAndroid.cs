@@ -177,9 +177,8 @@ namespace DalriRa.App.Utils.Droid
             // Result is in dp: screen height minus the status bar height converted from pixels.
             appInfo.Density = current.Resources.DisplayMetrics.Density;
             var statusBarHeight = current.Resources.GetIdentifier("status_bar_height", "dimen", "android");
-            // The density is cast to int before dividing, so 2.75 becomes 2. A 66 px bar then
-            // gives 33, not 24.
-            var statusHeight = current.Resources.GetDimensionPixelSize(statusBarHeight) / (int)appInfo.Density;
+            // The pixel height is divided by the exact density, so a 66 px bar at 2.75 gives 24.
+            var statusHeight = current.Resources.GetDimensionPixelSize(statusBarHeight) / appInfo.Density;
 
             return appInfo.ScreenHeight - statusHeight;
         }
