@@ -75,6 +75,11 @@ namespace Android.Graphics
 
         public bool IsRecycled { get; private set; }
 
+        /// <summary>False for a decoded file, as on a phone; a Canvas draws only on a mutable bitmap.</summary>
+        public bool IsMutable { get; private set; }
+
+        public Bitmap Copy(Config config, bool isMutable) => new Bitmap(Sk.Copy()) { IsMutable = isMutable };
+
         public void Recycle()
         {
             IsRecycled = true;
@@ -96,11 +101,11 @@ namespace Android.Graphics
         {
             var scaled = new SKBitmap(dstWidth, dstHeight);
             src.Sk.ScalePixels(scaled, filter ? SKFilterQuality.Medium : SKFilterQuality.None);
-            return new Bitmap(scaled);
+            return new Bitmap(scaled) { IsMutable = true };
         }
 
         public static Bitmap CreateBitmap(int width, int height, Config config) =>
-            new Bitmap(new SKBitmap(new SKImageInfo(width, height, SKColorType.Bgra8888, SKAlphaType.Premul)));
+            new Bitmap(new SKBitmap(new SKImageInfo(width, height, SKColorType.Bgra8888, SKAlphaType.Premul))) { IsMutable = true };
 
         protected override void Dispose(bool disposing)
         {
@@ -249,7 +254,11 @@ namespace Android.Graphics
 
         public Canvas() { sk = new SKCanvas(new SKBitmap(1, 1)); }
 
-        public Canvas(Bitmap bitmap) { sk = new SKCanvas(bitmap.Sk); }
+        public Canvas(Bitmap bitmap)
+        {
+            if (!bitmap.IsMutable) throw new Java.Lang.IllegalStateException("Immutable bitmap passed to Canvas constructor");
+            sk = new SKCanvas(bitmap.Sk);
+        }
 
         public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint)
         {

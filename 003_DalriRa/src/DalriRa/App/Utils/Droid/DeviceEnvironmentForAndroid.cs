@@ -398,6 +398,10 @@ namespace DalriRa.App.Utils.Droid
 #pragma warning restore CS0618 // 类型或成员已过时
 					}
 				}
+				if (!bitmap.IsMutable)
+				{
+					bitmap = bitmap.Copy(Bitmap.Config.Argb8888, true);
+				}
 				var canvas = new Canvas(bitmap);
 				int QrCodeWidth = bitmap.Width;
 				int QrCodeHeight = bitmap.Height;
