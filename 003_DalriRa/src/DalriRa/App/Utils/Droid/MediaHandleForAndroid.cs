@@ -87,7 +87,7 @@ namespace DalriRa.App.Utils.Droid
 				recorder.Prepare();
 				recorder.Start();
 			}
-			catch (System.IO.IOException ex)
+			catch (Java.IO.IOException ex)
 			{
 				var msg = "method:BeginRecorder, errormsg:" + ex.Message + ",Recorder start throw IOException";
 				Logger.Logger_Error(new System.IO.IOException(msg, ex));
