@@ -4,7 +4,7 @@ using Java.Interop;
 
 namespace Com.Velbevan.Gnssserver
 {
-	[Register ("com/velbevan/gnssserver/ReceiverListener", "", "Com.Velbevan.Gnssserver.IReceiverListenerInvoker")]
+	[Register ("com/velbevan/gnssserver/IReceiverListener", "", "Com.Velbevan.Gnssserver.IReceiverListenerInvoker")]
 	public partial interface IReceiverListener : IJavaObject, IJavaPeerable {
 	}
 }
