@@ -116,6 +116,32 @@ namespace DalriRa.Tests
         }
 
         [Fact]
+        public void PoleWithASwitchButNoSwitchModelIsShared()
+        {
+            var launcher = PagesTests.LoggedIn();
+            PagesTests.CreateZone(launcher, "工程K", "台区K");
+            var surveyId = Zone(launcher, "台区K").SurveyId;
+            ProjectBLL.GetInstance().UpdateServeyState(surveyId, "6");
+            var point = new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 1, Type = "rod", SurveyId = surveyId, RecordState = 1, Latitude = 28.7, Longitude = 115.9 };
+            PointBLL.GetInstance().InsertPointInfo(point, new List<CellModelInfoForPoint>
+            {
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "ID", FormValue = point.Id },
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "ROD_CODE", FormValue = "Z-1" },
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "LONGITUDE_BD09", FormValue = "115.9" },
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "LATITUDE_BD09", FormValue = "28.7" },
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "SWITCHGEAR_TYPE", FormValue = "1" },
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "SWITCHGEAR_STATE", FormValue = "1" },
+            });
+            Phone.Run(() => ((ProjectListPage)launcher.TopPage).viewModel.OnFilterChanged());
+            TapState(launcher, "台区K");
+
+            // the switch's model was left unset: the package is still made and holds the pole
+            using var zip = System.IO.Compression.ZipFile.OpenRead(Share(launcher, "分享工程", "台区K"));
+            using (var data = new StreamReader(zip.GetEntry("surveyData.json").Open()))
+                Assert.Contains("\"HAS_SWITCHGEAR\":\"true\"", data.ReadToEnd().Replace(" ", ""));
+        }
+
+        [Fact]
         public void SharedAttachmentsHoldTheRemarkAndTheReport()
         {
             var launcher = PagesTests.LoggedIn();
