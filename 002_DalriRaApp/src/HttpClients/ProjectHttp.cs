@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using DalriRa.App.Constant;
 using DalriRa.App.CommonUtils;
 using DalriRa.App.Models;
@@ -147,8 +148,8 @@ namespace DalriRa.App.HttpClients
                                 pointInfo.SurveyId = surveyId;
                                 // A missing latitude or longitude converts to 0.0, and a missing
                                 // code converts to 0.
-                                pointInfo.Latitude = Convert.ToDouble(item2["latitude"]?.ToString());
-                                pointInfo.Longitude = Convert.ToDouble(item2["longitude"]?.ToString());
+                                pointInfo.Latitude = Convert.ToDouble((string)item2["latitude"], CultureInfo.InvariantCulture);
+                                pointInfo.Longitude = Convert.ToDouble((string)item2["longitude"], CultureInfo.InvariantCulture);
                                 pointInfo.Type = item2["type"]?.ToString();
                                 pointInfo.Id = item2["pointid"]?.ToString();
                                 pointInfo.Code = Convert.ToInt32(item2["code"]?.ToString());
