@@ -149,5 +149,36 @@ namespace DalriRa.Tests
                 Assert.Equal("p2", conn.ExecuteScalar<string>("select Parent from T_PointInfo where Id='p1'"));
             }
         }
+
+        // On an older database the step that copies a house's line state onto the loop ending at
+        // it leaves alone a loop whose house has no line state.
+        [Fact]
+        public void MigrationKeepsTheLineStateOfALoopToAHouseWithoutOne()
+        {
+            var env = DeviceEnvironmentProxy.GetInstance();
+            string dbFile = env.GetAppDataBaseFileName("old-houses", DalriRa.App.Constant.DbEnum.Survey);
+            using (var conn = new SQLiteConnection(dbFile))
+            {
+                conn.Execute("CREATE TABLE T_PointInfo (Id varchar primary key, Code integer, Type varchar, SurveyId varchar, Parent varchar)");
+                conn.Execute("INSERT INTO T_PointInfo (Id, Code, Type, SurveyId) VALUES ('h1', 1, 'house', 's1'), ('h2', 2, 'house', 's1')");
+                conn.CreateTable<CellModelInfoForPoint>();
+                conn.Insert(new CellModelInfoForPoint { Id = "c1", MainId = "h1", Key = "LINE_STATE", FormValue = "1" });
+                conn.CreateTable<CellModelInfoForSegment>();
+                conn.InsertAll(new List<CellModelInfoForSegment>
+                {
+                    new CellModelInfoForSegment { Id = "l1", MainId = "sg1", Key = "END_ID", FormValue = "h1" },
+                    new CellModelInfoForSegment { Id = "l2", MainId = "sg1", Key = "LINE_STATE", FormValue = "3" },
+                    new CellModelInfoForSegment { Id = "l3", MainId = "sg2", Key = "END_ID", FormValue = "h2" },
+                    new CellModelInfoForSegment { Id = "l4", MainId = "sg2", Key = "LINE_STATE", FormValue = "3" },
+                });
+            }
+
+            Assert.True(new UpdateManager().Update());
+            using (var conn = new SQLiteConnection(dbFile))
+            {
+                Assert.Equal("1", conn.ExecuteScalar<string>("select FormValue from T_CellModelInfoForSegment where Id='l2'"));
+                Assert.Equal("3", conn.ExecuteScalar<string>("select FormValue from T_CellModelInfoForSegment where Id='l4'"));
+            }
+        }
     }
 }
