@@ -15,6 +15,7 @@ namespace DalriRa.App.ContentViews
     public partial class HousePanelView : PointOverview
     {
         private HouseDetailViewModel viewModel;
+        private TapGestureRecognizer parentTapGesture;
         public HousePanelView(BaiduMapViewModel mapViewModel) : base(mapViewModel)
         {
             InitializeComponent();
@@ -123,6 +124,8 @@ namespace DalriRa.App.ContentViews
 
         private void InitParentTapped(PointDetailTypeEnum pointDetailType)
         {
+            ParentSelectedLabel.GestureRecognizers.Remove(parentTapGesture);
+            parentTapGesture = null;
             // In view mode the parent label gets no tap handler, so the parent cannot be changed.
             if (pointDetailType == PointDetailTypeEnum.ViewPointMode) return;
 
@@ -135,6 +138,7 @@ namespace DalriRa.App.ContentViews
                     await UpdateParentValue(selectItem.Key);
                 }));
             };
+            parentTapGesture = tapMaterialRecognizer;
             ParentSelectedLabel.GestureRecognizers.Add(tapMaterialRecognizer);
         }
 
