@@ -16,6 +16,7 @@ namespace DalriRa.App.ContentViews
     public partial class LowCrossarmPanelView : PointOverview
     {
         private LowCrossarmDetailViewModel viewModel;
+        private TapGestureRecognizer parentTapGesture;
         
         public LowCrossarmPanelView(BaiduMapViewModel mapViewModel) : base(mapViewModel)
         {
@@ -131,6 +132,8 @@ namespace DalriRa.App.ContentViews
         
         private void InitParentTapped(PointDetailTypeEnum pointDetailType)
         {
+            ParentSelectedLabel.GestureRecognizers.Remove(parentTapGesture);
+            parentTapGesture = null;
             // In view mode the parent cannot be changed, so no tap handler is attached.
             if (pointDetailType == PointDetailTypeEnum.ViewPointMode)
                 return;
@@ -156,6 +159,7 @@ namespace DalriRa.App.ContentViews
                 });
                 NavigationProxyExtand.GetInstance().PushAsync(page);
             };
+            parentTapGesture = parentSelectedLabelTapGestureRecognizer;
             ParentSelectedLabel.GestureRecognizers.Add(parentSelectedLabelTapGestureRecognizer);
         }
 
