@@ -16,6 +16,7 @@ namespace DalriRa.App.ContentViews
     public partial class RodPanelView : PointOverview
     {
         private RodDetailViewModel viewModel;
+        private TapGestureRecognizer parentTapGesture;
 
         /*************************** Invoke Methods************************/
         
@@ -194,11 +195,14 @@ namespace DalriRa.App.ContentViews
         */
         private void InitParentTapped(PointDetailTypeEnum PointDetailType)
         {
+            (ParentSelectedLabel as View).GestureRecognizers.Remove(parentTapGesture);
+            parentTapGesture = null;
             // In view mode no gesture is attached, so the parent cannot be changed.
             if (PointDetailType == PointDetailTypeEnum.ViewPointMode) return;
 
             TapGestureRecognizer ScaleTapped = new TapGestureRecognizer();
             ScaleTapped.Tapped += ParentSelectedLabel_OnTapped;
+            parentTapGesture = ScaleTapped;
             (ParentSelectedLabel as View).GestureRecognizers.Add(ScaleTapped);
         }
 
