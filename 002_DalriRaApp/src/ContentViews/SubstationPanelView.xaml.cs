@@ -17,6 +17,7 @@ namespace DalriRa.App.ContentViews
 	public partial class SubstationPanelView : PointOverview
     {
         SubstationDetailViewModel viewModel;
+        TapGestureRecognizer parentTapGesture;
 
         public SubstationPanelView(BaiduMapViewModel mapViewModel) :base(mapViewModel)
 		{
@@ -150,6 +151,8 @@ namespace DalriRa.App.ContentViews
 
         private void InitParentTapped(PointDetailTypeEnum pointDetailType)
         {
+            ParentSelectedLabel.GestureRecognizers.Remove(parentTapGesture);
+            parentTapGesture = null;
             // In view mode the parent label stays read-only.
             if (pointDetailType == PointDetailTypeEnum.ViewPointMode)
             {
@@ -163,6 +166,7 @@ namespace DalriRa.App.ContentViews
                     new CustomPicker.CustomPickerDelegate(UpdateParentValue),current);
             };
 
+            parentTapGesture = gestureRecognizer;
             ParentSelectedLabel.GestureRecognizers.Add(gestureRecognizer);
         }
 
