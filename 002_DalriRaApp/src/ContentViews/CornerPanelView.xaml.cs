@@ -16,6 +16,7 @@ namespace DalriRa.App.ContentViews
     public partial class CornerPanelView : PointOverview
     {
         private CornerDetailViewModel viewModel;
+        private TapGestureRecognizer parentTapGesture;
 
         public CornerPanelView(BaiduMapViewModel mapViewModel) : base(mapViewModel)
         {
@@ -171,6 +172,8 @@ namespace DalriRa.App.ContentViews
 
         private void InitParentTapped(PointDetailTypeEnum pointDetailType)
         {
+            this.ParentSelectedLabel.GestureRecognizers.Remove(this.parentTapGesture);
+            this.parentTapGesture = null;
             // In view-only mode the reference label is not tappable.
             if (pointDetailType == PointDetailTypeEnum.ViewPointMode) return;
 
@@ -183,6 +186,7 @@ namespace DalriRa.App.ContentViews
                 CustomPicker.GetInstance().InitCustomPicker(this.GetRelativeLayout(), this.viewModel.pageModel.ParentPicker, UpdateParentValue, labelOption);
             };
 
+            this.parentTapGesture = tapGestureRecognizer;
             ParentSelectedLabel.GestureRecognizers.Add(tapGestureRecognizer);
         }
 
