@@ -17,6 +17,8 @@ namespace DalriRa.App.ContentViews
     public partial class TransformerPanelView : PointOverview
     {
         private TransformerDetailViewModel viewModel;
+        private TapGestureRecognizer mainTowerTap;
+        private TapGestureRecognizer sideTowerTap;
 
         public TransformerPanelView(BaiduMapViewModel mapViewModel) : base(mapViewModel)
         {
@@ -99,17 +101,20 @@ namespace DalriRa.App.ContentViews
 
         private void InitMainSourceTapped()
         {
+            MainTowerSelectdLabel.GestureRecognizers.Remove(mainTowerTap);
             var tap = new TapGestureRecognizer();
             tap.Tapped += (sender, e) =>
             {
                 var selectIndex = viewModel.pageModel.MainTowerIdPicker?.FirstOrDefault(x => x.Key == viewModel.pageModel.transformerDetail.MainRodId)?.Key;
                 CustomPicker.GetInstance().InitCustomPicker(GetRelativeLayout(), viewModel.pageModel.MainTowerIdPicker, UpdateMainSourceValue, selectIndex);
             };
+            mainTowerTap = tap;
             MainTowerSelectdLabel.GestureRecognizers.Add(tap);
         }
 
         private void InitSideSourceTapped()
         {
+            SideTowerSelectdLabel.GestureRecognizers.Remove(sideTowerTap);
             var tap = new TapGestureRecognizer();
             tap.Tapped += (sender, e) =>
             {
@@ -118,6 +123,7 @@ namespace DalriRa.App.ContentViews
                 // ends.
                 CustomPicker.GetInstance().InitCustomPicker(GetRelativeLayout(), viewModel.pageModel.SideTowerSource.FindAll(x => x.Key != viewModel.pageModel.transformerDetail.MainRodId), UpdateSideSourceValue, selectIndex);
             };
+            sideTowerTap = tap;
             SideTowerSelectdLabel.GestureRecognizers.Add(tap);
         }
         public async Task UpdateSideSourceValue(string id)
