@@ -12,6 +12,7 @@ namespace DalriRa.App.FormViews
     public partial class ElectricDetailPage : SurveyBaseContentPage
     {
         public ElectricDetailViewModel viewModel;
+        private TapGestureRecognizer parentTapGesture;
 
         public ElectricDetailPage()
         {
@@ -76,12 +77,14 @@ namespace DalriRa.App.FormViews
         #region 关联点选择
 
         /// <summary>
-        /// Each call adds another recognizer to the label, so repeated loads stack tap handlers.
+        /// Each call replaces the label's previous recognizer, so repeated loads keep one tap handler.
         /// </summary>
         private void InitParentTapped()
         {
+            ParentSelectdLabel.GestureRecognizers.Remove(parentTapGesture);
             TapGestureRecognizer tapGesture = new TapGestureRecognizer();
             tapGesture.Tapped += new EventHandler(OnParentSelectdLabelTapped);
+            parentTapGesture = tapGesture;
             ParentSelectdLabel.GestureRecognizers.Add(tapGesture);
         }
 
