@@ -79,6 +79,8 @@ namespace DalriRa.App.ContentViews
 
         private async void MoreInfoClicked(object param)
         {
+            if (this.viewModel == null)
+                return;
             if (!this.viewModel.pageModel.cableDetail.isExistence)
             {
                 // An unsaved point is checked the same way as on save before the detail page
