@@ -122,6 +122,7 @@ namespace DalriRa.App.ContentViews
 
         private async void MoreInfoClicked(object param)
         {
+            if (viewModel == null) return;
             // Only new corners are checked here; which fields are required depends on the location
             // style.
             if (!viewModel.pageModel.Corner.isExistence)
