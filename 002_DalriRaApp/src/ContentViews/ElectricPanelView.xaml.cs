@@ -81,6 +81,8 @@ namespace DalriRa.App.ContentViews
         public SafeCommand MoreInfoClickedCommand => new SafeCommand(MoreInfoClicked, true);
         private async void MoreInfoClicked(object param)
         {
+            if (viewModel == null)
+                return;
             if (!viewModel.pageModel.ElectricDetailEntity.isExistence)
             {
                 if ("fdLocation".Equals(mapViewModel.mapPageModel.Locationstyle) && (!IsConnectorValid() || !IsDFSValid()))
