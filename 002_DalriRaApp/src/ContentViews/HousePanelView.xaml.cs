@@ -95,6 +95,7 @@ namespace DalriRa.App.ContentViews
 
         private async void MoreInfoClicked(object param)
         {
+            if (viewModel == null) return;
             if (!viewModel.pageModel.House.isExistence)
             {
                 // For a new point placed by pole location, the distance is only recalculated while
