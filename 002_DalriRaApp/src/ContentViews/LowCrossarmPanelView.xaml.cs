@@ -99,6 +99,7 @@ namespace DalriRa.App.ContentViews
 
         private async void MoreInfoClicked(object param)
         {
+            if (viewModel == null) return;
             // Placement is checked only for a new point, with the same rules used when saving from
             // a blank-area tap.
             if (!viewModel.pageModel.LowCrossarm.isExistence)
