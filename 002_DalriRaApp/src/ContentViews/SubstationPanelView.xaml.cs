@@ -107,6 +107,10 @@ namespace DalriRa.App.ContentViews
 
         private async void MoreInfoClicked(object param)
         {
+            if (viewModel == null)
+            {
+                return;
+            }
             // Validation for existing points is skipped, because their placement has already been
             // stored.
             if (!viewModel.pageModel.substation.isExistence)
