@@ -85,6 +85,8 @@ namespace DalriRa.App.ContentViews
         public SafeCommand MoreInfoClickedCommand => new SafeCommand(MoreInfoClicked);
         private async void MoreInfoClicked(object param)
         {
+            if (viewModel == null)
+                return;
             // Full details need the main rod code, so navigation is refused while it is empty.
             if (string.IsNullOrEmpty(viewModel.pageModel.transformerDetail.MainRodCode))
             {
