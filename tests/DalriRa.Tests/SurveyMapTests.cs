@@ -517,6 +517,32 @@ namespace DalriRa.Tests
             provider.Destroy();
         }
 
+        // A receiver chosen on 定位设置 that does not connect (here the phone's Bluetooth is switched off
+        // after the scan found it) is not remembered as the receiver in use.
+        [Fact]
+        public void AReceiverThatFailsToConnectIsNotRemembered()
+        {
+            var (page, _) = OpenZoneWithTwoPoles();
+            AfterTheLastPageChange();
+            Phone.Run(() => page.baiduMapViewModel.LocationSettingCommand.Execute(null));
+            var launcher = new Launcher(Phone.Storage, null);
+            launcher.Run("pick 5 手持站坐标");
+            Assert.True(launcher.WaitFor("选择手持站"), launcher.Screen());
+            Android.Bluetooth.BluetoothAdapter.DefaultAdapter.Disable();
+            try
+            {
+                launcher.Run("pick 8 GNSS Receiver");
+                Phone.Run(() => { });
+                Assert.Null(LocationProvider.GetInstance().GetBluetoothDevice());
+                Assert.DoesNotContain("00:1B:DC:00:00:01", SharedPreferencesProxy.GetInstance().GetFunc("bluetoothDeviceIdentifier") ?? "");
+            }
+            finally
+            {
+                Android.Bluetooth.BluetoothAdapter.DefaultAdapter.Enable();
+                LocationProvider.GetInstance().ResetBluetoothDevice();
+            }
+        }
+
         [Fact]
         public void PointListListsTheZonesPoints()
         {
