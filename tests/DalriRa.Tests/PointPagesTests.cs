@@ -167,6 +167,29 @@ namespace DalriRa.Tests
             Assert.Equal((main.Id, side.Id, "200"), (shown.MainRodId, shown.SubRodId, shown.TransCapacity));
         }
 
+        // The side pole stands elsewhere than when the distance handed to the page was taken: the
+        // transformer page shows the distance between the poles as they stand.
+        [Fact]
+        public void TransformerPageShowsTheDistanceBetweenItsPoles()
+        {
+            var surveyId = OpenZoneOnTheMap();
+            var main = NewPoint("rod", surveyId, 1, 28.7);
+            var side = NewPoint("rod", surveyId, 2, 28.7002);
+            foreach (var pole in new[] { main, side })
+            {
+                var rod = RodBLL.GetInstance().GetRodDetailByMainId(pole);
+                (rod.MainId, rod.RodCode) = (pole.Id, "Z-" + pole.Code);
+                RodBLL.GetInstance().SavePointAndSegment(rod, pole, new List<LoopDetail>());
+            }
+            MapBaseViewModel.CurrentPoint = NewPoint("transformer", surveyId, 3, 28.7001);
+            var page = new TransformerDetailPage { mainTowerId = main.Id, sideTowerId = side.Id, distance = "11", PointDetailTypeEnum = PointDetailTypeEnum.SinglePointMode };
+            page.SendAppearing();
+
+            var between = DalriRa.App.CommonUtils.CoordinateUtils.CalCoodinateDistance(
+                new Xamarin.Forms.CaltadexMap.Coordinate(main.Latitude, main.Longitude), new Xamarin.Forms.CaltadexMap.Coordinate(side.Latitude, side.Longitude));
+            Assert.Equal(between.ToString(), page.viewModel.pageModel.transformerDetail.Distance);
+        }
+
         [Fact]
         public void FeatureAttributesAreEnteredSavedAndShownAgain()
         {
