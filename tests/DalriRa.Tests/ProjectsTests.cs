@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Android.App;
 using DalriRa.App.BLL;
 using DalriRa.App.FormViews;
@@ -83,6 +84,32 @@ namespace DalriRa.Tests
             PagesTests.TapLater(launcher, "批量创建");
             launcher.Run("tap 确定");
             Assert.True(launcher.WaitFor("台区M"), launcher.Screen());
+        }
+
+        // A notice such as 批量创建 shows, closed by a tap on the dimmed screen around it: the caller's wait ends
+        // with "no", and a later notice shows again.
+        [Fact]
+        public void NoticeClosedByTappingOutsideAnswersNo()
+        {
+            var launcher = PagesTests.LoggedIn();
+            Task<bool> Notice(string message)
+            {
+                Task<bool> answer = null;
+                Android.App.Phone.Run(() => answer = DalriRa.App.UIControlViews.NotifyAndConfirmPrompt.GetInstance().InitCustomPicker(message));
+                return answer;
+            }
+            void TapOutside() => Android.App.Phone.Run(() => DalriRa.App.Gestures.GestureHandler.Tap(MapTestsBase.Tree(launcher.TopPage)
+                .OfType<DalriRa.App.UIControlViews.PromptBoxRelativeLayout>().Single().Children.OfType<DalriRa.App.UIControlViews.ViewGestures>().Single()));
+
+            var first = Notice("请选择填写好的批量创建模板");
+            TapOutside();
+            Assert.True(first.Wait(5000));
+            Assert.False(first.Result);
+
+            var second = Notice("请选择填写好的批量创建模板");
+            Assert.False(second.IsCompleted);
+            TapOutside();
+            Assert.True(second.Wait(5000));
         }
 
         [Fact]
