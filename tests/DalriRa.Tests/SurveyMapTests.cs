@@ -439,6 +439,29 @@ namespace DalriRa.Tests
             Assert.Equal("3", PointBLL.GetInstance().GetCellModelByMainId(MapBaseViewModel.CurrentPoint.Id).Single(x => x.Key == "SORT_MODE").FormValue);
         }
 
+        // A point form's line rows where the metadata links a row's options to the choice in the row above: a
+        // choice with no linked options leaves the row empty, and the next choice fills it again.
+        [Fact]
+        public void LinkedLineRowEmptiedByAChoiceIsFilledByTheNextChoice()
+        {
+            var rows = new DalriRa.App.UIControlViews.LinkageStackLayout(0);
+            Phone.Run(() => rows.ItemsSource = new List<DalriRa.App.UIControlViews.LinkageModel>
+            {
+                new DalriRa.App.UIControlViews.LinkageModel(new DalriRa.App.UIControlViews.LineModel("电压等级", "LINE_VOLTAGE", "DYDJ"), new List<PullDownListEntity>
+                    { new PullDownListEntity { Key = "1", Value = "10kV" }, new PullDownListEntity { Key = "2", Value = "0.4kV" } }),
+                new DalriRa.App.UIControlViews.LinkageModel(new DalriRa.App.UIControlViews.LineModel("线路型号", "LINE_MODEL", "XLJH"), new List<PullDownListEntity>
+                    { new PullDownListEntity { Key = "1", Value = "JKLYJ-10-70", ParentCode = "DYDJ", ParentValue = "1" } }),
+            });
+            var pickers = rows.Children.Cast<DalriRa.App.UIControlViews.LinkageRelativeLayout>().Select(x => x.stackItemLayout.picker).ToList();
+
+            Phone.Run(() => pickers[0].SelectedIndex = 0);
+            Assert.Equal("1", pickers[1].SelectedItem);
+            Phone.Run(() => pickers[0].SelectedIndex = 1);
+            Assert.Empty(pickers[1].Items);
+            Phone.Run(() => pickers[0].SelectedIndex = 0);
+            Assert.Equal(new[] { "JKLYJ-10-70" }, pickers[1].Items);
+        }
+
         // A house placed by 罗盘 through its panel: the 档距 typed in the panel places it that far along the phone's
         // heading, and 更多 takes it to its page.
         [Fact]
