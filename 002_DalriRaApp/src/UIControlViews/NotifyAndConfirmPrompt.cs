@@ -14,8 +14,8 @@ namespace DalriRa.App.UIControlViews
     {
         /// <summary>
         /// Set when a dialog is opened and cleared only when the box's IsVisible turns false, so a
-        /// second call made while a dialog is up resolves to false at once instead of stacking
-        /// another dialog.
+        /// second call made on the same layout while a dialog is up resolves to false at once
+        /// instead of stacking another dialog.
         /// </summary>
         private bool isLocked = false;
 
@@ -84,8 +84,14 @@ namespace DalriRa.App.UIControlViews
             var taskRetFalse = new TaskCompletionSource<bool>();
             if (isLocked)
             {
-                taskRetFalse.TrySetResult(false);
-                return await taskRetFalse.Task;
+                // A dialog left open on another layout (e.g. on a page the user has left) is
+                // closed, which releases the lock, instead of refusing every later call.
+                if (relativeLayout == parentRelativeLayout)
+                {
+                    taskRetFalse.TrySetResult(false);
+                    return await taskRetFalse.Task;
+                }
+                PromptBoxCloseHandle();
             }
             isLocked = true;
             action = pickerDelegate;
