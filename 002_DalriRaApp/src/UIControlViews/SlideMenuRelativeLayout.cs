@@ -257,6 +257,10 @@ namespace DalriRa.App.UIControlViews
                     SetValue(RightPanelProperty, value);
                     return;
                 }
+                if (value == null)
+                {
+                    return;
+                }
                 // The panel sits at X = parent.Width, just past the right edge, and ShowRightPanel
                 // moves it left by RightPanelWidth. Example: on a 400-wide parent with width 150,
                 // it ends at 250 to 400. Width 0 makes it as wide as the parent.
