@@ -155,6 +155,33 @@ namespace DalriRa.Tests
             Assert.Equal(("N7#", "N8#"), (span.StartCode, span.EndCode));
         }
 
+        // A start number typed in full-width digits (a Chinese input method) is refused with the message, nothing renumbered.
+        [Fact]
+        public void FullWidthStartNumberIsRefused()
+        {
+            var (page, points) = SurveyMapTests.OpenZoneWithTwoPoles(true);
+            var shown = new List<string>();
+            Action<string, string> log = (kind, text) => shown.Add(kind + ": " + text);
+            Phone.Shown += log;
+
+            TapMenu(page, "编号设置");
+            Phone.Run(() => PinOf(page, points[0]).SendClicked());
+            Phone.Run(() => PinOf(page, points[1]).SendClicked());
+            Phone.Run(() =>
+            {
+                var entries = Tree(page.lazySetCodesRiseView.Value).OfType<Entry>().ToList();
+                entries.Single(x => x.Placeholder == "请输入编号前缀").Text = "N";
+                entries.Single(x => x.Placeholder == "请输入起始编号").Text = "７";
+            });
+            Tap(page.lazySetCodesRiseView.Value, "确定");
+            Phone.Run(() => { });
+            Phone.Shown -= log;
+
+            Assert.Contains(shown, x => x.Contains("起始编号需为非负整数"));
+            Assert.Equal(new[] { "Z-1", "Z-2" }, points.Select(x => RodBLL.GetInstance().GetRodDetailByMainId(x).RodCode));
+            Assert.True(page.baiduMapViewModel.mapPageModel.IsSetCodesMode);
+        }
+
         [Fact]
         public void WiresSetOnASpanAreStored()
         {
