@@ -130,7 +130,7 @@ namespace DalriRa.Tests
 
         // A zone to be surveyed (state 5) within 500 m, with two poles, opened on the map the way
         // ProjectListPage.DataItemTapped opens it.
-        internal static (BaiduMapPage page, List<PointInfo> points) OpenZoneWithTwoPoles(bool connected = false)
+        internal static (BaiduMapPage page, List<PointInfo> points) OpenZoneWithTwoPoles(bool connected = false, string state = "5")
         {
             var zone = new ZoneInfo { Id = Guid.NewGuid().ToString("N"), Checked = true, ProjectId = Guid.NewGuid().ToString("N"), ProjectType = 1 };
             var survey = new SurveyInfo { Id = Guid.NewGuid().ToString("N"), Checked = 1, ZoneId = zone.Id };
@@ -139,7 +139,7 @@ namespace DalriRa.Tests
             CellModelInfoForZoneDao.Instance().InsertAll(new List<CellModelInfoForZone>
             {
                 Cell(zone.Id, "ID", zone.Id), Cell(zone.Id, "NAME", "一号台区"), Cell(zone.Id, "MOVING_RANGE", "500"),
-                Cell(survey.Id, "ID", survey.Id), Cell(survey.Id, "PROJECT_ID", zone.Id), Cell(survey.Id, "STATE", "5", "KCZT"), Cell(survey.Id, "COORD_TYPE", "0"),
+                Cell(survey.Id, "ID", survey.Id), Cell(survey.Id, "PROJECT_ID", zone.Id), Cell(survey.Id, "STATE", state, "KCZT"), Cell(survey.Id, "COORD_TYPE", "0"),
             });
             var points = new List<PointInfo>
             {
@@ -400,6 +400,29 @@ namespace DalriRa.Tests
             Assert.Equal(points[1].Id, page.selectedPin.Info.Id);
             Assert.True(page.lazyRodPanelView.IsValueCreated);
             Assert.Contains(page.lazyRodPanelView.Value, page.parentView.Children);
+        }
+
+        // On a zone only to be viewed (submitted), a tapped feature shows its details and the next pin tapped is taken.
+        [Fact]
+        public void PinTappedAfterAFeatureIsTaken()
+        {
+            var (page, points) = OpenZoneWithTwoPoles(false, "1");
+            var feature = new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 3, Type = "feature", SurveyId = points[0].SurveyId, RecordState = 1, Latitude = 28.7002, Longitude = 115.981 };
+            PointBLL.GetInstance().InsertPointInfo(feature, new List<CellModelInfoForPoint>
+            {
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = feature.Id, Key = "ID", FormValue = feature.Id },
+            });
+            Phone.Run(() => page.baiduMapViewModel.SelectNormalSurveyCommand.Execute(null));
+            for (int i = 0; i < 200 && !page.MapView.Pins.Any(x => x.Info?.Id == feature.Id); i++) Thread.Sleep(20);
+            Assert.False(page.ZoneInfoParamIn.SurveyEnable);
+
+            Phone.Run(() => page.MapView.SendTap(new Coordinate(feature.Latitude, feature.Longitude)));
+            Phone.Run(() => { });
+            Assert.Equal(feature.Id, page.selectedPin.Info.Id);
+            Phone.Run(() => page.MapView.SendTap(new Coordinate(points[1].Latitude, points[1].Longitude)));
+            Phone.Run(() => { });
+
+            Assert.Equal(points[1].Id, page.selectedPin.Info.Id);
         }
 
         // The panel of a new pole under one with two 10 kV circuits: its 排列方式 follows the count of 10 kV circuits as a
