@@ -410,7 +410,7 @@ namespace DalriRa.App.ViewModels
                 if (IsSyncSurvey && !pageModel.LowCrossarm.isExistence && (pageModel.LowCrossarm.CrossarmState == "2" || pageModel.LowCrossarm.CrossarmState == "3"))
                 {
                     //取消状态也檢查是否重復
-                    pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, CurrentPoint, 0);
+                    pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo { Id = CurrentPoint.Id, Latitude = double.Parse(pageModel.LowCrossarm.Latitude), Longitude = double.Parse(pageModel.LowCrossarm.Longitude) }, 0);
                     if (pointInfoList != null && pointInfoList.Count > 0)
                     {
                         AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点"));
