@@ -81,9 +81,13 @@ namespace DalriRa.App.ViewModels
                 }
 
                 // The current point's Id is passed in, which lets the lookup leave this point out
-                // of the duplicate check. Latitude and Longitude are parsed before ValidationDatas
-                // runs, so text that is not a number throws here and ends up in the catch below,
-                // not in a validation message.
+                // of the duplicate check. Text that is not a number is left to ValidationDatas,
+                // which shows the message for it.
+                if (!double.TryParse(pageModel.Rod.Latitude, out _) || !double.TryParse(pageModel.Rod.Longitude, out _))
+                {
+                    ValidationDatas(pageModel.Rod);
+                    return;
+                }
                 List<PointInfo> pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId,
                     new PointInfo()
                     {
