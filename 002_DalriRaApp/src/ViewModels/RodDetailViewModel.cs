@@ -104,7 +104,14 @@ namespace DalriRa.App.ViewModels
                 //同步测量逻辑：当定新建界面位的电杆，校验是否存在现状线路和存在点位
                 if (IsSyncSurvey && !pageModel.Rod.isExistence && (pageModel.Rod.RodState == "2" || pageModel.Rod.RodState == "3"))
                 {
-                    pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, CurrentPoint, 0);
+                    pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId,
+                        new PointInfo()
+                        {
+                            Id = CurrentPoint.Id,
+                            Latitude = double.Parse(pageModel.Rod.Latitude),
+                            Longitude = double.Parse(pageModel.Rod.Longitude)
+                        },
+                        0);
                     if (pointInfoList != null && pointInfoList.Count > 0)
                     {
                         AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点", false));
