@@ -587,7 +587,7 @@ namespace DalriRa.App.ViewModels
                 // ReformFlag 0, because it is copied there below.
                 if (IsSyncSurvey && !pageModel.substation.isExistence)
                 {
-                    pointInfos = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, CurrentPoint, 0);
+                    pointInfos = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo { Id = CurrentPoint.Id, Latitude = double.Parse(pageModel.substation.Latitude), Longitude = double.Parse(pageModel.substation.Longitude) }, 0);
                     if (pointInfos != null && pointInfos.Count > 0)
                     {
                         AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点", false));
