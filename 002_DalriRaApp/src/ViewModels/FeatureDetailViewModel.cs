@@ -441,12 +441,11 @@ namespace DalriRa.App.ViewModels
                     return;
                 }
 
-                // For a new point in a sync survey, the check also runs against CurrentPoint's
-                // stored coordinates. Those are still the original ones here, because the form
-                // values are copied into CurrentPoint only further down.
+                // For a new point in a sync survey, the check also runs at the typed coordinates,
+                // because the form values are copied into CurrentPoint only further down.
                 if (IsSyncSurvey && !pageModel.Feature.isExistence)
                 {
-                    pointList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, CurrentPoint);
+                    pointList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo() { Id = CurrentPoint.Id, Latitude = Double.Parse(pageModel.Feature.Latitude), Longitude = Double.Parse(pageModel.Feature.Longitude) });
                     if (pointList != null && pointList.Count > 0)
                     {
                         AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点"));
