@@ -597,6 +597,11 @@ namespace DalriRa.App.ViewModels
                 }
 
                 //judge the current coordinate repeat or not.
+                if (!Double.TryParse(pageModel.cableDetail.Latitude, out _) || !Double.TryParse(pageModel.cableDetail.Longitude, out _))
+                {
+                    ValidationDatas(pageModel.cableDetail, pageModel.passageDetail);
+                    return;
+                }
                 var pinlist = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo() { Id = CurrentPoint.Id, Latitude = Double.Parse(pageModel.cableDetail.Latitude), Longitude = Double.Parse(pageModel.cableDetail.Longitude)},CurrentPoint.ReformFlag);
                 if (pinlist != null && pinlist.Count > 0)
                 {
