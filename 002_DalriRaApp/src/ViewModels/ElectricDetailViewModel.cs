@@ -977,6 +977,10 @@ namespace DalriRa.App.ViewModels
                 {
                     GetNewLoopDetailList();
                 }
+                else if (pageModel.PassageItemsList == null)
+                {
+                    pageModel.PassageItemsList = _passageBll.GetLinkageDataByPassages(pageModel.passageDetail, pageModel.PassageModels);
+                }
                 pageModel.ElectricDetailEntity.LoopNumber = pageModel.LinkageItemsList.Count.ToString();
             }
         }
