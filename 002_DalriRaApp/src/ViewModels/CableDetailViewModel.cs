@@ -890,6 +890,10 @@ namespace DalriRa.App.ViewModels
                 {
                     GetNewLoopDetailList();
                 }
+                else if (pageModel.PassageItemsList == null)
+                {
+                    pageModel.PassageItemsList = _passageBll.GetLinkageDataByPassages(pageModel.passageDetail, pageModel.PassageModels);
+                }
                 pageModel.cableDetail.LoopNumber = pageModel.LinkageItemsList.Count.ToString();
             }
         }
