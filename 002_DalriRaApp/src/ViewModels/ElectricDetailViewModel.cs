@@ -605,10 +605,8 @@ namespace DalriRa.App.ViewModels
                         bMapPage.IsFinishedLoadData = false;
                         //处理线性表
                         var coordinate = new Coordinate(CurrentPoint.Latitude, CurrentPoint.Longitude);
-                        // loopDetailList[0] is read here, so batch placement assumes the line form
-                        // yields at least one loop; an empty list throws inside the main-thread
-                        // callback, after the points and segments have already been saved.
-                        BatchDrawMapOverlays(pointInfoList, cellModelForPointList, coordinate, loopDetailList[0].LineVoltage, null);
+                        // The first loop, when present, supplies the line voltage.
+                        BatchDrawMapOverlays(pointInfoList, cellModelForPointList, coordinate, loopDetailList.FirstOrDefault()?.LineVoltage, null);
 
                         if (bMapPage.baiduMapViewModel.mapPageModel.IsShowSpanView)
                         {
