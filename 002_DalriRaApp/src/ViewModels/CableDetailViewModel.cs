@@ -539,9 +539,8 @@ namespace DalriRa.App.ViewModels
 
                         Coordinate coordinate = new Coordinate(CurrentPoint.Latitude, CurrentPoint.Longitude);
 
-                        // The line voltage comes from the first loop, so the batch path needs at
-                        // least one loop row here.
-                        BatchDrawMapOverlays(pointInfoList, cellModelForPointList, coordinate, loopDetailList[0].LineVoltage);
+                        // The line voltage comes from the first loop row, when present.
+                        BatchDrawMapOverlays(pointInfoList, cellModelForPointList, coordinate, loopDetailList.FirstOrDefault()?.LineVoltage);
 
                         if (bMapPage.baiduMapViewModel.mapPageModel.IsShowSpanView)
                         {
