@@ -624,9 +624,8 @@ namespace DalriRa.App.ViewModels
                         //解外部事件订阅，减少性能消耗
                         bMapPage.IsFinishedLoadData = false;
                         Coordinate start = new Coordinate(CurrentPoint.Latitude, CurrentPoint.Longitude);
-                        // Uses the voltage of the first segment, so at least one segment is
-                        // required.
-                        BatchDrawMapOverlays(pointInfoList, cellModelForPointList, start, loopDetailList[0].LineVoltage);
+                        // Uses the voltage of the first segment, when present.
+                        BatchDrawMapOverlays(pointInfoList, cellModelForPointList, start, loopDetailList.FirstOrDefault()?.LineVoltage);
                         //设置中心点
                         LastPoint = pointInfoList.Last();
                         bMapPage.IsFinishedLoadData = true;
