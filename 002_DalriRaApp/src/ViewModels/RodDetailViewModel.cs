@@ -1089,9 +1089,8 @@ namespace DalriRa.App.ViewModels
                         {
                             bool isShowSwitchIcon = isOpenSwitchEquip && pageModel.Rod.Switchgear != "0";
                             string iconType = isShowSwitchIcon ? pageModel.Rod.Switchgear : pageModel.Rod.RodType;
-                            // Only the first segment's voltage is used for drawing, so there must
-                            // be at least one segment row.
-                            BatchDrawMapOverlays(pointInfoList, cellModelForPointList, newplanStartCoordinate, loopDetailList[0].LineVoltage, iconType, isShowSwitchIcon);
+                            // Only the first segment's voltage, when present, is used for drawing.
+                            BatchDrawMapOverlays(pointInfoList, cellModelForPointList, newplanStartCoordinate, loopDetailList.FirstOrDefault()?.LineVoltage, iconType, isShowSwitchIcon);
                         }
 
 
