@@ -201,5 +201,22 @@ namespace DalriRa.Tests
             Assert.True(launcher.WaitFor("扫码台区"), launcher.Screen());
             Assert.Contains("# 扫码工程", launcher.Screen());
         }
+
+        [Fact]
+        public void QrCodeHoldingNoZoneIsAskedAboutWithoutACrash()
+        {
+            var launcher = PagesTests.LoggedIn();
+            // a /listDetail reply without zones, gzipped and base64 encoded as the QR code carries it
+            var gzipped = new MemoryStream();
+            using (var gzip = new System.IO.Compression.GZipStream(gzipped, System.IO.Compression.CompressionMode.Compress))
+                gzip.Write(System.Text.Encoding.UTF8.GetBytes("{'data':[]}"));
+
+            PagesTests.TapLater(launcher, "扫一扫");
+            var shown = launcher.Run("scan " + Convert.ToBase64String(gzipped.ToArray()));
+            Assert.True(launcher.WaitFor("是否获取工程"), launcher.Screen());
+            Assert.DoesNotContain("(crash)", shown + string.Join("\n", launcher.TakeShown()));
+            launcher.Run("answer 取消");
+            Assert.True(launcher.WaitFor("[分享工程]"), launcher.Screen());
+        }
     }
 }
