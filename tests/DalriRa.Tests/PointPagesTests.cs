@@ -271,6 +271,28 @@ namespace DalriRa.Tests
             Assert.Equal((rod.Id, "东岗变"), (shown.Parent, shown.SubstationName));
         }
 
+        [Fact]
+        public void SubstationWhoseParentIsSetToRootAndBackIsSaved()
+        {
+            var surveyId = OpenZoneOnTheMap();
+            var rod = NewPoint("rod", surveyId, 0, 28.79);
+            Assert.True(SaveRod(rod));
+            var point = NewPoint("substation", surveyId, 0, 28.7901);
+            MapBaseViewModel.CurrentPoint = point;
+            var page = new SubstationDetailViewModel(rod.Id, null, PointDetailTypeEnum.SinglePointMode);
+            page.pageModel.substation.SubstationName = "西岗变";
+            PickFirstChoices(page.pageModel.passageDetail, page.pageModel.LinkageItemsList, page.pageModel.PassageItemsList);
+            // the parent picked as the root, then the pole again
+            page.pageModel.substation.Parent = "0";
+            page.ParentIdChanged();
+            page.pageModel.substation.Parent = rod.Id;
+            page.ParentIdChanged();
+            PickFirstChoices(page.pageModel.passageDetail, page.pageModel.PassageItemsList);
+            bool saved = false;
+            page.SubmitCommand.Execute(new Next(r => saved = r));
+            Assert.True(saved);
+        }
+
         // The low crossarm's loops are built when its page appears (LoadData → ParentIdChanged).
         [Fact]
         public void LowCrossarmAttributesAreEnteredSavedAndShownAgain()
