@@ -167,6 +167,29 @@ namespace DalriRa.Tests
             Assert.Equal((main.Id, side.Id, "200"), (shown.MainRodId, shown.SubRodId, shown.TransCapacity));
         }
 
+        // The side pole stands elsewhere than when the distance handed to the page was taken: the
+        // transformer page shows the distance between the poles as they stand.
+        [Fact]
+        public void TransformerPageShowsTheDistanceBetweenItsPoles()
+        {
+            var surveyId = OpenZoneOnTheMap();
+            var main = NewPoint("rod", surveyId, 1, 28.7);
+            var side = NewPoint("rod", surveyId, 2, 28.7002);
+            foreach (var pole in new[] { main, side })
+            {
+                var rod = RodBLL.GetInstance().GetRodDetailByMainId(pole);
+                (rod.MainId, rod.RodCode) = (pole.Id, "Z-" + pole.Code);
+                RodBLL.GetInstance().SavePointAndSegment(rod, pole, new List<LoopDetail>());
+            }
+            MapBaseViewModel.CurrentPoint = NewPoint("transformer", surveyId, 3, 28.7001);
+            var page = new TransformerDetailPage { mainTowerId = main.Id, sideTowerId = side.Id, distance = "11", PointDetailTypeEnum = PointDetailTypeEnum.SinglePointMode };
+            page.SendAppearing();
+
+            var between = DalriRa.App.CommonUtils.CoordinateUtils.CalCoodinateDistance(
+                new Xamarin.Forms.CaltadexMap.Coordinate(main.Latitude, main.Longitude), new Xamarin.Forms.CaltadexMap.Coordinate(side.Latitude, side.Longitude));
+            Assert.Equal(between.ToString(), page.viewModel.pageModel.transformerDetail.Distance);
+        }
+
         [Fact]
         public void FeatureAttributesAreEnteredSavedAndShownAgain()
         {
@@ -246,6 +269,28 @@ namespace DalriRa.Tests
             var shown = new SubstationDetailViewModel(rod.Id, null, PointDetailTypeEnum.SinglePointMode).pageModel.substation;
             Assert.True(shown.isExistence);
             Assert.Equal((rod.Id, "东岗变"), (shown.Parent, shown.SubstationName));
+        }
+
+        [Fact]
+        public void SubstationWhoseParentIsSetToRootAndBackIsSaved()
+        {
+            var surveyId = OpenZoneOnTheMap();
+            var rod = NewPoint("rod", surveyId, 0, 28.79);
+            Assert.True(SaveRod(rod));
+            var point = NewPoint("substation", surveyId, 0, 28.7901);
+            MapBaseViewModel.CurrentPoint = point;
+            var page = new SubstationDetailViewModel(rod.Id, null, PointDetailTypeEnum.SinglePointMode);
+            page.pageModel.substation.SubstationName = "西岗变";
+            PickFirstChoices(page.pageModel.passageDetail, page.pageModel.LinkageItemsList, page.pageModel.PassageItemsList);
+            // the parent picked as the root, then the pole again
+            page.pageModel.substation.Parent = "0";
+            page.ParentIdChanged();
+            page.pageModel.substation.Parent = rod.Id;
+            page.ParentIdChanged();
+            PickFirstChoices(page.pageModel.passageDetail, page.pageModel.PassageItemsList);
+            bool saved = false;
+            page.SubmitCommand.Execute(new Next(r => saved = r));
+            Assert.True(saved);
         }
 
         // The low crossarm's loops are built when its page appears (LoadData → ParentIdChanged).

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Android.App;
 using DalriRa.App.BLL;
 using DalriRa.App.FormViews;
@@ -85,6 +86,32 @@ namespace DalriRa.Tests
             Assert.True(launcher.WaitFor("台区M"), launcher.Screen());
         }
 
+        // A notice such as 批量创建 shows, closed by a tap on the dimmed screen around it: the caller's wait ends
+        // with "no", and a later notice shows again.
+        [Fact]
+        public void NoticeClosedByTappingOutsideAnswersNo()
+        {
+            var launcher = PagesTests.LoggedIn();
+            Task<bool> Notice(string message)
+            {
+                Task<bool> answer = null;
+                Android.App.Phone.Run(() => answer = DalriRa.App.UIControlViews.NotifyAndConfirmPrompt.GetInstance().InitCustomPicker(message));
+                return answer;
+            }
+            void TapOutside() => Android.App.Phone.Run(() => DalriRa.App.Gestures.GestureHandler.Tap(MapTestsBase.Tree(launcher.TopPage)
+                .OfType<DalriRa.App.UIControlViews.PromptBoxRelativeLayout>().Single().Children.OfType<DalriRa.App.UIControlViews.ViewGestures>().Single()));
+
+            var first = Notice("请选择填写好的批量创建模板");
+            TapOutside();
+            Assert.True(first.Wait(5000));
+            Assert.False(first.Result);
+
+            var second = Notice("请选择填写好的批量创建模板");
+            Assert.False(second.IsCompleted);
+            TapOutside();
+            Assert.True(second.Wait(5000));
+        }
+
         [Fact]
         public void ZoneIsFinishedAndReopened()
         {
@@ -113,6 +140,32 @@ namespace DalriRa.Tests
             var screen = launcher.Screen();
             Assert.Contains("台区P | [", screen);
             Assert.True(ProjectBLL.GetInstance().IsExistPointBySurveyId(Zone(launcher, "台区P（1）").SurveyId), screen);
+        }
+
+        [Fact]
+        public void PoleWithASwitchButNoSwitchModelIsShared()
+        {
+            var launcher = PagesTests.LoggedIn();
+            PagesTests.CreateZone(launcher, "工程K", "台区K");
+            var surveyId = Zone(launcher, "台区K").SurveyId;
+            ProjectBLL.GetInstance().UpdateServeyState(surveyId, "6");
+            var point = new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 1, Type = "rod", SurveyId = surveyId, RecordState = 1, Latitude = 28.7, Longitude = 115.9 };
+            PointBLL.GetInstance().InsertPointInfo(point, new List<CellModelInfoForPoint>
+            {
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "ID", FormValue = point.Id },
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "ROD_CODE", FormValue = "Z-1" },
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "LONGITUDE_BD09", FormValue = "115.9" },
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "LATITUDE_BD09", FormValue = "28.7" },
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "SWITCHGEAR_TYPE", FormValue = "1" },
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = "SWITCHGEAR_STATE", FormValue = "1" },
+            });
+            Phone.Run(() => ((ProjectListPage)launcher.TopPage).viewModel.OnFilterChanged());
+            TapState(launcher, "台区K");
+
+            // the switch's model was left unset: the package is still made and holds the pole
+            using var zip = System.IO.Compression.ZipFile.OpenRead(Share(launcher, "分享工程", "台区K"));
+            using (var data = new StreamReader(zip.GetEntry("surveyData.json").Open()))
+                Assert.Contains("\"HAS_SWITCHGEAR\":\"true\"", data.ReadToEnd().Replace(" ", ""));
         }
 
         [Fact]
@@ -147,6 +200,23 @@ namespace DalriRa.Tests
             launcher.Run("answer 确定");
             Assert.True(launcher.WaitFor("扫码台区"), launcher.Screen());
             Assert.Contains("# 扫码工程", launcher.Screen());
+        }
+
+        [Fact]
+        public void QrCodeHoldingNoZoneIsAskedAboutWithoutACrash()
+        {
+            var launcher = PagesTests.LoggedIn();
+            // a /listDetail reply without zones, gzipped and base64 encoded as the QR code carries it
+            var gzipped = new MemoryStream();
+            using (var gzip = new System.IO.Compression.GZipStream(gzipped, System.IO.Compression.CompressionMode.Compress))
+                gzip.Write(System.Text.Encoding.UTF8.GetBytes("{'data':[]}"));
+
+            PagesTests.TapLater(launcher, "扫一扫");
+            var shown = launcher.Run("scan " + Convert.ToBase64String(gzipped.ToArray()));
+            Assert.True(launcher.WaitFor("是否获取工程"), launcher.Screen());
+            Assert.DoesNotContain("(crash)", shown + string.Join("\n", launcher.TakeShown()));
+            launcher.Run("answer 取消");
+            Assert.True(launcher.WaitFor("[分享工程]"), launcher.Screen());
         }
     }
 }

@@ -130,7 +130,7 @@ namespace DalriRa.Tests
 
         // A zone to be surveyed (state 5) within 500 m, with two poles, opened on the map the way
         // ProjectListPage.DataItemTapped opens it.
-        internal static (BaiduMapPage page, List<PointInfo> points) OpenZoneWithTwoPoles(bool connected = false)
+        internal static (BaiduMapPage page, List<PointInfo> points) OpenZoneWithTwoPoles(bool connected = false, string state = "5")
         {
             var zone = new ZoneInfo { Id = Guid.NewGuid().ToString("N"), Checked = true, ProjectId = Guid.NewGuid().ToString("N"), ProjectType = 1 };
             var survey = new SurveyInfo { Id = Guid.NewGuid().ToString("N"), Checked = 1, ZoneId = zone.Id };
@@ -139,7 +139,7 @@ namespace DalriRa.Tests
             CellModelInfoForZoneDao.Instance().InsertAll(new List<CellModelInfoForZone>
             {
                 Cell(zone.Id, "ID", zone.Id), Cell(zone.Id, "NAME", "一号台区"), Cell(zone.Id, "MOVING_RANGE", "500"),
-                Cell(survey.Id, "ID", survey.Id), Cell(survey.Id, "PROJECT_ID", zone.Id), Cell(survey.Id, "STATE", "5", "KCZT"), Cell(survey.Id, "COORD_TYPE", "0"),
+                Cell(survey.Id, "ID", survey.Id), Cell(survey.Id, "PROJECT_ID", zone.Id), Cell(survey.Id, "STATE", state, "KCZT"), Cell(survey.Id, "COORD_TYPE", "0"),
             });
             var points = new List<PointInfo>
             {
@@ -402,6 +402,29 @@ namespace DalriRa.Tests
             Assert.Contains(page.lazyRodPanelView.Value, page.parentView.Children);
         }
 
+        // On a zone only to be viewed (submitted), a tapped feature shows its details and the next pin tapped is taken.
+        [Fact]
+        public void PinTappedAfterAFeatureIsTaken()
+        {
+            var (page, points) = OpenZoneWithTwoPoles(false, "1");
+            var feature = new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 3, Type = "feature", SurveyId = points[0].SurveyId, RecordState = 1, Latitude = 28.7002, Longitude = 115.981 };
+            PointBLL.GetInstance().InsertPointInfo(feature, new List<CellModelInfoForPoint>
+            {
+                new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = feature.Id, Key = "ID", FormValue = feature.Id },
+            });
+            Phone.Run(() => page.baiduMapViewModel.SelectNormalSurveyCommand.Execute(null));
+            for (int i = 0; i < 200 && !page.MapView.Pins.Any(x => x.Info?.Id == feature.Id); i++) Thread.Sleep(20);
+            Assert.False(page.ZoneInfoParamIn.SurveyEnable);
+
+            Phone.Run(() => page.MapView.SendTap(new Coordinate(feature.Latitude, feature.Longitude)));
+            Phone.Run(() => { });
+            Assert.Equal(feature.Id, page.selectedPin.Info.Id);
+            Phone.Run(() => page.MapView.SendTap(new Coordinate(points[1].Latitude, points[1].Longitude)));
+            Phone.Run(() => { });
+
+            Assert.Equal(points[1].Id, page.selectedPin.Info.Id);
+        }
+
         // The panel of a new pole under one with two 10 kV circuits: its 排列方式 follows the count of 10 kV circuits as a
         // circuit's voltage changes, and the linking rules narrow its height by that count; saved and reopened on its
         // panel, the pole keeps its arrangement, and a save keeps it.
@@ -437,6 +460,29 @@ namespace DalriRa.Tests
             Assert.Equal("3", reopened.pageModel.Rod.SortMode);
             Phone.Run(() => reopened.SubmitCommand.Execute(null));
             Assert.Equal("3", PointBLL.GetInstance().GetCellModelByMainId(MapBaseViewModel.CurrentPoint.Id).Single(x => x.Key == "SORT_MODE").FormValue);
+        }
+
+        // A point form's line rows where the metadata links a row's options to the choice in the row above: a
+        // choice with no linked options leaves the row empty, and the next choice fills it again.
+        [Fact]
+        public void LinkedLineRowEmptiedByAChoiceIsFilledByTheNextChoice()
+        {
+            var rows = new DalriRa.App.UIControlViews.LinkageStackLayout(0);
+            Phone.Run(() => rows.ItemsSource = new List<DalriRa.App.UIControlViews.LinkageModel>
+            {
+                new DalriRa.App.UIControlViews.LinkageModel(new DalriRa.App.UIControlViews.LineModel("电压等级", "LINE_VOLTAGE", "DYDJ"), new List<PullDownListEntity>
+                    { new PullDownListEntity { Key = "1", Value = "10kV" }, new PullDownListEntity { Key = "2", Value = "0.4kV" } }),
+                new DalriRa.App.UIControlViews.LinkageModel(new DalriRa.App.UIControlViews.LineModel("线路型号", "LINE_MODEL", "XLJH"), new List<PullDownListEntity>
+                    { new PullDownListEntity { Key = "1", Value = "JKLYJ-10-70", ParentCode = "DYDJ", ParentValue = "1" } }),
+            });
+            var pickers = rows.Children.Cast<DalriRa.App.UIControlViews.LinkageRelativeLayout>().Select(x => x.stackItemLayout.picker).ToList();
+
+            Phone.Run(() => pickers[0].SelectedIndex = 0);
+            Assert.Equal("1", pickers[1].SelectedItem);
+            Phone.Run(() => pickers[0].SelectedIndex = 1);
+            Assert.Empty(pickers[1].Items);
+            Phone.Run(() => pickers[0].SelectedIndex = 0);
+            Assert.Equal(new[] { "JKLYJ-10-70" }, pickers[1].Items);
         }
 
         // A house placed by 罗盘 through its panel: the 档距 typed in the panel places it that far along the phone's
@@ -515,6 +561,32 @@ namespace DalriRa.Tests
             Assert.Equal("HRMS: 1.000", page.FindByName<Label>("hrmsText").Text);
             Assert.Equal("VRMS: 1.500", page.FindByName<Label>("vrmsText").Text);
             provider.Destroy();
+        }
+
+        // A receiver chosen on 定位设置 that does not connect (here the phone's Bluetooth is switched off
+        // after the scan found it) is not remembered as the receiver in use.
+        [Fact]
+        public void AReceiverThatFailsToConnectIsNotRemembered()
+        {
+            var (page, _) = OpenZoneWithTwoPoles();
+            AfterTheLastPageChange();
+            Phone.Run(() => page.baiduMapViewModel.LocationSettingCommand.Execute(null));
+            var launcher = new Launcher(Phone.Storage, null);
+            launcher.Run("pick 5 手持站坐标");
+            Assert.True(launcher.WaitFor("选择手持站"), launcher.Screen());
+            Android.Bluetooth.BluetoothAdapter.DefaultAdapter.Disable();
+            try
+            {
+                launcher.Run("pick 8 GNSS Receiver");
+                Phone.Run(() => { });
+                Assert.Null(LocationProvider.GetInstance().GetBluetoothDevice());
+                Assert.DoesNotContain("00:1B:DC:00:00:01", SharedPreferencesProxy.GetInstance().GetFunc("bluetoothDeviceIdentifier") ?? "");
+            }
+            finally
+            {
+                Android.Bluetooth.BluetoothAdapter.DefaultAdapter.Enable();
+                LocationProvider.GetInstance().ResetBluetoothDevice();
+            }
         }
 
         [Fact]

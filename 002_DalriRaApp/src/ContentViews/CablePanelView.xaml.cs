@@ -15,6 +15,8 @@ namespace DalriRa.App.ContentViews
     {
         private CableDetailViewModel viewModel;
 
+        private TapGestureRecognizer parentRecognizer;
+
         public CablePanelView(BaiduMapViewModel mapViewModel) : base(mapViewModel)
         {
             this.InitializeComponent();
@@ -77,6 +79,8 @@ namespace DalriRa.App.ContentViews
 
         private async void MoreInfoClicked(object param)
         {
+            if (this.viewModel == null)
+                return;
             if (!this.viewModel.pageModel.cableDetail.isExistence)
             {
                 // An unsaved point is checked the same way as on save before the detail page
@@ -108,9 +112,11 @@ namespace DalriRa.App.ContentViews
         {
             // View mode leaves the parent label without a tap handler, so the parent cannot be
             // changed.
+            this.ParentSelectedLabel.GestureRecognizers.Remove(this.parentRecognizer);
+            this.parentRecognizer = null;
             if (pointDetailType == PointDetailTypeEnum.ViewPointMode)
                 return;
-            TapGestureRecognizer parentRecognizer = new TapGestureRecognizer();
+            this.parentRecognizer = new TapGestureRecognizer();
             parentRecognizer.Tapped += this.ParentSelectedLabelTapped;
             this.ParentSelectedLabel.GestureRecognizers.Add(parentRecognizer);
         }

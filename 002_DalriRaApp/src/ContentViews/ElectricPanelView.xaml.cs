@@ -15,6 +15,7 @@ namespace DalriRa.App.ContentViews
     public partial class ElectricPanelView : PointOverview
     {
         private ElectricDetailViewModel viewModel;
+        private TapGestureRecognizer parentTapGesture;
         
         public ElectricPanelView(BaiduMapViewModel mapViewModel) : base(mapViewModel)
         {
@@ -80,6 +81,8 @@ namespace DalriRa.App.ContentViews
         public SafeCommand MoreInfoClickedCommand => new SafeCommand(MoreInfoClicked, true);
         private async void MoreInfoClicked(object param)
         {
+            if (viewModel == null)
+                return;
             if (!viewModel.pageModel.ElectricDetailEntity.isExistence)
             {
                 if ("fdLocation".Equals(mapViewModel.mapPageModel.Locationstyle) && (!IsConnectorValid() || !IsDFSValid()))
@@ -107,6 +110,11 @@ namespace DalriRa.App.ContentViews
 
         private void InitParentTapped(PointDetailTypeEnum pointDetailType)
         {
+            if (parentTapGesture != null)
+            {
+                ParentSelectedLabel.GestureRecognizers.Remove(parentTapGesture);
+                parentTapGesture = null;
+            }
             // In view mode, the parent label gets no tap handler, so the parent can't be changed.
             if (pointDetailType == PointDetailTypeEnum.ViewPointMode)
                 return;
@@ -118,6 +126,7 @@ namespace DalriRa.App.ContentViews
                 CustomPicker.GetInstance().InitCustomPicker(GetRelativeLayout(), viewModel.pageModel.ParentPicker, UpdateParentValue, selectValue);
             };
             
+            parentTapGesture = tapGesture;
             ParentSelectedLabel.GestureRecognizers.Add(tapGesture);
         }
 

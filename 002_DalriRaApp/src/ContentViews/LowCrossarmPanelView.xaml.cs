@@ -16,6 +16,7 @@ namespace DalriRa.App.ContentViews
     public partial class LowCrossarmPanelView : PointOverview
     {
         private LowCrossarmDetailViewModel viewModel;
+        private TapGestureRecognizer parentTapGesture;
         
         public LowCrossarmPanelView(BaiduMapViewModel mapViewModel) : base(mapViewModel)
         {
@@ -98,6 +99,7 @@ namespace DalriRa.App.ContentViews
 
         private async void MoreInfoClicked(object param)
         {
+            if (viewModel == null) return;
             // Placement is checked only for a new point, with the same rules used when saving from
             // a blank-area tap.
             if (!viewModel.pageModel.LowCrossarm.isExistence)
@@ -131,6 +133,8 @@ namespace DalriRa.App.ContentViews
         
         private void InitParentTapped(PointDetailTypeEnum pointDetailType)
         {
+            ParentSelectedLabel.GestureRecognizers.Remove(parentTapGesture);
+            parentTapGesture = null;
             // In view mode the parent cannot be changed, so no tap handler is attached.
             if (pointDetailType == PointDetailTypeEnum.ViewPointMode)
                 return;
@@ -145,7 +149,7 @@ namespace DalriRa.App.ContentViews
                     // set, so the panel still refreshes.
                     if (selectedValue == null)
                     {
-                        selectedValue = viewModel.pageModel.LowCrossarm.Parent != null ? viewModel.pageModel.LowCrossarm.Parent : "";
+                        selectedValue = viewModel?.pageModel.LowCrossarm.Parent ?? "";
                     }
                     // The selection handler may be called off the UI thread; bound properties are
                     // updated on the main thread.
@@ -156,6 +160,7 @@ namespace DalriRa.App.ContentViews
                 });
                 NavigationProxyExtand.GetInstance().PushAsync(page);
             };
+            parentTapGesture = parentSelectedLabelTapGestureRecognizer;
             ParentSelectedLabel.GestureRecognizers.Add(parentSelectedLabelTapGestureRecognizer);
         }
 

@@ -17,6 +17,7 @@ namespace DalriRa.App.ContentViews
 	public partial class SubstationPanelView : PointOverview
     {
         SubstationDetailViewModel viewModel;
+        TapGestureRecognizer parentTapGesture;
 
         public SubstationPanelView(BaiduMapViewModel mapViewModel) :base(mapViewModel)
 		{
@@ -106,6 +107,10 @@ namespace DalriRa.App.ContentViews
 
         private async void MoreInfoClicked(object param)
         {
+            if (viewModel == null)
+            {
+                return;
+            }
             // Validation for existing points is skipped, because their placement has already been
             // stored.
             if (!viewModel.pageModel.substation.isExistence)
@@ -150,6 +155,8 @@ namespace DalriRa.App.ContentViews
 
         private void InitParentTapped(PointDetailTypeEnum pointDetailType)
         {
+            ParentSelectedLabel.GestureRecognizers.Remove(parentTapGesture);
+            parentTapGesture = null;
             // In view mode the parent label stays read-only.
             if (pointDetailType == PointDetailTypeEnum.ViewPointMode)
             {
@@ -163,6 +170,7 @@ namespace DalriRa.App.ContentViews
                     new CustomPicker.CustomPickerDelegate(UpdateParentValue),current);
             };
 
+            parentTapGesture = gestureRecognizer;
             ParentSelectedLabel.GestureRecognizers.Add(gestureRecognizer);
         }
 

@@ -17,6 +17,8 @@ namespace DalriRa.App.ContentViews
     public partial class TransformerPanelView : PointOverview
     {
         private TransformerDetailViewModel viewModel;
+        private TapGestureRecognizer mainTowerTap;
+        private TapGestureRecognizer sideTowerTap;
 
         public TransformerPanelView(BaiduMapViewModel mapViewModel) : base(mapViewModel)
         {
@@ -83,6 +85,8 @@ namespace DalriRa.App.ContentViews
         public SafeCommand MoreInfoClickedCommand => new SafeCommand(MoreInfoClicked);
         private async void MoreInfoClicked(object param)
         {
+            if (viewModel == null)
+                return;
             // Full details need the main rod code, so navigation is refused while it is empty.
             if (string.IsNullOrEmpty(viewModel.pageModel.transformerDetail.MainRodCode))
             {
@@ -99,17 +103,20 @@ namespace DalriRa.App.ContentViews
 
         private void InitMainSourceTapped()
         {
+            MainTowerSelectdLabel.GestureRecognizers.Remove(mainTowerTap);
             var tap = new TapGestureRecognizer();
             tap.Tapped += (sender, e) =>
             {
                 var selectIndex = viewModel.pageModel.MainTowerIdPicker?.FirstOrDefault(x => x.Key == viewModel.pageModel.transformerDetail.MainRodId)?.Key;
                 CustomPicker.GetInstance().InitCustomPicker(GetRelativeLayout(), viewModel.pageModel.MainTowerIdPicker, UpdateMainSourceValue, selectIndex);
             };
+            mainTowerTap = tap;
             MainTowerSelectdLabel.GestureRecognizers.Add(tap);
         }
 
         private void InitSideSourceTapped()
         {
+            SideTowerSelectdLabel.GestureRecognizers.Remove(sideTowerTap);
             var tap = new TapGestureRecognizer();
             tap.Tapped += (sender, e) =>
             {
@@ -118,6 +125,7 @@ namespace DalriRa.App.ContentViews
                 // ends.
                 CustomPicker.GetInstance().InitCustomPicker(GetRelativeLayout(), viewModel.pageModel.SideTowerSource.FindAll(x => x.Key != viewModel.pageModel.transformerDetail.MainRodId), UpdateSideSourceValue, selectIndex);
             };
+            sideTowerTap = tap;
             SideTowerSelectdLabel.GestureRecognizers.Add(tap);
         }
         public async Task UpdateSideSourceValue(string id)

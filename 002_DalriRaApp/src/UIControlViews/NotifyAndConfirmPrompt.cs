@@ -14,8 +14,8 @@ namespace DalriRa.App.UIControlViews
     {
         /// <summary>
         /// Set when a dialog is opened and cleared only when the box's IsVisible turns false, so a
-        /// second call made while a dialog is up resolves to false at once instead of stacking
-        /// another dialog.
+        /// second call made on the same layout while a dialog is up resolves to false at once
+        /// instead of stacking another dialog.
         /// </summary>
         private bool isLocked = false;
 
@@ -84,8 +84,14 @@ namespace DalriRa.App.UIControlViews
             var taskRetFalse = new TaskCompletionSource<bool>();
             if (isLocked)
             {
-                taskRetFalse.TrySetResult(false);
-                return await taskRetFalse.Task;
+                // A dialog left open on another layout (e.g. on a page the user has left) is
+                // closed, which releases the lock, instead of refusing every later call.
+                if (relativeLayout == parentRelativeLayout)
+                {
+                    taskRetFalse.TrySetResult(false);
+                    return await taskRetFalse.Task;
+                }
+                PromptBoxCloseHandle();
             }
             isLocked = true;
             action = pickerDelegate;
@@ -104,8 +110,9 @@ namespace DalriRa.App.UIControlViews
             promptBoxRelativeLayout.Panel = new PromptBoxLayout();
 
             // Closing is driven by IsVisible going false, whether from a button or an overlay tap.
-            // It detaches the box and releases the lock. An overlay tap never completes the task
-            // or invokes the callback.
+            // It detaches the box and releases the lock. An overlay tap also invokes the callback
+            // and completes the task with false.
+            var closedByButton = false;
             promptBoxRelativeLayout.PropertyChanged += (sender, e) =>
             {
                 if (e.PropertyName == "IsVisible")
@@ -116,6 +123,12 @@ namespace DalriRa.App.UIControlViews
                         // Nulling the field makes a later PromptBoxCloseHandle call return early.
                         promptBoxRelativeLayout = null;
                         isLocked = false;
+                        if (!closedByButton && !taskRetFalse.Task.IsCompleted)
+                        {
+                            action?.Invoke(doNotNotifyAgain);
+                            IsShowing = false;
+                            taskRetFalse.TrySetResult(false);
+                        }
                     }
                 }
             };
@@ -177,6 +190,7 @@ namespace DalriRa.App.UIControlViews
                      {
                          // The callback and close run before the task completes, so an awaiting
                          // caller resumes with the dialog already hidden.
+                         closedByButton = true;
                          CancelHandle(doNotNotifyAgain);
                          taskRetFalse.TrySetResult(false);
                      })
@@ -192,6 +206,7 @@ namespace DalriRa.App.UIControlViews
                 BackgroundColor = Color.Transparent,
                 Command = new Command(obj =>
                 {
+                    closedByButton = true;
                     ConfirmHandle(doNotNotifyAgain);
                     taskRetFalse.TrySetResult(true);
                 })

@@ -539,9 +539,8 @@ namespace DalriRa.App.ViewModels
 
                         Coordinate coordinate = new Coordinate(CurrentPoint.Latitude, CurrentPoint.Longitude);
 
-                        // The line voltage comes from the first loop, so the batch path needs at
-                        // least one loop row here.
-                        BatchDrawMapOverlays(pointInfoList, cellModelForPointList, coordinate, loopDetailList[0].LineVoltage);
+                        // The line voltage comes from the first loop row, when present.
+                        BatchDrawMapOverlays(pointInfoList, cellModelForPointList, coordinate, loopDetailList.FirstOrDefault()?.LineVoltage);
 
                         if (bMapPage.baiduMapViewModel.mapPageModel.IsShowSpanView)
                         {
@@ -597,6 +596,11 @@ namespace DalriRa.App.ViewModels
                 }
 
                 //judge the current coordinate repeat or not.
+                if (!Double.TryParse(pageModel.cableDetail.Latitude, out _) || !Double.TryParse(pageModel.cableDetail.Longitude, out _))
+                {
+                    ValidationDatas(pageModel.cableDetail, pageModel.passageDetail);
+                    return;
+                }
                 var pinlist = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo() { Id = CurrentPoint.Id, Latitude = Double.Parse(pageModel.cableDetail.Latitude), Longitude = Double.Parse(pageModel.cableDetail.Longitude)},CurrentPoint.ReformFlag);
                 if (pinlist != null && pinlist.Count > 0)
                 {
@@ -606,7 +610,7 @@ namespace DalriRa.App.ViewModels
 
                 if (IsSyncSurvey && !pageModel.cableDetail.isExistence && (pageModel.cableDetail.CableState == "2" || pageModel.cableDetail.CableState == "3"))
                 {
-                    pinlist = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, CurrentPoint);
+                    pinlist = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo() { Id = CurrentPoint.Id, Latitude = Double.Parse(pageModel.cableDetail.Latitude), Longitude = Double.Parse(pageModel.cableDetail.Longitude)});
                     if (pinlist != null && pinlist.Count > 0)
                     {
                         AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点", false));
@@ -884,6 +888,10 @@ namespace DalriRa.App.ViewModels
                 if (pageModel.LinkageItemsList.Count < 1)
                 {
                     GetNewLoopDetailList();
+                }
+                else if (pageModel.PassageItemsList == null)
+                {
+                    pageModel.PassageItemsList = _passageBll.GetLinkageDataByPassages(pageModel.passageDetail, pageModel.PassageModels);
                 }
                 pageModel.cableDetail.LoopNumber = pageModel.LinkageItemsList.Count.ToString();
             }

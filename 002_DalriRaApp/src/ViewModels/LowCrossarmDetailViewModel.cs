@@ -398,8 +398,9 @@ namespace DalriRa.App.ViewModels
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel("当前操作点位原始点位不一致，请退出该页面重新操作"));
                     return;
                 }
-                // This runs before ValidationDatas, so a non-numeric latitude or longitude throws
-                // here and is only logged, with no toast.
+                // ValidationDatas runs first, so a non-numeric latitude or longitude shows a
+                // toast instead of throwing here.
+                if (!ValidationDatas(pageModel.LowCrossarm)) return;
                 var pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo { Id = CurrentPoint.Id, Latitude = double.Parse(pageModel.LowCrossarm.Latitude), Longitude = double.Parse(pageModel.LowCrossarm.Longitude) }, CurrentPoint.ReformFlag);
                 if (pointInfoList != null && pointInfoList.Count > 0)
                 {
@@ -409,14 +410,13 @@ namespace DalriRa.App.ViewModels
                 if (IsSyncSurvey && !pageModel.LowCrossarm.isExistence && (pageModel.LowCrossarm.CrossarmState == "2" || pageModel.LowCrossarm.CrossarmState == "3"))
                 {
                     //取消状态也檢查是否重復
-                    pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, CurrentPoint, 0);
+                    pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo { Id = CurrentPoint.Id, Latitude = double.Parse(pageModel.LowCrossarm.Latitude), Longitude = double.Parse(pageModel.LowCrossarm.Longitude) }, 0);
                     if (pointInfoList != null && pointInfoList.Count > 0)
                     {
                         AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点"));
                         return;
                     }
                 }
-                if (!ValidationDatas(pageModel.LowCrossarm)) return;
                 List<LoopDetail> loopDetailList = new List<LoopDetail>();
                 // Root points are saved with no segments.
                 if (pageModel.LowCrossarm.Parent != "0" && !string.IsNullOrEmpty(pageModel.LowCrossarm.Parent))
@@ -600,9 +600,9 @@ namespace DalriRa.App.ViewModels
                             repeatPointInfoList = _pointBll.GetPointInfoByLatLngs(CurrentPoint.SurveyId, pointInfoList, 0);
                             if (repeatPointInfoList != null && repeatPointInfoList.Count > 0)
                             {
-                                // The progress modal is not popped on this branch.
                                 Device.BeginInvokeOnMainThread(() =>
                                 {
+                                    CrossModalViewFactory.Current.PopCustomModal();
                                     AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点"));
                                 });
                                 (param as Next)?.Invoke(false);
@@ -624,9 +624,8 @@ namespace DalriRa.App.ViewModels
                         //解外部事件订阅，减少性能消耗
                         bMapPage.IsFinishedLoadData = false;
                         Coordinate start = new Coordinate(CurrentPoint.Latitude, CurrentPoint.Longitude);
-                        // Uses the voltage of the first segment, so at least one segment is
-                        // required.
-                        BatchDrawMapOverlays(pointInfoList, cellModelForPointList, start, loopDetailList[0].LineVoltage);
+                        // Uses the voltage of the first segment, when present.
+                        BatchDrawMapOverlays(pointInfoList, cellModelForPointList, start, loopDetailList.FirstOrDefault()?.LineVoltage);
                         //设置中心点
                         LastPoint = pointInfoList.Last();
                         bMapPage.IsFinishedLoadData = true;

@@ -81,9 +81,13 @@ namespace DalriRa.App.ViewModels
                 }
 
                 // The current point's Id is passed in, which lets the lookup leave this point out
-                // of the duplicate check. Latitude and Longitude are parsed before ValidationDatas
-                // runs, so text that is not a number throws here and ends up in the catch below,
-                // not in a validation message.
+                // of the duplicate check. Text that is not a number is left to ValidationDatas,
+                // which shows the message for it.
+                if (!double.TryParse(pageModel.Rod.Latitude, out _) || !double.TryParse(pageModel.Rod.Longitude, out _))
+                {
+                    ValidationDatas(pageModel.Rod);
+                    return;
+                }
                 List<PointInfo> pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId,
                     new PointInfo()
                     {
@@ -100,7 +104,14 @@ namespace DalriRa.App.ViewModels
                 //同步测量逻辑：当定新建界面位的电杆，校验是否存在现状线路和存在点位
                 if (IsSyncSurvey && !pageModel.Rod.isExistence && (pageModel.Rod.RodState == "2" || pageModel.Rod.RodState == "3"))
                 {
-                    pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, CurrentPoint, 0);
+                    pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId,
+                        new PointInfo()
+                        {
+                            Id = CurrentPoint.Id,
+                            Latitude = double.Parse(pageModel.Rod.Latitude),
+                            Longitude = double.Parse(pageModel.Rod.Longitude)
+                        },
+                        0);
                     if (pointInfoList != null && pointInfoList.Count > 0)
                     {
                         AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点", false));
@@ -965,7 +976,7 @@ namespace DalriRa.App.ViewModels
                         if (infos != null && infos.Count > 0)
                         {
                             // The progress modal must be closed on the main thread; the second
-                            // duplicate check below does not close it.
+                            // duplicate check below closes it as well.
                             Device.BeginInvokeOnMainThread(() => {
                                 CrossModalViewFactory.Current.PopCustomModal();
                                 AlertUtils.DisplayAlert(new DisplayToastOptionModel(mode + "线路中，点位与已存在点位重复，请勿重复打点", false));
@@ -980,6 +991,7 @@ namespace DalriRa.App.ViewModels
                             if (infos != null && infos.Count > 0)
                             {
                                 Device.BeginInvokeOnMainThread(() => {
+                                    CrossModalViewFactory.Current.PopCustomModal();
                                     AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点", false));
                                 });
                                 (param as Next)?.Invoke(false);
@@ -1077,9 +1089,8 @@ namespace DalriRa.App.ViewModels
                         {
                             bool isShowSwitchIcon = isOpenSwitchEquip && pageModel.Rod.Switchgear != "0";
                             string iconType = isShowSwitchIcon ? pageModel.Rod.Switchgear : pageModel.Rod.RodType;
-                            // Only the first segment's voltage is used for drawing, so there must
-                            // be at least one segment row.
-                            BatchDrawMapOverlays(pointInfoList, cellModelForPointList, newplanStartCoordinate, loopDetailList[0].LineVoltage, iconType, isShowSwitchIcon);
+                            // Only the first segment's voltage, when present, is used for drawing.
+                            BatchDrawMapOverlays(pointInfoList, cellModelForPointList, newplanStartCoordinate, loopDetailList.FirstOrDefault()?.LineVoltage, iconType, isShowSwitchIcon);
                         }
 
 
@@ -1231,11 +1242,11 @@ namespace DalriRa.App.ViewModels
         //用户选择新的杆塔的上级数据
         public void ParentIdChanged()
         {
-            // The first change after returning from the detail page is skipped; the flag is left
-            // set.
+            // The first change after returning from the detail page is skipped; the flag is then
+            // cleared.
             if (isToDetailPage)
             {
-                isToDetailPage = true;
+                isToDetailPage = false;
             }
             else
             {
