@@ -1,617 +1,748 @@
-using Android.App;
-using Android.Content;
-using Android.Graphics;
+using System;
+using System.Collections.Generic;
+using Android.Locations;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using Android.Widget;
 using Com.Amap.Api.Maps;
-using Com.Renlera.Amap.Mapcore.Interfaces;
-using Java.Interop;
+using Com.Amap.Api.Maps.Model;
+using Com.Amap.Api.Maps.Model.Particle;
+using Com.Renlera.Amap.Api.Mapcore;
+using Javax.Microedition.Khronos.Egl;
+using Javax.Microedition.Khronos.Opengles;
 using Java.Lang;
-using Java.Util;
-using System;
+using Android.Util;
+using Java.Interop;
 
-namespace Com.Renlera.Amap.Mapcore.Interfaces {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']"
-	internal partial class IAMapInvoker : global::Java.Lang.Object, global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap {
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setCustomMapStylePath' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-		public unsafe void SetCustomMapStylePath (string? p0)
+namespace Com.Renlera.Amap.Mapcore.Interfaces
+{
+	/// <summary>
+	/// Binds this C# interface to the Java interface named in the first argument. The third
+	/// argument names the invoker type as a string, resolved at run time rather than at compile
+	/// time, so renaming or moving IAMapInvoker breaks the binding only when it is first used.
+	/// Because the interface also requires IJavaObject and IJavaPeerable, a C# implementation has
+	/// to be a Java peer type, not a plain .NET class.
+	/// </summary>
+	[Register("com/renlera/amap/mapcore/interfaces/IAMap", "", "Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker")]
+	public interface IAMap : IJavaObject, IDisposable, IJavaPeerable
+	{
+		Projection AMapProjection
 		{
-			// The method ID is resolved lazily on the first call and cached per instance. It stays
-			// valid as long as class_ref stays loaded. The descriptor string must match the Java
-			// signature exactly, or GetMethodID fails at runtime.
-			if (id_setCustomMapStylePath_Ljava_lang_String_ == IntPtr.Zero)
-				id_setCustomMapStylePath_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setCustomMapStylePath", "(Ljava/lang/String;)V");
-			// This creates a new Java string that this method owns as a JNI local reference. It is
-			// released again at the end of the method, so it must not be stored or returned.
-			IntPtr native_p0 = JNIEnv.NewString (p0);
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (native_p0);
-			JNIEnv.CallVoidMethod (Handle, id_setCustomMapStylePath_Ljava_lang_String_, __args);
-			// The local reference must be deleted only after CallVoidMethod returns, because the
-			// Java side reads the string during the call. Without this delete, every call leaves
-			// one more local reference in the current JNI frame, and repeated calls from a
-			// long-running thread can exhaust the local reference table.
-			JNIEnv.DeleteLocalRef (native_p0);
+			// Each connector string has the form "handler method : invoker type, assembly". The
+			// assembly part has to match the built assembly name AMapBinding.Droid, or the handler
+			// cannot be found when Java calls into a C# implementation.
+			[Register("getAMapProjection", "()Lcom/amap/api/maps/Projection;", "GetGetAMapProjectionHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
 		}
 
-#pragma warning disable 0169
-		/// <summary>
-		/// The delegate is kept in a static field so the garbage collector cannot collect it while
-		/// Java still holds the native entry point built from it. If it were only a local value,
-		/// the callback could become a dangling pointer.
-		/// </summary>
-		static Delegate? cb_setCustomRenderer_Lcom_amap_api_maps_CustomRenderer_;
-		/// <summary>
-		/// This builds the marshalling delegate once and returns the same instance afterwards. The
-		/// PPL_V shape means JNIEnv pointer, this pointer, one object reference and a void return.
-		/// It must match the parameter list of n_SetCustomRenderer exactly.
-		/// </summary>
-		static Delegate GetSetCustomRenderer_Lcom_amap_api_maps_CustomRenderer_Handler ()
+		UiSettings AMapUiSettings
 		{
-			if (cb_setCustomRenderer_Lcom_amap_api_maps_CustomRenderer_ == null)
-				cb_setCustomRenderer_Lcom_amap_api_maps_CustomRenderer_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_SetCustomRenderer_Lcom_amap_api_maps_CustomRenderer_);
-			return cb_setCustomRenderer_Lcom_amap_api_maps_CustomRenderer_;
+			[Register("getAMapUiSettings", "()Lcom/amap/api/maps/UiSettings;", "GetGetAMapUiSettingsHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
 		}
 
 		/// <summary>
-		/// This is the entry point that Java calls into. It wraps the incoming handles and forwards
-		/// them to the managed implementation. DoNotTransfer is used because the references belong
-		/// to the JNI caller, so the wrapper must not delete them.
+		/// The JNI name getCamerInfo must match the Java method exactly, spelling included. The C#
+		/// property name can change without affecting the bridge, but the Register string cannot.
 		/// </summary>
-		static void n_SetCustomRenderer_Lcom_amap_api_maps_CustomRenderer_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		AMapCameraInfo CamerInfo
 		{
-			// The Java receiver is mapped back to its managed peer. DoNotTransfer is needed
-			// because the receiver reference is owned by the JNI frame of this call.
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			// The renderer argument is looked up without taking ownership of its reference. A null
-			// Java reference reaches SetCustomRenderer as whatever GetObject yields for
-			// IntPtr.Zero.
-			global::Com.Amap.Api.Maps.ICustomRenderer p0 = global::Java.Lang.Object.GetObject<global::Com.Amap.Api.Maps.ICustomRenderer> (native_p0, JniHandleOwnership.DoNotTransfer)!;
-			__this.SetCustomRenderer (p0);
-		}
-#pragma warning restore 0169
-
-		/// <summary>
-		/// This is a per-instance cache of the JNI method ID. IntPtr.Zero means it has not been
-		/// looked up yet.
-		/// </summary>
-		IntPtr id_setCustomRenderer_Lcom_amap_api_maps_CustomRenderer_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setCustomRenderer' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.CustomRenderer']]"
-		public unsafe void SetCustomRenderer (global::Com.Amap.Api.Maps.ICustomRenderer? p0)
-		{
-			if (id_setCustomRenderer_Lcom_amap_api_maps_CustomRenderer_ == IntPtr.Zero)
-				id_setCustomRenderer_Lcom_amap_api_maps_CustomRenderer_ = JNIEnv.GetMethodID (class_ref, "setCustomRenderer", "(Lcom/amap/api/maps/CustomRenderer;)V");
-			// stackalloc keeps the argument block on the stack, so it is released when the method
-			// returns. Its size must equal the number of parameters in the descriptor.
-			JValue* __args = stackalloc JValue [1];
-			// A null renderer is sent to Java as a null reference, and that clears the setting.
-			// Otherwise the existing handle of the wrapped object is passed, no new reference is
-			// created, and nothing needs to be deleted afterwards.
-			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			JNIEnv.CallVoidMethod  (Handle, id_setCustomRenderer_Lcom_amap_api_maps_CustomRenderer_, __args);
-		}
-
-#pragma warning disable 0169
-		static Delegate? cb_setCustomTextureResourcePath_Ljava_lang_String_;
-		static Delegate GetSetCustomTextureResourcePath_Ljava_lang_String_Handler ()
-		{
-			if (cb_setCustomTextureResourcePath_Ljava_lang_String_ == null)
-				cb_setCustomTextureResourcePath_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_SetCustomTextureResourcePath_Ljava_lang_String_);
-			return cb_setCustomTextureResourcePath_Ljava_lang_String_;
-		}
-
-		static void n_SetCustomTextureResourcePath_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			// The Java string is copied into a managed string. DoNotTransfer leaves the caller's
-			// reference untouched, so it must not be deleted here.
-			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer)!;
-			__this.SetCustomTextureResourcePath (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_setCustomTextureResourcePath_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setCustomTextureResourcePath' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-		public unsafe void SetCustomTextureResourcePath (string? p0)
-		{
-			if (id_setCustomTextureResourcePath_Ljava_lang_String_ == IntPtr.Zero)
-				id_setCustomTextureResourcePath_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setCustomTextureResourcePath", "(Ljava/lang/String;)V");
-			IntPtr native_p0 = JNIEnv.NewString (p0);
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (native_p0);
-			JNIEnv.CallVoidMethod (Handle, id_setCustomTextureResourcePath_Ljava_lang_String_, __args);
-			// This releases the string created above, after the Java call has finished with it.
-			// Moving it before CallVoidMethod would pass a dead reference to the engine.
-			JNIEnv.DeleteLocalRef (native_p0);
-		}
-
-#pragma warning disable 0169
-		static Delegate? cb_setIndoorBuildingInfo_Lcom_amap_api_maps_model_IndoorBuildingInfo_;
-		static Delegate GetSetIndoorBuildingInfo_Lcom_amap_api_maps_model_IndoorBuildingInfo_Handler ()
-		{
-			if (cb_setIndoorBuildingInfo_Lcom_amap_api_maps_model_IndoorBuildingInfo_ == null)
-				cb_setIndoorBuildingInfo_Lcom_amap_api_maps_model_IndoorBuildingInfo_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_SetIndoorBuildingInfo_Lcom_amap_api_maps_model_IndoorBuildingInfo_);
-			return cb_setIndoorBuildingInfo_Lcom_amap_api_maps_model_IndoorBuildingInfo_;
-		}
-
-		static void n_SetIndoorBuildingInfo_Lcom_amap_api_maps_model_IndoorBuildingInfo_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			// This argument is allowed to stay null, so a Java null is forwarded as-is to
-			// SetIndoorBuildingInfo.
-			global::Com.Amap.Api.Maps.Model.IndoorBuildingInfo? p0 = global::Java.Lang.Object.GetObject<global::Com.Amap.Api.Maps.Model.IndoorBuildingInfo> (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.SetIndoorBuildingInfo (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_setIndoorBuildingInfo_Lcom_amap_api_maps_model_IndoorBuildingInfo_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setIndoorBuildingInfo' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.model.IndoorBuildingInfo']]"
-		public unsafe void SetIndoorBuildingInfo (global::Com.Amap.Api.Maps.Model.IndoorBuildingInfo? p0)
-		{
-			if (id_setIndoorBuildingInfo_Lcom_amap_api_maps_model_IndoorBuildingInfo_ == IntPtr.Zero)
-				id_setIndoorBuildingInfo_Lcom_amap_api_maps_model_IndoorBuildingInfo_ = JNIEnv.GetMethodID (class_ref, "setIndoorBuildingInfo", "(Lcom/amap/api/maps/model/IndoorBuildingInfo;)V");
-			JValue* __args = stackalloc JValue [1];
-			// IndoorBuildingInfo is a concrete class, so its Handle is read directly without a
-			// cast. A null value becomes a Java null.
-			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
-			JNIEnv.CallVoidMethod  (Handle, id_setIndoorBuildingInfo_Lcom_amap_api_maps_model_IndoorBuildingInfo_, __args);
-		}
-
-#pragma warning disable 0169
-		static Delegate? cb_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_CommonInfoWindowAdapter_;
-		static Delegate GetSetInfoWindowAdapter_Lcom_amap_api_maps_AMap_CommonInfoWindowAdapter_Handler ()
-		{
-			if (cb_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_CommonInfoWindowAdapter_ == null)
-				cb_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_CommonInfoWindowAdapter_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_SetInfoWindowAdapter_Lcom_amap_api_maps_AMap_CommonInfoWindowAdapter_);
-			return cb_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_CommonInfoWindowAdapter_;
-		}
-
-		static void n_SetInfoWindowAdapter_Lcom_amap_api_maps_AMap_CommonInfoWindowAdapter_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			// The common adapter is wrapped without taking ownership. The Java side keeps the
-			// reference.
-			global::Com.Amap.Api.Maps.AMap.ICommonInfoWindowAdapter? p0 = global::Java.Lang.Object.GetObject<global::Com.Amap.Api.Maps.AMap.ICommonInfoWindowAdapter> (native_p0, JniHandleOwnership.DoNotTransfer)!;
-			__this.SetInfoWindowAdapter (p0);
-		}
-#pragma warning restore 0169
-
-		/// <summary>
-		/// This ID cache is separate from the InfoWindowAdapter overload because the two resolve to
-		/// different Java methods.
-		/// </summary>
-		IntPtr id_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_CommonInfoWindowAdapter_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setInfoWindowAdapter' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.AMap.CommonInfoWindowAdapter']]"
-		public unsafe void SetInfoWindowAdapter (global::Com.Amap.Api.Maps.AMap.ICommonInfoWindowAdapter? p0)
-		{
-			if (id_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_CommonInfoWindowAdapter_ == IntPtr.Zero)
-				id_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_CommonInfoWindowAdapter_ = JNIEnv.GetMethodID (class_ref, "setInfoWindowAdapter", "(Lcom/amap/api/maps/AMap$CommonInfoWindowAdapter;)V");
-			JValue* __args = stackalloc JValue [1];
-			// The interface is cast to Java.Lang.Object to reach its Handle. This means any
-			// implementation passed in must derive from Java.Lang.Object, or the cast throws
-			// InvalidCastException.
-			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			JNIEnv.CallVoidMethod  (Handle, id_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_CommonInfoWindowAdapter_, __args);
-		}
-
-#pragma warning disable 0169
-		static Delegate? cb_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_InfoWindowAdapter_;
-		static Delegate GetSetInfoWindowAdapter_Lcom_amap_api_maps_AMap_InfoWindowAdapter_Handler ()
-		{
-			if (cb_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_InfoWindowAdapter_ == null)
-				cb_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_InfoWindowAdapter_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_SetInfoWindowAdapter_Lcom_amap_api_maps_AMap_InfoWindowAdapter_);
-			return cb_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_InfoWindowAdapter_;
-		}
-
-		static void n_SetInfoWindowAdapter_Lcom_amap_api_maps_AMap_InfoWindowAdapter_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			// The adapter is wrapped the same way as the common one, and its Java reference is
-			// also borrowed.
-			global::Com.Amap.Api.Maps.AMap.IInfoWindowAdapter? p0 = global::Java.Lang.Object.GetObject<global::Com.Amap.Api.Maps.AMap.IInfoWindowAdapter> (native_p0, JniHandleOwnership.DoNotTransfer)!;
-			__this.SetInfoWindowAdapter (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_InfoWindowAdapter_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setInfoWindowAdapter' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.AMap.InfoWindowAdapter']]"
-		public unsafe void SetInfoWindowAdapter (global::Com.Amap.Api.Maps.AMap.IInfoWindowAdapter? p0)
-		{
-			if (id_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_InfoWindowAdapter_ == IntPtr.Zero)
-				id_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_InfoWindowAdapter_ = JNIEnv.GetMethodID (class_ref, "setInfoWindowAdapter", "(Lcom/amap/api/maps/AMap$InfoWindowAdapter;)V");
-			JValue* __args = stackalloc JValue [1];
-			// The same Handle cast rule applies here. A null adapter is sent to the engine as a
-			// Java null.
-			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			JNIEnv.CallVoidMethod  (Handle, id_setInfoWindowAdapter_Lcom_amap_api_maps_AMap_InfoWindowAdapter_, __args);
-		}
-
-#pragma warning disable 0169
-		/// <summary>
-		/// The Z in the name stands for the JNI boolean descriptor. The handler uses the PPZ_V
-		/// shape, so the bool arrives already converted from jboolean.
-		/// </summary>
-		static Delegate? cb_setLoadOfflineData_Z;
-		static Delegate GetSetLoadOfflineData_ZHandler ()
-		{
-			if (cb_setLoadOfflineData_Z == null)
-				cb_setLoadOfflineData_Z = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPZ_V) n_SetLoadOfflineData_Z);
-			return cb_setLoadOfflineData_Z;
-		}
-
-		static void n_SetLoadOfflineData_Z (IntPtr jnienv, IntPtr native__this, bool p0)
-		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			__this.SetLoadOfflineData (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_setLoadOfflineData_Z;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setLoadOfflineData' and count(parameter)=1 and parameter[1][@type='boolean']]"
-		public unsafe void SetLoadOfflineData (bool p0)
-		{
-			if (id_setLoadOfflineData_Z == IntPtr.Zero)
-				id_setLoadOfflineData_Z = JNIEnv.GetMethodID (class_ref, "setLoadOfflineData", "(Z)V");
-			JValue* __args = stackalloc JValue [1];
-			// The bool is wrapped as a JNI boolean to match the (Z)V descriptor.
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod  (Handle, id_setLoadOfflineData_Z, __args);
-		}
-
-#pragma warning disable 0169
-		static Delegate? cb_setLocationSource_Lcom_amap_api_maps_LocationSource_;
-		static Delegate GetSetLocationSource_Lcom_amap_api_maps_LocationSource_Handler ()
-		{
-			if (cb_setLocationSource_Lcom_amap_api_maps_LocationSource_ == null)
-				cb_setLocationSource_Lcom_amap_api_maps_LocationSource_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_SetLocationSource_Lcom_amap_api_maps_LocationSource_);
-			return cb_setLocationSource_Lcom_amap_api_maps_LocationSource_;
-		}
-
-		static void n_SetLocationSource_Lcom_amap_api_maps_LocationSource_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			// The location source is looked up as a borrowed reference and forwarded as-is.
-			global::Com.Amap.Api.Maps.ILocationSource? p0 = global::Java.Lang.Object.GetObject<global::Com.Amap.Api.Maps.ILocationSource> (native_p0, JniHandleOwnership.DoNotTransfer)!;
-			__this.SetLocationSource (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_setLocationSource_Lcom_amap_api_maps_LocationSource_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setLocationSource' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.LocationSource']]"
-		public unsafe void SetLocationSource (global::Com.Amap.Api.Maps.ILocationSource? p0)
-		{
-			if (id_setLocationSource_Lcom_amap_api_maps_LocationSource_ == IntPtr.Zero)
-				id_setLocationSource_Lcom_amap_api_maps_LocationSource_ = JNIEnv.GetMethodID (class_ref, "setLocationSource", "(Lcom/amap/api/maps/LocationSource;)V");
-			JValue* __args = stackalloc JValue [1];
-			// A null location source is passed to Java as null. Otherwise the wrapped handle is
-			// borrowed for the call and not released here.
-			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			JNIEnv.CallVoidMethod  (Handle, id_setLocationSource_Lcom_amap_api_maps_LocationSource_, __args);
-		}
-
-#pragma warning disable 0169
-		static Delegate? cb_setMapCustomEnable_Z;
-		static Delegate GetSetMapCustomEnable_ZHandler ()
-		{
-			if (cb_setMapCustomEnable_Z == null)
-				cb_setMapCustomEnable_Z = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPZ_V) n_SetMapCustomEnable_Z);
-			return cb_setMapCustomEnable_Z;
-		}
-
-		static void n_SetMapCustomEnable_Z (IntPtr jnienv, IntPtr native__this, bool p0)
-		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			__this.SetMapCustomEnable (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_setMapCustomEnable_Z;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setMapCustomEnable' and count(parameter)=1 and parameter[1][@type='boolean']]"
-		public unsafe void SetMapCustomEnable (bool p0)
-		{
-			if (id_setMapCustomEnable_Z == IntPtr.Zero)
-				id_setMapCustomEnable_Z = JNIEnv.GetMethodID (class_ref, "setMapCustomEnable", "(Z)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod  (Handle, id_setMapCustomEnable_Z, __args);
-		}
-
-#pragma warning disable 0169
-		static Delegate? cb_setMapLanguage_Ljava_lang_String_;
-		static Delegate GetSetMapLanguage_Ljava_lang_String_Handler ()
-		{
-			if (cb_setMapLanguage_Ljava_lang_String_ == null)
-				cb_setMapLanguage_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_SetMapLanguage_Ljava_lang_String_);
-			return cb_setMapLanguage_Ljava_lang_String_;
-		}
-
-		static void n_SetMapLanguage_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			// The language string is copied from the Java reference, and that reference stays
-			// owned by the JNI caller.
-			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer)!;
-			__this.SetMapLanguage (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_setMapLanguage_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setMapLanguage' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-		public unsafe void SetMapLanguage (string? p0)
-		{
-			if (id_setMapLanguage_Ljava_lang_String_ == IntPtr.Zero)
-				id_setMapLanguage_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setMapLanguage", "(Ljava/lang/String;)V");
-			IntPtr native_p0 = JNIEnv.NewString (p0);
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (native_p0);
-			JNIEnv.CallVoidMethod (Handle, id_setMapLanguage_Ljava_lang_String_, __args);
-			// This releases the language string created above. It has to stay after the call, and
-			// it must run on every call so local references do not pile up.
-			JNIEnv.DeleteLocalRef (native_p0);
-		}
-
-#pragma warning disable 0169
-		static Delegate? cb_setMapStatusLimits_Lcom_amap_api_maps_model_LatLngBounds_;
-		static Delegate GetSetMapStatusLimits_Lcom_amap_api_maps_model_LatLngBounds_Handler ()
-		{
-			if (cb_setMapStatusLimits_Lcom_amap_api_maps_model_LatLngBounds_ == null)
-				cb_setMapStatusLimits_Lcom_amap_api_maps_model_LatLngBounds_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_SetMapStatusLimits_Lcom_amap_api_maps_model_LatLngBounds_);
-			return cb_setMapStatusLimits_Lcom_amap_api_maps_model_LatLngBounds_;
-		}
-
-		static void n_SetMapStatusLimits_Lcom_amap_api_maps_model_LatLngBounds_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			// A null bounds value is forwarded unchanged, so the implementation must accept null
-			// limits.
-			global::Com.Amap.Api.Maps.Model.LatLngBounds? p0 = global::Java.Lang.Object.GetObject<global::Com.Amap.Api.Maps.Model.LatLngBounds> (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.SetMapStatusLimits (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_setMapStatusLimits_Lcom_amap_api_maps_model_LatLngBounds_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setMapStatusLimits' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.model.LatLngBounds']]"
-		public unsafe void SetMapStatusLimits (global::Com.Amap.Api.Maps.Model.LatLngBounds? p0)
-		{
-			if (id_setMapStatusLimits_Lcom_amap_api_maps_model_LatLngBounds_ == IntPtr.Zero)
-				id_setMapStatusLimits_Lcom_amap_api_maps_model_LatLngBounds_ = JNIEnv.GetMethodID (class_ref, "setMapStatusLimits", "(Lcom/amap/api/maps/model/LatLngBounds;)V");
-			JValue* __args = stackalloc JValue [1];
-			// LatLngBounds is a concrete wrapper class, so its Handle is read directly. Null
-			// becomes a Java null.
-			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
-			JNIEnv.CallVoidMethod  (Handle, id_setMapStatusLimits_Lcom_amap_api_maps_model_LatLngBounds_, __args);
-		}
-
-#pragma warning disable 0169
-		static Delegate? cb_setMapTextEnable_Z;
-		static Delegate GetSetMapTextEnable_ZHandler ()
-		{
-			if (cb_setMapTextEnable_Z == null)
-				cb_setMapTextEnable_Z = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPZ_V) n_SetMapTextEnable_Z);
-			return cb_setMapTextEnable_Z;
-		}
-
-		static void n_SetMapTextEnable_Z (IntPtr jnienv, IntPtr native__this, bool p0)
-		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			__this.SetMapTextEnable (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_setMapTextEnable_Z;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setMapTextEnable' and count(parameter)=1 and parameter[1][@type='boolean']]"
-		public unsafe void SetMapTextEnable (bool p0)
-		{
-			if (id_setMapTextEnable_Z == IntPtr.Zero)
-				id_setMapTextEnable_Z = JNIEnv.GetMethodID (class_ref, "setMapTextEnable", "(Z)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod  (Handle, id_setMapTextEnable_Z, __args);
-		}
-
-#pragma warning disable 0169
-		/// <summary>
-		/// The descriptor IIIIIJ is five Java ints followed by one Java long. The delegate type
-		/// PPIIIIIJ_V must list the same primitives in the same order.
-		/// </summary>
-		static Delegate? cb_setMaskLayerParams_IIIIIJ;
-		static Delegate GetSetMaskLayerParams_IIIIIJHandler ()
-		{
-			if (cb_setMaskLayerParams_IIIIIJ == null)
-				cb_setMaskLayerParams_IIIIIJ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPIIIIIJ_V) n_SetMaskLayerParams_IIIIIJ);
-			return cb_setMaskLayerParams_IIIIIJ;
+			[Register("getCamerInfo", "()Lcom/amap/api/maps/model/AMapCameraInfo;", "GetGetCamerInfoHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
 		}
 
 		/// <summary>
-		/// The parameters arrive as raw primitives in Java order. Reordering them here would
-		/// silently swap values on the managed side.
+		/// The JNI signature "()F" means no arguments and a Java float return, which maps to a C#
+		/// float.
 		/// </summary>
-		static void n_SetMaskLayerParams_IIIIIJ (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3, int p4, long p5)
+		float CameraAngle
 		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			__this.SetMaskLayerParams (p0, p1, p2, p3, p4, p5);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_setMaskLayerParams_IIIIIJ;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setMaskLayerParams' and count(parameter)=6 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='int'] and parameter[6][@type='long']]"
-		public unsafe void SetMaskLayerParams (int p0, int p1, int p2, int p3, int p4, long p5)
-		{
-			if (id_setMaskLayerParams_IIIIIJ == IntPtr.Zero)
-				id_setMaskLayerParams_IIIIIJ = JNIEnv.GetMethodID (class_ref, "setMaskLayerParams", "(IIIIIJ)V");
-			// Six slots match the six parameters in (IIIIIJ)V. The last slot carries a 64-bit
-			// long, and the JValue constructor for long keeps its full width.
-			JValue* __args = stackalloc JValue [6];
-			__args [0] = new JValue (p0);
-			__args [1] = new JValue (p1);
-			__args [2] = new JValue (p2);
-			__args [3] = new JValue (p3);
-			__args [4] = new JValue (p4);
-			// p5 is a C# long, which maps to Java long (J). Passing an int here would select the
-			// wrong JValue field.
-			__args [5] = new JValue (p5);
-			JNIEnv.CallVoidMethod (Handle, id_setMaskLayerParams_IIIIIJ, __args);
+			[Register("getCameraAngle", "()F", "GetGetCameraAngleHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
 		}
 
-#pragma warning disable 0169
-		static Delegate? cb_setMyLocationRotateAngle_F;
-		static Delegate GetSetMyLocationRotateAngle_FHandler ()
+		CameraPosition CameraPosition
 		{
-			if (cb_setMyLocationRotateAngle_F == null)
-				cb_setMyLocationRotateAngle_F = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPF_V) n_SetMyLocationRotateAngle_F);
-			return cb_setMyLocationRotateAngle_F;
+			[Register("getCameraPosition", "()Lcom/amap/api/maps/model/CameraPosition;", "GetGetCameraPositionHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
 		}
 
 		/// <summary>
-		/// The float arrives as a JNI jfloat and is forwarded unchanged.
+		/// The "()Ljava/lang/String;" signature returns a java.lang.String, which is marshaled to a
+		/// C# string. A Java null arrives as a C# null.
 		/// </summary>
-		static void n_SetMyLocationRotateAngle_F (IntPtr jnienv, IntPtr native__this, float p0)
+		string CurrentWorldVectorMapStyle
 		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			__this.SetMyLocationRotateAngle (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_setMyLocationRotateAngle_F;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setMyLocationRotateAngle' and count(parameter)=1 and parameter[1][@type='float']]"
-		public unsafe void SetMyLocationRotateAngle (float p0)
-		{
-			if (id_setMyLocationRotateAngle_F == IntPtr.Zero)
-				id_setMyLocationRotateAngle_F = JNIEnv.GetMethodID (class_ref, "setMyLocationRotateAngle", "(F)V");
-			JValue* __args = stackalloc JValue [1];
-			// The float is boxed into a JValue float to match the (F)V descriptor. A double would
-			// not match.
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod  (Handle, id_setMyLocationRotateAngle_F, __args);
+			[Register("getCurrentWorldVectorMapStyle", "()Ljava/lang/String;", "GetGetCurrentWorldVectorMapStyleHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
 		}
 
-#pragma warning disable 0169
-		static Delegate? cb_setMyLocationType_I;
-		static Delegate GetSetMyLocationType_IHandler ()
-		{
-			if (cb_setMyLocationType_I == null)
-				cb_setMyLocationType_I = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPI_V) n_SetMyLocationType_I);
-			return cb_setMyLocationType_I;
-		}
-
-		static void n_SetMyLocationType_I (IntPtr jnienv, IntPtr native__this, int p0)
-		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			__this.SetMyLocationType (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_setMyLocationType_I;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setMyLocationType' and count(parameter)=1 and parameter[1][@type='int']]"
-		public unsafe void SetMyLocationType (int p0)
-		{
-			if (id_setMyLocationType_I == IntPtr.Zero)
-				id_setMyLocationType_I = JNIEnv.GetMethodID (class_ref, "setMyLocationType", "(I)V");
-			JValue* __args = stackalloc JValue [1];
-			// The int is passed through unchanged, and no range is checked on this side.
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod  (Handle, id_setMyLocationType_I, __args);
-		}
-
-#pragma warning disable 0169
 		/// <summary>
-		/// ZII means one boolean followed by two ints. The argument order here must stay the same
-		/// as in the Java method.
+		/// "J" is a Java long, always 64-bit, so the value fits a C# long on both 32- and 64-bit
+		/// devices. Narrowing it to int would lose the upper half.
 		/// </summary>
-		static Delegate? cb_setNaviLabelEnable_ZII;
-		static Delegate GetSetNaviLabelEnable_ZIIHandler ()
+		long GlOverlayMgrPtr
 		{
-			if (cb_setNaviLabelEnable_ZII == null)
-				cb_setNaviLabelEnable_ZII = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPZII_V) n_SetNaviLabelEnable_ZII);
-			return cb_setNaviLabelEnable_ZII;
+			[Register("getGlOverlayMgrPtr", "()J", "GetGetGlOverlayMgrPtrHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
 		}
 
-		static void n_SetNaviLabelEnable_ZII (IntPtr jnienv, IntPtr native__this, bool p0, int p1, int p2)
+		/// <summary>
+		/// A Java isX/setX pair is merged into one C# property. The getter and the setter each
+		/// carry their own Register, and each must keep its own JNI name and signature.
+		/// </summary>
+		bool IndoorEnabled
 		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			__this.SetNaviLabelEnable (p0, p1, p2);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_setNaviLabelEnable_ZII;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setNaviLabelEnable' and count(parameter)=3 and parameter[1][@type='boolean'] and parameter[2][@type='int'] and parameter[3][@type='int']]"
-		public unsafe void SetNaviLabelEnable (bool p0, int p1, int p2)
-		{
-			if (id_setNaviLabelEnable_ZII == IntPtr.Zero)
-				id_setNaviLabelEnable_ZII = JNIEnv.GetMethodID (class_ref, "setNaviLabelEnable", "(ZII)V");
-			// Three slots are needed, in the order boolean, int, int, as the (ZII)V descriptor
-			// requires.
-			JValue* __args = stackalloc JValue [3];
-			__args [0] = new JValue (p0);
-			__args [1] = new JValue (p1);
-			__args [2] = new JValue (p2);
-			JNIEnv.CallVoidMethod  (Handle, id_setNaviLabelEnable_ZII, __args);
+			[Register("isIndoorEnabled", "()Z", "GetIsIndoorEnabledHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+			// "(Z)V" takes a Java boolean and returns void. The handler name carries the "_Z"
+			// suffix so it stays distinct from the getter's handler.
+			[Register("setIndoorEnabled", "(Z)V", "GetSetIndoorEnabled_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			set;
 		}
 
-#pragma warning disable 0169
-		static Delegate? cb_setOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_;
-		static Delegate GetSetOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_Handler ()
+		InfoWindowAnimationManager InfoWindowAnimationManager
 		{
-			if (cb_setOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_ == null)
-				cb_setOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_SetOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_);
-			return cb_setOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_;
+			[Register("getInfoWindowAnimationManager", "()Lcom/amap/api/maps/InfoWindowAnimationManager;", "GetGetInfoWindowAnimationManagerHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
 		}
 
-		static void n_SetOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		bool IsMaploaded
 		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			// The listener wrapper is obtained without taking ownership. The Java caller still
-			// owns the reference.
-			global::Com.Amap.Api.Maps.AMap.IOnCameraChangeListener? p0 = global::Java.Lang.Object.GetObject<global::Com.Amap.Api.Maps.AMap.IOnCameraChangeListener> (native_p0, JniHandleOwnership.DoNotTransfer)!;
-			__this.SetOnCameraChangeListener (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_setOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setOnCameraChangeListener' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.AMap.OnCameraChangeListener']]"
-		public unsafe void SetOnCameraChangeListener (global::Com.Amap.Api.Maps.AMap.IOnCameraChangeListener? p0)
-		{
-			if (id_setOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_ == IntPtr.Zero)
-				id_setOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_ = JNIEnv.GetMethodID (class_ref, "setOnCameraChangeListener", "(Lcom/amap/api/maps/AMap$OnCameraChangeListener;)V");
-			JValue* __args = stackalloc JValue [1];
-			// The listener must be a Java.Lang.Object-derived implementation for this cast to
-			// succeed. Null clears the listener on the Java side.
-			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			JNIEnv.CallVoidMethod  (Handle, id_setOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_, __args);
+			[Register("isMaploaded", "()Z", "GetIsMaploadedHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
 		}
 
-#pragma warning disable 0169
-		static Delegate? cb_setOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_;
-		static Delegate GetSetOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_Handler ()
+		Handler MainHandler
 		{
-			if (cb_setOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_ == null)
-				cb_setOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_SetOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_);
-			return cb_setOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_;
+			[Register("getMainHandler", "()Landroid/os/Handler;", "GetGetMainHandlerHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
 		}
 
-		static void n_SetOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		string MapContentApprovalNumber
 		{
-			global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap __this = global::Java.Lang.Object.GetObject<global::Com.Renlera.Amap.Mapcore.Interfaces.IAMap> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			// This handle is also borrowed from the caller. GetObject does not take ownership, so
-			// nothing is released here.
-			global::Com.Amap.Api.Maps.AMap.IOnIndoorBuildingActiveListener? p0 = global::Java.Lang.Object.GetObject<global::Com.Amap.Api.Maps.AMap.IOnIndoorBuildingActiveListener> (native_p0, JniHandleOwnership.DoNotTransfer)!;
-			__this.SetOnIndoorBuildingActiveListener (p0);
+			[Register("getMapContentApprovalNumber", "()Ljava/lang/String;", "GetGetMapContentApprovalNumberHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
 		}
-#pragma warning restore 0169
 
-		IntPtr id_setOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.renlera.amap.mapcore.interfaces']/interface[@name='IAMap']/method[@name='setOnIndoorBuildingActiveListener' and count(parameter)=1 and parameter[1][@type='com.amap.api.maps.AMap.OnIndoorBuildingActiveListener']]"
-		public unsafe void SetOnIndoorBuildingActiveListener (global::Com.Amap.Api.Maps.AMap.IOnIndoorBuildingActiveListener? p0)
+		int MapHeight
 		{
-			if (id_setOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_ == IntPtr.Zero)
-				id_setOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_ = JNIEnv.GetMethodID (class_ref, "setOnIndoorBuildingActiveListener", "(Lcom/amap/api/maps/AMap$OnIndoorBuildingActiveListener;)V");
-			JValue* __args = stackalloc JValue [1];
-			// As with the other listeners, the handle is borrowed for the duration of the call and
-			// not released here. Null clears the listener.
-			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			JNIEnv.CallVoidMethod  (Handle, id_setOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_, __args);
+			[Register("getMapHeight", "()I", "GetGetMapHeightHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
 		}
+
+		/// <summary>
+		/// The Java return type is the interface java.util.List, surfaced here as
+		/// IList&lt;Marker&gt;. Each read of this property is a separate call across JNI.
+		/// </summary>
+		IList<Marker> MapScreenMarkers
+		{
+			[Register("getMapScreenMarkers", "()Ljava/util/List;", "GetGetMapScreenMarkersHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+		}
+
+		/// <summary>
+		/// The getter and the setter both use "I", a 32-bit Java int, so any value written must fit
+		/// in a C# int.
+		/// </summary>
+		int MapTextZIndex
+		{
+			[Register("getMapTextZIndex", "()I", "GetGetMapTextZIndexHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+			[Register("setMapTextZIndex", "(I)V", "GetSetMapTextZIndex_IHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			set;
+		}
+
+		int MapType
+		{
+			[Register("getMapType", "()I", "GetGetMapTypeHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+			[Register("setMapType", "(I)V", "GetSetMapType_IHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			set;
+		}
+
+		int MapWidth
+		{
+			[Register("getMapWidth", "()I", "GetGetMapWidthHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+		}
+
+		float MaxZoomLevel
+		{
+			[Register("getMaxZoomLevel", "()F", "GetGetMaxZoomLevelHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+			[Register("setMaxZoomLevel", "(F)V", "GetSetMaxZoomLevel_FHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			set;
+		}
+
+		float MinZoomLevel
+		{
+			[Register("getMinZoomLevel", "()F", "GetGetMinZoomLevelHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+			[Register("setMinZoomLevel", "(F)V", "GetSetMinZoomLevel_FHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			set;
+		}
+
+		Location MyLocation
+		{
+			[Register("getMyLocation", "()Landroid/location/Location;", "GetGetMyLocationHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+		}
+
+		bool MyLocationEnabled
+		{
+			[Register("isMyLocationEnabled", "()Z", "GetIsMyLocationEnabledHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+			[Register("setMyLocationEnabled", "(Z)V", "GetSetMyLocationEnabled_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			set;
+		}
+
+		MyLocationStyle MyLocationStyle
+		{
+			[Register("getMyLocationStyle", "()Lcom/amap/api/maps/model/MyLocationStyle;", "GetGetMyLocationStyleHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+			// Parameter types in a JNI signature are written out in full as "L<package path>;".
+			// The handler name flattens that path with underscores so that it stays a unique
+			// identifier.
+			[Register("setMyLocationStyle", "(Lcom/amap/api/maps/model/MyLocationStyle;)V", "GetSetMyLocationStyle_Lcom_amap_api_maps_model_MyLocationStyle_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			set;
+		}
+
+		/// <summary>
+		/// The value is carried as a 64-bit long ("()J"), the same as GlOverlayMgrPtr and the
+		/// return of CreateGLOverlay.
+		/// </summary>
+		long NativeMapController
+		{
+			[Register("getNativeMapController", "()J", "GetGetNativeMapControllerHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+		}
+
+		int RenderMode
+		{
+			[Register("getRenderMode", "()I", "GetGetRenderModeHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+			[Register("setRenderMode", "(I)V", "GetSetRenderMode_IHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			set;
+		}
+
+		/// <summary>
+		/// Registered as getSX and getSY with "()I". The C# names mirror the Java names as they
+		/// stand.
+		/// </summary>
+		int SX
+		{
+			[Register("getSX", "()I", "GetGetSXHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+		}
+
+		int SY
+		{
+			[Register("getSY", "()I", "GetGetSYHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+		}
+
+		string SatelliteImageApprovalNumber
+		{
+			[Register("getSatelliteImageApprovalNumber", "()Ljava/lang/String;", "GetGetSatelliteImageApprovalNumberHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+		}
+
+		float ScalePerPixel
+		{
+			[Register("getScalePerPixel", "()F", "GetGetScalePerPixelHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+		}
+
+		float SkyHeight
+		{
+			[Register("getSkyHeight", "()F", "GetGetSkyHeightHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+		}
+
+		bool TouchPoiEnable
+		{
+			[Register("isTouchPoiEnable", "()Z", "GetIsTouchPoiEnableHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+			[Register("setTouchPoiEnable", "(Z)V", "GetSetTouchPoiEnable_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			set;
+		}
+
+		bool TrafficEnabled
+		{
+			[Register("isTrafficEnabled", "()Z", "GetIsTrafficEnabledHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+			[Register("setTrafficEnabled", "(Z)V", "GetSetTrafficEnabled_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			set;
+		}
+
+		View View
+		{
+			[Register("getView", "()Landroid/view/View;", "GetGetViewHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+		}
+
+		string WorldVectorMapLanguage
+		{
+			[Register("getWorldVectorMapLanguage", "()Ljava/lang/String;", "GetGetWorldVectorMapLanguageHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+		}
+
+		string WorldVectorMapStyle
+		{
+			[Register("getWorldVectorMapStyle", "()Ljava/lang/String;", "GetGetWorldVectorMapStyleHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			get;
+			[Register("setWorldVectorMapStyle", "(Ljava/lang/String;)V", "GetSetWorldVectorMapStyle_Ljava_lang_String_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+			set;
+		}
+
+		/// <summary>
+		/// The parameter names p0, p1 and so on carry no meaning. Only the order and the JNI types
+		/// in the signature decide which Java argument each one fills.
+		/// </summary>
+		[Register("accelerateNetworkInChinese", "(Z)V", "GetAccelerateNetworkInChinese_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AccelerateNetworkInChinese(bool p0);
+
+		[Register("addArc", "(Lcom/amap/api/maps/model/ArcOptions;)Lcom/amap/api/maps/model/Arc;", "GetAddArc_Lcom_amap_api_maps_model_ArcOptions_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		Arc AddArc(ArcOptions p0);
+
+		[Register("addBuildingOverlay", "()Lcom/amap/api/maps/model/BuildingOverlay;", "GetAddBuildingOverlayHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		BuildingOverlay AddBuildingOverlay();
+
+		[Register("addCircle", "(Lcom/amap/api/maps/model/CircleOptions;)Lcom/amap/api/maps/model/Circle;", "GetAddCircle_Lcom_amap_api_maps_model_CircleOptions_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		Circle AddCircle(CircleOptions p0);
+
+		[Register("addCrossVector", "(Lcom/amap/api/maps/model/CrossOverlayOptions;)Lcom/amap/api/maps/model/CrossOverlay;", "GetAddCrossVector_Lcom_amap_api_maps_model_CrossOverlayOptions_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		CrossOverlay AddCrossVector(CrossOverlayOptions p0);
+
+		[Register("addGLModel", "(Lcom/amap/api/maps/model/GL3DModelOptions;)Lcom/amap/api/maps/model/GL3DModel;", "GetAddGLModel_Lcom_amap_api_maps_model_GL3DModelOptions_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		GL3DModel AddGLModel(GL3DModelOptions p0);
+
+		[Register("addGroundOverlay", "(Lcom/amap/api/maps/model/GroundOverlayOptions;)Lcom/amap/api/maps/model/GroundOverlay;", "GetAddGroundOverlay_Lcom_amap_api_maps_model_GroundOverlayOptions_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		GroundOverlay AddGroundOverlay(GroundOverlayOptions p0);
+
+		[Register("addHeatMapLayer", "(Lcom/amap/api/maps/model/HeatMapLayerOptions;)Lcom/amap/api/maps/model/HeatMapLayer;", "GetAddHeatMapLayer_Lcom_amap_api_maps_model_HeatMapLayerOptions_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		HeatMapLayer AddHeatMapLayer(HeatMapLayerOptions p0);
+
+		[Register("addMarker", "(Lcom/amap/api/maps/model/MarkerOptions;)Lcom/amap/api/maps/model/Marker;", "GetAddMarker_Lcom_amap_api_maps_model_MarkerOptions_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		Marker AddMarker(MarkerOptions p0);
+
+		/// <summary>
+		/// The Java signature requires java.util.ArrayList, not just java.util.List, both for the
+		/// argument and for the return. A C# IList passed here therefore has to be marshaled into
+		/// an ArrayList before the Java method accepts it.
+		/// </summary>
+		[Register("addMarkers", "(Ljava/util/ArrayList;Z)Ljava/util/ArrayList;", "GetAddMarkers_Ljava_util_ArrayList_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		IList<Marker> AddMarkers(IList<MarkerOptions> p0, bool p1);
+
+		[Register("addMultiPointOverlay", "(Lcom/amap/api/maps/model/MultiPointOverlayOptions;)Lcom/amap/api/maps/model/MultiPointOverlay;", "GetAddMultiPointOverlay_Lcom_amap_api_maps_model_MultiPointOverlayOptions_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		MultiPointOverlay AddMultiPointOverlay(MultiPointOverlayOptions p0);
+
+		[Register("addNaviRouteOverlay", "()Lcom/amap/api/maps/model/RouteOverlay;", "GetAddNaviRouteOverlayHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		RouteOverlay AddNaviRouteOverlay();
+
+		[Register("addNavigateArrow", "(Lcom/amap/api/maps/model/NavigateArrowOptions;)Lcom/amap/api/maps/model/NavigateArrow;", "GetAddNavigateArrow_Lcom_amap_api_maps_model_NavigateArrowOptions_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		NavigateArrow AddNavigateArrow(NavigateArrowOptions p0);
+
+		[Register("addOnCameraChangeListener", "(Lcom/amap/api/maps/AMap$OnCameraChangeListener;)V", "GetAddOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AddOnCameraChangeListener(AMap.IOnCameraChangeListener p0);
+
+		[Register("addOnIndoorBuildingActiveListener", "(Lcom/amap/api/maps/AMap$OnIndoorBuildingActiveListener;)V", "GetAddOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AddOnIndoorBuildingActiveListener(AMap.IOnIndoorBuildingActiveListener p0);
+
+		[Register("addOnInfoWindowClickListener", "(Lcom/amap/api/maps/AMap$OnInfoWindowClickListener;)V", "GetAddOnInfoWindowClickListener_Lcom_amap_api_maps_AMap_OnInfoWindowClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AddOnInfoWindowClickListener(AMap.IOnInfoWindowClickListener p0);
+
+		[Register("addOnMapClickListener", "(Lcom/amap/api/maps/AMap$OnMapClickListener;)V", "GetAddOnMapClickListener_Lcom_amap_api_maps_AMap_OnMapClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AddOnMapClickListener(AMap.IOnMapClickListener p0);
+
+		[Register("addOnMapLoadedListener", "(Lcom/amap/api/maps/AMap$OnMapLoadedListener;)V", "GetAddOnMapLoadedListener_Lcom_amap_api_maps_AMap_OnMapLoadedListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AddOnMapLoadedListener(AMap.IOnMapLoadedListener p0);
+
+		[Register("addOnMapLongClickListener", "(Lcom/amap/api/maps/AMap$OnMapLongClickListener;)V", "GetAddOnMapLongClickListener_Lcom_amap_api_maps_AMap_OnMapLongClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AddOnMapLongClickListener(AMap.IOnMapLongClickListener p0);
+
+		[Register("addOnMapTouchListener", "(Lcom/amap/api/maps/AMap$OnMapTouchListener;)V", "GetAddOnMapTouchListener_Lcom_amap_api_maps_AMap_OnMapTouchListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AddOnMapTouchListener(AMap.IOnMapTouchListener p0);
+
+		[Register("addOnMarkerClickListener", "(Lcom/amap/api/maps/AMap$OnMarkerClickListener;)V", "GetAddOnMarkerClickListener_Lcom_amap_api_maps_AMap_OnMarkerClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AddOnMarkerClickListener(AMap.IOnMarkerClickListener p0);
+
+		[Register("addOnMarkerDragListener", "(Lcom/amap/api/maps/AMap$OnMarkerDragListener;)V", "GetAddOnMarkerDragListener_Lcom_amap_api_maps_AMap_OnMarkerDragListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AddOnMarkerDragListener(AMap.IOnMarkerDragListener p0);
+
+		[Register("addOnMyLocationChangeListener", "(Lcom/amap/api/maps/AMap$OnMyLocationChangeListener;)V", "GetAddOnMyLocationChangeListener_Lcom_amap_api_maps_AMap_OnMyLocationChangeListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AddOnMyLocationChangeListener(AMap.IOnMyLocationChangeListener p0);
+
+		[Register("addOnPOIClickListener", "(Lcom/amap/api/maps/AMap$OnPOIClickListener;)V", "GetAddOnPOIClickListener_Lcom_amap_api_maps_AMap_OnPOIClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AddOnPOIClickListener(AMap.IOnPOIClickListener p0);
+
+		[Register("addOnPolylineClickListener", "(Lcom/amap/api/maps/AMap$OnPolylineClickListener;)V", "GetAddOnPolylineClickListener_Lcom_amap_api_maps_AMap_OnPolylineClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AddOnPolylineClickListener(AMap.IOnPolylineClickListener p0);
+
+		[Register("addParticleOverlay", "(Lcom/amap/api/maps/model/particle/ParticleOverlayOptions;)Lcom/amap/api/maps/model/particle/ParticleOverlay;", "GetAddParticleOverlay_Lcom_amap_api_maps_model_particle_ParticleOverlayOptions_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		ParticleOverlay AddParticleOverlay(ParticleOverlayOptions p0);
+
+		[Register("addPolygon", "(Lcom/amap/api/maps/model/PolygonOptions;)Lcom/amap/api/maps/model/Polygon;", "GetAddPolygon_Lcom_amap_api_maps_model_PolygonOptions_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		Polygon AddPolygon(PolygonOptions p0);
+
+		[Register("addPolyline", "(Lcom/amap/api/maps/model/PolylineOptions;)Lcom/amap/api/maps/model/Polyline;", "GetAddPolyline_Lcom_amap_api_maps_model_PolylineOptions_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		Polyline AddPolyline(PolylineOptions p0);
+
+		[Register("addText", "(Lcom/amap/api/maps/model/TextOptions;)Lcom/amap/api/maps/model/Text;", "GetAddText_Lcom_amap_api_maps_model_TextOptions_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		Text AddText(TextOptions p0);
+
+		[Register("addTileOverlay", "(Lcom/amap/api/maps/model/TileOverlayOptions;)Lcom/amap/api/maps/model/TileOverlay;", "GetAddTileOverlay_Lcom_amap_api_maps_model_TileOverlayOptions_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		TileOverlay AddTileOverlay(TileOverlayOptions p0);
+
+		[Register("animateCamera", "(Lcom/amap/api/maps/CameraUpdate;)V", "GetAnimateCamera_Lcom_amap_api_maps_CameraUpdate_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AnimateCamera(CameraUpdate p0);
+
+		/// <summary>
+		/// Two parameters: a CameraUpdate and a nested Java type AMap$CancelableCallback. The "$"
+		/// marks a nested class in JNI names, and the handler writes it as "_".
+		/// </summary>
+		[Register("animateCameraWithCallback", "(Lcom/amap/api/maps/CameraUpdate;Lcom/amap/api/maps/AMap$CancelableCallback;)V", "GetAnimateCameraWithCallback_Lcom_amap_api_maps_CameraUpdate_Lcom_amap_api_maps_AMap_CancelableCallback_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AnimateCameraWithCallback(CameraUpdate p0, AMap.ICancelableCallback p1);
+
+		/// <summary>
+		/// The "J" between the two object parameters is a Java long, so the middle argument is a C#
+		/// long. The order in the signature must match the C# parameter order.
+		/// </summary>
+		[Register("animateCameraWithDurationAndCallback", "(Lcom/amap/api/maps/CameraUpdate;JLcom/amap/api/maps/AMap$CancelableCallback;)V", "GetAnimateCameraWithDurationAndCallback_Lcom_amap_api_maps_CameraUpdate_JLcom_amap_api_maps_AMap_CancelableCallback_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void AnimateCameraWithDurationAndCallback(CameraUpdate p0, long p1, AMap.ICancelableCallback p2);
+
+		/// <summary>
+		/// "(IIIIL...;L...;)" means four ints followed by two LatLng values. The result is a raw
+		/// android.util.Pair, whose First and Second are Java objects that the caller has to cast.
+		/// </summary>
+		[Register("calculateZoomToSpanLevel", "(IIIILcom/amap/api/maps/model/LatLng;Lcom/amap/api/maps/model/LatLng;)Landroid/util/Pair;", "GetCalculateZoomToSpanLevel_IIIILcom_amap_api_maps_model_LatLng_Lcom_amap_api_maps_model_LatLng_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		Pair CalculateZoomToSpanLevel(int p0, int p1, int p2, int p3, LatLng p4, LatLng p5);
+
+		[Register("canStopMapRender", "()Z", "GetCanStopMapRenderHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		bool CanStopMapRender();
+
+		/// <summary>
+		/// GL10 and EGLConfig come from the javax.microedition.khronos packages used by Android's
+		/// OpenGL ES bindings, bound here as IGL10 and EGLConfig.
+		/// </summary>
+		[Register("changeSurface", "(Ljavax/microedition/khronos/opengles/GL10;II)V", "GetChangeSurface_Ljavax_microedition_khronos_opengles_GL10_IIHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void ChangeSurface(IGL10 p0, int p1, int p2);
+
+		[Register("checkMapState", "(Lcom/renlera/amap/api/mapcore/IGLMapState;)V", "GetCheckMapState_Lcom_renlera_amap_api_mapcore_IGLMapState_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void CheckMapState(IGLMapState p0);
+
+		/// <summary>
+		/// Two Java overloads share the name clear. They are told apart only by their signatures,
+		/// "()V" here and "(Z)V" in the next overload, and by handler names that must therefore
+		/// stay distinct.
+		/// </summary>
+		[Register("clear", "()V", "GetClearHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void Clear();
+
+		[Register("clear", "(Z)V", "GetClear_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void Clear(bool p0);
+
+		[Register("createGLOverlay", "(I)J", "GetCreateGLOverlay_IHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		long CreateGLOverlay(int p0);
+
+		[Register("createSurface", "(Ljavax/microedition/khronos/opengles/GL10;Ljavax/microedition/khronos/egl/EGLConfig;)V", "GetCreateSurface_Ljavax_microedition_khronos_opengles_GL10_Ljavax_microedition_khronos_egl_EGLConfig_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void CreateSurface(IGL10 p0, EGLConfig p1);
+
+		[Register("destroy", "()V", "GetDestroyHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void Destroy();
+
+		[Register("destroySurface", "(I)V", "GetDestroySurface_IHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void DestroySurface(int p0);
+
+		[Register("drawFrame", "(Ljavax/microedition/khronos/opengles/GL10;)V", "GetDrawFrame_Ljavax_microedition_khronos_opengles_GL10_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void DrawFrame(IGL10 p0);
+
+		/// <summary>
+		/// "[L...DPoint;" is a Java array of DPoint, passed as a C# DPoint[]. The return is void.
+		/// </summary>
+		[Register("getLatLngRect", "([Lcom/renlera/amap/mapcore/DPoint;)V", "GetGetLatLngRect_arrayLcom_renlera_amap_mapcore_DPoint_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void GetLatLngRect(DPoint[] p0);
+
+		/// <summary>
+		/// The nested Java type is spelled onMapPrintScreenListener, starting with a lowercase "o".
+		/// The JNI string must keep that casing even though the C# interface is
+		/// IOnMapPrintScreenListener.
+		/// </summary>
+		[Register("getMapPrintScreen", "(Lcom/amap/api/maps/AMap$onMapPrintScreenListener;)V", "GetGetMapPrintScreen_Lcom_amap_api_maps_AMap_onMapPrintScreenListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void GetMapPrintScreen(AMap.IOnMapPrintScreenListener p0);
+
+		[Register("getMapScreenShot", "(Lcom/amap/api/maps/AMap$OnMapScreenShotListener;)V", "GetGetMapScreenShot_Lcom_amap_api_maps_AMap_OnMapScreenShotListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void GetMapScreenShot(AMap.IOnMapScreenShotListener p0);
+
+		/// <summary>
+		/// "()[F" returns a Java float array, surfaced as a C# float[]. GetViewMatrix below uses
+		/// the same shape.
+		/// </summary>
+		[Register("getProjectionMatrix", "()[F", "GetGetProjectionMatrixHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		float[] GetProjectionMatrix();
+
+		[Register("getViewMatrix", "()[F", "GetGetViewMatrixHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		float[] GetViewMatrix();
+
+		[Register("getZoomToSpanLevel", "(Lcom/amap/api/maps/model/LatLng;Lcom/amap/api/maps/model/LatLng;)F", "GetGetZoomToSpanLevel_Lcom_amap_api_maps_model_LatLng_Lcom_amap_api_maps_model_LatLng_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		float GetZoomToSpanLevel(LatLng p0, LatLng p1);
+
+		[Register("loadWorldVectorMap", "(Z)V", "GetLoadWorldVectorMap_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void LoadWorldVectorMap(bool p0);
+
+		[Register("moveCamera", "(Lcom/amap/api/maps/CameraUpdate;)V", "GetMoveCamera_Lcom_amap_api_maps_CameraUpdate_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void MoveCamera(CameraUpdate p0);
+
+		[Register("onActivityPause", "()V", "GetOnActivityPauseHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void OnActivityPause();
+
+		[Register("onActivityResume", "()V", "GetOnActivityResumeHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void OnActivityResume();
+
+		[Register("onChangeFinish", "()V", "GetOnChangeFinishHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void OnChangeFinish();
+
+		[Register("onFling", "()V", "GetOnFlingHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void OnFling();
+
+		/// <summary>
+		/// "(I[B)V" takes an int followed by a Java byte array, mapped to a C# int and a C# byte[]
+		/// in that order.
+		/// </summary>
+		[Register("onIndoorBuildingActivity", "(I[B)V", "GetOnIndoorBuildingActivity_IarrayBHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void OnIndoorBuildingActivity(int p0, byte[] p1);
+
+		/// <summary>
+		/// "Z" in the return position means the Java method returns a boolean for each MotionEvent
+		/// passed in.
+		/// </summary>
+		[Register("onTouchEvent", "(Landroid/view/MotionEvent;)Z", "GetOnTouchEvent_Landroid_view_MotionEvent_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		bool OnTouchEvent(MotionEvent p0);
+
+		/// <summary>
+		/// java.lang.Runnable is bound as Java.Lang.IRunnable, so the argument has to be a Java
+		/// peer implementing that interface.
+		/// </summary>
+		[Register("queueEvent", "(Ljava/lang/Runnable;)V", "GetQueueEvent_Ljava_lang_Runnable_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void QueueEvent(IRunnable p0);
+
+		[Register("reloadMap", "()V", "GetReloadMapHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void ReloadMap();
+
+		[Register("removeOnCameraChangeListener", "(Lcom/amap/api/maps/AMap$OnCameraChangeListener;)V", "GetRemoveOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void RemoveOnCameraChangeListener(AMap.IOnCameraChangeListener p0);
+
+		[Register("removeOnIndoorBuildingActiveListener", "(Lcom/amap/api/maps/AMap$OnIndoorBuildingActiveListener;)V", "GetRemoveOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void RemoveOnIndoorBuildingActiveListener(AMap.IOnIndoorBuildingActiveListener p0);
+
+		[Register("removeOnInfoWindowClickListener", "(Lcom/amap/api/maps/AMap$OnInfoWindowClickListener;)V", "GetRemoveOnInfoWindowClickListener_Lcom_amap_api_maps_AMap_OnInfoWindowClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void RemoveOnInfoWindowClickListener(AMap.IOnInfoWindowClickListener p0);
+
+		[Register("removeOnMapClickListener", "(Lcom/amap/api/maps/AMap$OnMapClickListener;)V", "GetRemoveOnMapClickListener_Lcom_amap_api_maps_AMap_OnMapClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void RemoveOnMapClickListener(AMap.IOnMapClickListener p0);
+
+		[Register("removeOnMapLoadedListener", "(Lcom/amap/api/maps/AMap$OnMapLoadedListener;)V", "GetRemoveOnMapLoadedListener_Lcom_amap_api_maps_AMap_OnMapLoadedListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void RemoveOnMapLoadedListener(AMap.IOnMapLoadedListener p0);
+
+		[Register("removeOnMapLongClickListener", "(Lcom/amap/api/maps/AMap$OnMapLongClickListener;)V", "GetRemoveOnMapLongClickListener_Lcom_amap_api_maps_AMap_OnMapLongClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void RemoveOnMapLongClickListener(AMap.IOnMapLongClickListener p0);
+
+		[Register("removeOnMapTouchListener", "(Lcom/amap/api/maps/AMap$OnMapTouchListener;)V", "GetRemoveOnMapTouchListener_Lcom_amap_api_maps_AMap_OnMapTouchListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void RemoveOnMapTouchListener(AMap.IOnMapTouchListener p0);
+
+		[Register("removeOnMarkerClickListener", "(Lcom/amap/api/maps/AMap$OnMarkerClickListener;)V", "GetRemoveOnMarkerClickListener_Lcom_amap_api_maps_AMap_OnMarkerClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void RemoveOnMarkerClickListener(AMap.IOnMarkerClickListener p0);
+
+		[Register("removeOnMarkerDragListener", "(Lcom/amap/api/maps/AMap$OnMarkerDragListener;)V", "GetRemoveOnMarkerDragListener_Lcom_amap_api_maps_AMap_OnMarkerDragListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void RemoveOnMarkerDragListener(AMap.IOnMarkerDragListener p0);
+
+		[Register("removeOnMyLocationChangeListener", "(Lcom/amap/api/maps/AMap$OnMyLocationChangeListener;)V", "GetRemoveOnMyLocationChangeListener_Lcom_amap_api_maps_AMap_OnMyLocationChangeListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void RemoveOnMyLocationChangeListener(AMap.IOnMyLocationChangeListener p0);
+
+		[Register("removeOnPOIClickListener", "(Lcom/amap/api/maps/AMap$OnPOIClickListener;)V", "GetRemoveOnPOIClickListener_Lcom_amap_api_maps_AMap_OnPOIClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void RemoveOnPOIClickListener(AMap.IOnPOIClickListener p0);
+
+		[Register("removeOnPolylineClickListener", "(Lcom/amap/api/maps/AMap$OnPolylineClickListener;)V", "GetRemoveOnPolylineClickListener_Lcom_amap_api_maps_AMap_OnPolylineClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void RemoveOnPolylineClickListener(AMap.IOnPolylineClickListener p0);
+
+		/// <summary>
+		/// The Java method name is the all-lowercase removecache. Like clear, it has a no-argument
+		/// overload and an overload taking a listener, told apart by signature.
+		/// </summary>
+		[Register("removecache", "()V", "GetRemovecacheHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void Removecache();
+
+		[Register("removecache", "(Lcom/amap/api/maps/AMap$OnCacheRemoveListener;)V", "GetRemovecache_Lcom_amap_api_maps_AMap_OnCacheRemoveListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void Removecache(AMap.IOnCacheRemoveListener p0);
+
+		[Register("renderSurface", "(Ljavax/microedition/khronos/opengles/GL10;)V", "GetRenderSurface_Ljavax_microedition_khronos_opengles_GL10_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void RenderSurface(IGL10 p0);
+
+		[Register("requestRender", "()V", "GetRequestRenderHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void RequestRender();
+
+		[Register("resetMinMaxZoomPreference", "()V", "GetResetMinMaxZoomPreferenceHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void ResetMinMaxZoomPreference();
+
+		[Register("resetRenderTime", "()V", "GetResetRenderTimeHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void ResetRenderTime();
+
+		[Register("set3DBuildingEnabled", "(Z)V", "GetSet3DBuildingEnabled_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void Set3DBuildingEnabled(bool p0);
+
+		[Register("setAMapGestureListener", "(Lcom/amap/api/maps/model/AMapGestureListener;)V", "GetSetAMapGestureListener_Lcom_amap_api_maps_model_AMapGestureListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetAMapGestureListener(IAMapGestureListener p0);
+
+		[Register("setCenterToPixel", "(II)V", "GetSetCenterToPixel_IIHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetCenterToPixel(int p0, int p1);
+
+		[Register("setConstructingRoadEnable", "(Z)V", "GetSetConstructingRoadEnable_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetConstructingRoadEnable(bool p0);
+
+		[Register("setCustomMapStyle", "(Lcom/amap/api/maps/model/CustomMapStyleOptions;)V", "GetSetCustomMapStyle_Lcom_amap_api_maps_model_CustomMapStyleOptions_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetCustomMapStyle(CustomMapStyleOptions p0);
+
+		[Register("setCustomMapStyleID", "(Ljava/lang/String;)V", "GetSetCustomMapStyleID_Ljava_lang_String_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetCustomMapStyleID(string p0);
+
+		[Register("setCustomMapStylePath", "(Ljava/lang/String;)V", "GetSetCustomMapStylePath_Ljava_lang_String_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetCustomMapStylePath(string p0);
+
+		[Register("setCustomRenderer", "(Lcom/amap/api/maps/CustomRenderer;)V", "GetSetCustomRenderer_Lcom_amap_api_maps_CustomRenderer_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetCustomRenderer(ICustomRenderer p0);
+
+		[Register("setCustomTextureResourcePath", "(Ljava/lang/String;)V", "GetSetCustomTextureResourcePath_Ljava_lang_String_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetCustomTextureResourcePath(string p0);
+
+		[Register("setIndoorBuildingInfo", "(Lcom/amap/api/maps/model/IndoorBuildingInfo;)V", "GetSetIndoorBuildingInfo_Lcom_amap_api_maps_model_IndoorBuildingInfo_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetIndoorBuildingInfo(IndoorBuildingInfo p0);
+
+		/// <summary>
+		/// Two setInfoWindowAdapter overloads differ only in the nested Java type they take,
+		/// CommonInfoWindowAdapter here and InfoWindowAdapter in the next one. C# overload
+		/// resolution picks between them by the argument's static type.
+		/// </summary>
+		[Register("setInfoWindowAdapter", "(Lcom/amap/api/maps/AMap$CommonInfoWindowAdapter;)V", "GetSetInfoWindowAdapter_Lcom_amap_api_maps_AMap_CommonInfoWindowAdapter_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetInfoWindowAdapter(AMap.ICommonInfoWindowAdapter p0);
+
+		[Register("setInfoWindowAdapter", "(Lcom/amap/api/maps/AMap$InfoWindowAdapter;)V", "GetSetInfoWindowAdapter_Lcom_amap_api_maps_AMap_InfoWindowAdapter_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetInfoWindowAdapter(AMap.IInfoWindowAdapter p0);
+
+		[Register("setLoadOfflineData", "(Z)V", "GetSetLoadOfflineData_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetLoadOfflineData(bool p0);
+
+		[Register("setLocationSource", "(Lcom/amap/api/maps/LocationSource;)V", "GetSetLocationSource_Lcom_amap_api_maps_LocationSource_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetLocationSource(ILocationSource p0);
+
+		[Register("setMapCustomEnable", "(Z)V", "GetSetMapCustomEnable_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetMapCustomEnable(bool p0);
+
+		[Register("setMapLanguage", "(Ljava/lang/String;)V", "GetSetMapLanguage_Ljava_lang_String_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetMapLanguage(string p0);
+
+		[Register("setMapStatusLimits", "(Lcom/amap/api/maps/model/LatLngBounds;)V", "GetSetMapStatusLimits_Lcom_amap_api_maps_model_LatLngBounds_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetMapStatusLimits(LatLngBounds p0);
+
+		[Register("setMapTextEnable", "(Z)V", "GetSetMapTextEnable_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetMapTextEnable(bool p0);
+
+		/// <summary>
+		/// "(IIIIIJ)V" is five ints followed by one long. The C# parameters p0 to p5 must stay in
+		/// that exact order and with those types.
+		/// </summary>
+		[Register("setMaskLayerParams", "(IIIIIJ)V", "GetSetMaskLayerParams_IIIIIJHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetMaskLayerParams(int p0, int p1, int p2, int p3, int p4, long p5);
+
+		[Register("setMyLocationRotateAngle", "(F)V", "GetSetMyLocationRotateAngle_FHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetMyLocationRotateAngle(float p0);
+
+		[Register("setMyLocationType", "(I)V", "GetSetMyLocationType_IHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetMyLocationType(int p0);
+
+		/// <summary>
+		/// "(ZII)V" is a boolean followed by two ints.
+		/// </summary>
+		[Register("setNaviLabelEnable", "(ZII)V", "GetSetNaviLabelEnable_ZIIHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetNaviLabelEnable(bool p0, int p1, int p2);
+
+		/// <summary>
+		/// Both addOn...Listener and setOn...Listener methods are bound for several listener types.
+		/// Each one maps to a different Java method, so the two are not interchangeable names for
+		/// the same call.
+		/// </summary>
+		[Register("setOnCameraChangeListener", "(Lcom/amap/api/maps/AMap$OnCameraChangeListener;)V", "GetSetOnCameraChangeListener_Lcom_amap_api_maps_AMap_OnCameraChangeListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetOnCameraChangeListener(AMap.IOnCameraChangeListener p0);
+
+		[Register("setOnIndoorBuildingActiveListener", "(Lcom/amap/api/maps/AMap$OnIndoorBuildingActiveListener;)V", "GetSetOnIndoorBuildingActiveListener_Lcom_amap_api_maps_AMap_OnIndoorBuildingActiveListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetOnIndoorBuildingActiveListener(AMap.IOnIndoorBuildingActiveListener p0);
+
+		[Register("setOnInfoWindowClickListener", "(Lcom/amap/api/maps/AMap$OnInfoWindowClickListener;)V", "GetSetOnInfoWindowClickListener_Lcom_amap_api_maps_AMap_OnInfoWindowClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetOnInfoWindowClickListener(AMap.IOnInfoWindowClickListener p0);
+
+		[Register("setOnMapClickListener", "(Lcom/amap/api/maps/AMap$OnMapClickListener;)V", "GetSetOnMapClickListener_Lcom_amap_api_maps_AMap_OnMapClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetOnMapClickListener(AMap.IOnMapClickListener p0);
+
+		[Register("setOnMapLongClickListener", "(Lcom/amap/api/maps/AMap$OnMapLongClickListener;)V", "GetSetOnMapLongClickListener_Lcom_amap_api_maps_AMap_OnMapLongClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetOnMapLongClickListener(AMap.IOnMapLongClickListener p0);
+
+		[Register("setOnMapTouchListener", "(Lcom/amap/api/maps/AMap$OnMapTouchListener;)V", "GetSetOnMapTouchListener_Lcom_amap_api_maps_AMap_OnMapTouchListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetOnMapTouchListener(AMap.IOnMapTouchListener p0);
+
+		/// <summary>
+		/// The Java name is setOnMaploadedListener, with a lowercase "l", while the add and remove
+		/// methods use OnMapLoaded. The JNI name must keep this exact spelling for the method to be
+		/// found.
+		/// </summary>
+		[Register("setOnMaploadedListener", "(Lcom/amap/api/maps/AMap$OnMapLoadedListener;)V", "GetSetOnMaploadedListener_Lcom_amap_api_maps_AMap_OnMapLoadedListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetOnMaploadedListener(AMap.IOnMapLoadedListener p0);
+
+		[Register("setOnMarkerClickListener", "(Lcom/amap/api/maps/AMap$OnMarkerClickListener;)V", "GetSetOnMarkerClickListener_Lcom_amap_api_maps_AMap_OnMarkerClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetOnMarkerClickListener(AMap.IOnMarkerClickListener p0);
+
+		[Register("setOnMarkerDragListener", "(Lcom/amap/api/maps/AMap$OnMarkerDragListener;)V", "GetSetOnMarkerDragListener_Lcom_amap_api_maps_AMap_OnMarkerDragListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetOnMarkerDragListener(AMap.IOnMarkerDragListener p0);
+
+		[Register("setOnMultiPointClickListener", "(Lcom/amap/api/maps/AMap$OnMultiPointClickListener;)V", "GetSetOnMultiPointClickListener_Lcom_amap_api_maps_AMap_OnMultiPointClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetOnMultiPointClickListener(AMap.IOnMultiPointClickListener p0);
+
+		[Register("setOnMyLocationChangeListener", "(Lcom/amap/api/maps/AMap$OnMyLocationChangeListener;)V", "GetSetOnMyLocationChangeListener_Lcom_amap_api_maps_AMap_OnMyLocationChangeListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetOnMyLocationChangeListener(AMap.IOnMyLocationChangeListener p0);
+
+		[Register("setOnPOIClickListener", "(Lcom/amap/api/maps/AMap$OnPOIClickListener;)V", "GetSetOnPOIClickListener_Lcom_amap_api_maps_AMap_OnPOIClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetOnPOIClickListener(AMap.IOnPOIClickListener p0);
+
+		[Register("setOnPolylineClickListener", "(Lcom/amap/api/maps/AMap$OnPolylineClickListener;)V", "GetSetOnPolylineClickListener_Lcom_amap_api_maps_AMap_OnPolylineClickListener_Handler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetOnPolylineClickListener(AMap.IOnPolylineClickListener p0);
+
+		[Register("setRenderFps", "(I)V", "GetSetRenderFps_IHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetRenderFps(int p0);
+
+		[Register("setRoadArrowEnable", "(Z)V", "GetSetRoadArrowEnable_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetRoadArrowEnable(bool p0);
+
+		[Register("setRunLowFrame", "(Z)V", "GetSetRunLowFrame_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetRunLowFrame(bool p0);
+
+		/// <summary>
+		/// "([B)V" takes a single Java byte array, passed as a C# byte[].
+		/// </summary>
+		[Register("setTrafficStyleWithTextureData", "([B)V", "GetSetTrafficStyleWithTextureData_arrayBHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetTrafficStyleWithTextureData(byte[] p0);
+
+		[Register("setVisibilityEx", "(I)V", "GetSetVisibilityEx_IHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetVisibilityEx(int p0);
+
+		[Register("setZOrderOnTop", "(Z)V", "GetSetZOrderOnTop_ZHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetZOrderOnTop(bool p0);
+
+		/// <summary>
+		/// "(F)V" takes a single Java float.
+		/// </summary>
+		[Register("setZoomScaleParam", "(F)V", "GetSetZoomScaleParam_FHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void SetZoomScaleParam(float p0);
+
+		[Register("stopAnimation", "()V", "GetStopAnimationHandler:Com.Renlera.Amap.Mapcore.Interfaces.IAMapInvoker, AMapBinding.Droid")]
+		void StopAnimation();
 	}
 }
