@@ -1,4 +1,3 @@
-using DalriRa.App.Uitls;
 using Xamarin.Forms;
 
 namespace DalriRa.App.Utils

@@ -7,7 +7,6 @@ using DalriRa.App.CrossModal;
 using DalriRa.App.CrossModal.Droid;
 using DalriRa.App.Log;
 using DalriRa.App.Log.Droid;
-using DalriRa.App.Uitls;
 using DalriRa.App.Utils;
 using DalriRa.App.Utils.Droid;
 using DalriRa.App.VersionUpdate.Droid;

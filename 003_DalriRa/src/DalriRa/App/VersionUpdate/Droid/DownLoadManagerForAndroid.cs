@@ -10,7 +10,7 @@ using Android.Support.V4.Provider;
 using Android.Widget;
 using DalriRa.App.HttpClients;
 using DalriRa.App.Log;
-using DalriRa.App.Uitls;
+using DalriRa.App.Utils;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,4 +1,4 @@
-namespace DalriRa.App.Uitls
+namespace DalriRa.App.Utils
 {
     public interface IDownLoadManager
     {
