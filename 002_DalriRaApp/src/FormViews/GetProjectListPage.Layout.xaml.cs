@@ -269,7 +269,7 @@ namespace DalriRa.App.FormViews
 
         private object CreateGroupHeaderCell() => CreateUpperProjectTemplate().CreateContent();
 
-        private object CreateProjectCell() => new rw { root = this }.LoadDataTemplate();
+        private object CreateProjectCell() => new RowTemplate { root = this }.LoadDataTemplate();
 
         #endregion
 

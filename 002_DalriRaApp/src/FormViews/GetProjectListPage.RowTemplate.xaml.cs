@@ -8,7 +8,7 @@ namespace DalriRa.App.FormViews
 {
 	public partial class GetProjectListPage : BaseContentPage
 	{
-		private sealed partial class rw
+		private sealed partial class RowTemplate
 		{
 			internal GetProjectListPage root;
 

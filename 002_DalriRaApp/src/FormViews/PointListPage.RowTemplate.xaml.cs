@@ -4,7 +4,7 @@ namespace DalriRa.App.FormViews
 {
     public partial class PointListPage : DalriRa.App.ViewModels.BaseContentPage
     {
-        private sealed partial class so
+        private sealed partial class RowTemplate
         {
             internal PointListPage root;
 

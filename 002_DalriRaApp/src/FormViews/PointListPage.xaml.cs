@@ -30,7 +30,7 @@ namespace DalriRa.App.FormViews
             // Clearing the selection right away lets the same row be tapped again and keeps no row
             // highlighted.
             pointList.ItemSelected += delegate (object sender, SelectedItemChangedEventArgs e) { (sender as ListView).SelectedItem = null; };
-            pointList.ItemTemplate = new DataTemplate(() => new so { root = this }.LoadDataTemplate());
+            pointList.ItemTemplate = new DataTemplate(() => new RowTemplate { root = this }.LoadDataTemplate());
             this.pointList.ItemsSource = viewModel.PageModel.PointListEntity;
             //保证每次push时重新加载菜单和数据
             OnAfterPushEventHander += new MyEventHandler(OnPush);
