@@ -283,7 +283,7 @@ namespace DalriRa.App.ViewModels
             }
 
             // The code may be at most 15 characters, counted in UTF-16 units.
-            if (entity.CableCode.Length > 15)
+            if (entity.CableCode.Length > VerificationConstant.STRING_MAXIMUM_LENGTH)
             {
                 AlertUtils.DisplayAlert(new DisplayToastOptionModel(entity.CableCodeLabel + "字段过长", false));
                 return false;
