@@ -189,7 +189,7 @@ namespace DalriRa.App.Andrioid
 
         private static int GetSoftbuttonsbarHeight(IWindowManager windowManager)
         {
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 21)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop)
             {
                 //手机UI界面显示的实际高度
                 DisplayMetrics metrics = new DisplayMetrics();
