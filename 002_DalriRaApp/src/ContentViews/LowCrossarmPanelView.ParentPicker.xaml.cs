@@ -8,7 +8,7 @@ namespace DalriRa.App.ContentViews
 {
     public partial class LowCrossarmPanelView : PointOverview
     {
-        private void Handle_Clicked_1(object sender, EventArgs e)
+        private void ParentSelectedLabel_OnTapped(object sender, EventArgs e)
         {
             // Finds the display value of the parent already recorded so the picker opens with it
             // preselected; yields null when the list is missing or no key matches, leaving nothing
@@ -18,7 +18,7 @@ namespace DalriRa.App.ContentViews
             CustomPicker.GetInstance().InitCustomPicker(GetRelativeLayout(), viewModel.pageModel?.ParentPicker, UpdateParentValue, selectedValue);
         }
 
-        private bool Predicate(PullDownListEntity x)
+        private bool IsCurrentParent(PullDownListEntity x)
         {
             return x.Key == viewModel.pageModel.LowCrossarm.Parent;
         }
