@@ -2,7 +2,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using DalriRa.App;
-using DalriRa.App.Andrioid;
+using DalriRa.App.Droid;
 using DalriRa.App.CrossModal;
 using DalriRa.App.CrossModal.Droid;
 using DalriRa.App.Log;

@@ -10,7 +10,7 @@ using Java.Lang.Reflect;
 using System;
 using static Android.Views.View;
 
-namespace DalriRa.App.Andrioid
+namespace DalriRa.App.Droid
 {
     /// <summary>
     ///解决Android虚拟键盘键盘遮挡的问题。参考链接：https://developer.xamarin.com/recipes/android/other_ux/keyboard/adjustable_pan/ 

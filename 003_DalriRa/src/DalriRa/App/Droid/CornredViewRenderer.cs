@@ -6,14 +6,14 @@ using Android.Runtime;
 using Android.Text;
 using Android.Util;
 using Android.Views;
-using DalriRa.App.Andrioid;
+using DalriRa.App.Droid;
 using DalriRa.App.UIControlViews;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using View = Android.Views.View;
 
 [assembly: ExportRenderer(typeof(CornredView), typeof(CornredViewRenderer))]
-namespace DalriRa.App.Andrioid
+namespace DalriRa.App.Droid
 {
     /// <summary>
     /// 特殊边框View元素渲染

@@ -5,14 +5,14 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using DalriRa.App.Andrioid;
+using DalriRa.App.Droid;
 using DalriRa.App.UIControlViews;
 using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using AView = Android.Views.View;
 [assembly: ExportRenderer(typeof(Entry), typeof(UserDefinedEntryRenderer))]
-namespace DalriRa.App.Andrioid
+namespace DalriRa.App.Droid
 {
     /// <summary>
     /// Registered for every Entry, so every Entry shown must be a UserDefinedEntry for the casts

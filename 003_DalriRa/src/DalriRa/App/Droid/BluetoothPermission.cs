@@ -1,4 +1,4 @@
-namespace DalriRa.App.Andrioid
+namespace DalriRa.App.Droid
 {
     using System.Collections.Generic;
     using System.Linq;

@@ -5,14 +5,14 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using DalriRa.App.Andrioid;
+using DalriRa.App.Droid;
 using BrataLix.Droid;
 using DalriRa.App.UIControlViews;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
 [assembly: ExportRenderer(typeof(SearchBar), typeof(UserDefinedSearchBarRenderer))]
-namespace DalriRa.App.Andrioid
+namespace DalriRa.App.Droid
 {
     public class UserDefinedSearchBarRenderer : SearchBarRenderer
     {

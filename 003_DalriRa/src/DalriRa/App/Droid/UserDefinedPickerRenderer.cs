@@ -4,14 +4,14 @@ using Android.Graphics.Drawables;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using DalriRa.App.Andrioid;
+using DalriRa.App.Droid;
 using DalriRa.App.UIControlViews;
 using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using AView = Android.Views.View;
 [assembly: ExportRenderer(typeof(Picker), typeof(UserDefinedPickerRenderer))]
-namespace DalriRa.App.Andrioid
+namespace DalriRa.App.Droid
 {
     /// <summary>
     /// Registered for every Picker, so every Picker shown must be a UserDefinedPicker for the casts
