@@ -285,7 +285,7 @@ namespace DalriRa.App.ViewModels
                 // Names longer than 15 characters are rejected. This is checked after the
                 // duplicate lookup, so a long name that is already used shows the duplicate
                 // message instead.
-                if (entity.CornerName.Length > 15)
+                if (entity.CornerName.Length > VerificationConstant.STRING_MAXIMUM_LENGTH)
                 {
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel(entity.CornerNameLabel + "字段过长"));
                     return false;

@@ -629,7 +629,7 @@ namespace DalriRa.App.ViewModels
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel($"{entity.DistanceLabel}必须大于0且最多两位小数"));
                     return false;
                 }
-                if (pageModel.House.Distance.Length > 15)
+                if (pageModel.House.Distance.Length > VerificationConstant.STRING_MAXIMUM_LENGTH)
                 {
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel($"{entity.DistanceLabel}最多15个字符"));
                     return false;
@@ -690,7 +690,7 @@ namespace DalriRa.App.ViewModels
 
             if (!string.IsNullOrEmpty(entity.HouseName))
             {
-                if (entity.HouseName.Length > 15)
+                if (entity.HouseName.Length > VerificationConstant.STRING_MAXIMUM_LENGTH)
                 {
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel($"{entity.HouseNameLabel}最多15个字符"));
                     return false;
@@ -788,7 +788,7 @@ namespace DalriRa.App.ViewModels
                     $"{entity.houseTableDetail.MeterboxLengthLabel}必须大于0且最多两位小数"));
                 return false;
             }
-            if (entity.houseTableDetail.MeterboxLength.Length > 15)
+            if (entity.houseTableDetail.MeterboxLength.Length > VerificationConstant.STRING_MAXIMUM_LENGTH)
             {
                 AlertUtils.DisplayAlert(new DisplayToastOptionModel(
                     $"{entity.houseTableDetail.MeterboxLengthLabel}最多15个字符"));

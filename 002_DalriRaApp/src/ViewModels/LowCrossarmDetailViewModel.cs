@@ -291,7 +291,7 @@ namespace DalriRa.App.ViewModels
             }
             // The length is checked after the emoji test, so a surrogate pair counts as two
             // characters toward the limit of 15.
-            if (entity.CrossarmCode.Length > 15)
+            if (entity.CrossarmCode.Length > VerificationConstant.STRING_MAXIMUM_LENGTH)
             {
                 AlertUtils.DisplayAlert(new DisplayToastOptionModel($"{entity.CrossarmCodeLabel}最多15个字符"));
                 return false;

@@ -721,7 +721,7 @@ namespace DalriRa.App.ViewModels
 
             // Pole codes are limited to 15 characters. The emoji check runs first, so the length
             // here is counted in UTF-16 code units.
-            if (entity.RodCode.Length > 15)
+            if (entity.RodCode.Length > VerificationConstant.STRING_MAXIMUM_LENGTH)
             {
                 AlertUtils.DisplayAlert(new DisplayToastOptionModel(entity.RodCodeLabel + "最多15个字符", false));
                 return false;

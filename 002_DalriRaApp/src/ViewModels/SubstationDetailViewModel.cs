@@ -267,7 +267,7 @@ namespace DalriRa.App.ViewModels
             // Names longer than 15 characters are rejected. The duplicate check is scoped by
             // survey, main id and ReformFlag, so the entity itself is not counted as a duplicate
             // of itself.
-            if (entity.SubstationName.Length > 15)
+            if (entity.SubstationName.Length > VerificationConstant.STRING_MAXIMUM_LENGTH)
             {
                 AlertUtils.DisplayAlert(new DisplayToastOptionModel(entity.SubstationNameLabel + "字段过长", false));
                 return false;
