@@ -154,32 +154,7 @@ namespace DalriRa.Tests
 
             var stored = AidedNavigationBLL.GetInstance().GetAidedNavigationInfoListByRelationId(points[0].SurveyId).Single();
             Assert.Equal("28°42′1.5″", stored.Latitude);
-            var pin = page.MapView.Pins.Single(x => x.Info?.Type == "navigationpoint");
-
-            Phone.Run(() => page.MapView.SendTap(pin.Coordinate));
-            Press(page, "删除定位");
-            Assert.True(Answer("删除"));
-            Assert.Empty(AidedNavigationBLL.GetInstance().GetAidedNavigationInfoListByRelationId(points[0].SurveyId));
-            Assert.DoesNotContain(pin, page.MapView.Pins);
-        }
-
-        [Fact]
-        public void AidedNavigationPointKeepsItsCreationTimeWhenTheListIsSubmittedAgain()
-        {
-            var (page, points) = SurveyMapTests.OpenZoneWithTwoPoles();
-
-            TapMenu(page, "辅助导航（仅支持84坐标系）");
-            var list = Assert.IsType<AidedNavigationListPage>(Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Last());
-            var row = list.viewModel.pageModel.AidedNavigationList.Single();
-            Phone.Run(() =>
-            {
-                (row.LatDegree, row.LatMinute, row.LatSecond) = ("28", "42", "1.5");
-                (row.LngDegree, row.LngMinute, row.LngSecond) = ("115", "58", "48");
-            });
-            Press(list, "确定");
-            Phone.Run(() => { });
-            var created = AidedNavigationBLL.GetInstance().GetAidedNavigationInfoListByRelationId(points[0].SurveyId).Single().CreateTime;
-            Assert.False(string.IsNullOrEmpty(created));
+            Assert.False(string.IsNullOrEmpty(stored.CreateTime));
 
             // the list opened again shows the stored point; submitted unchanged, the point keeps its time
             AfterTheLastPageChange();
@@ -188,7 +163,14 @@ namespace DalriRa.Tests
             Assert.Equal("28", list.viewModel.pageModel.AidedNavigationList.Single().LatDegree);
             Press(list, "确定");
             Phone.Run(() => { });
-            Assert.Equal(created, AidedNavigationBLL.GetInstance().GetAidedNavigationInfoListByRelationId(points[0].SurveyId).Single().CreateTime);
+            Assert.Equal(stored.CreateTime, AidedNavigationBLL.GetInstance().GetAidedNavigationInfoListByRelationId(points[0].SurveyId).Single().CreateTime);
+            var pin = page.MapView.Pins.Single(x => x.Info?.Type == "navigationpoint");
+
+            Phone.Run(() => page.MapView.SendTap(pin.Coordinate));
+            Press(page, "删除定位");
+            Assert.True(Answer("删除"));
+            Assert.Empty(AidedNavigationBLL.GetInstance().GetAidedNavigationInfoListByRelationId(points[0].SurveyId));
+            Assert.DoesNotContain(pin, page.MapView.Pins);
         }
     }
 }
