@@ -413,7 +413,8 @@ namespace DalriRa.Tests
                 new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = feature.Id, Key = "ID", FormValue = feature.Id },
             });
             Phone.Run(() => page.baiduMapViewModel.SelectNormalSurveyCommand.Execute(null));
-            for (int i = 0; i < 200 && !page.MapView.Pins.Any(x => x.Info?.Id == feature.Id); i++) Thread.Sleep(20);
+            var shown = false;
+            for (int i = 0; i < 200 && !shown; i++) { Thread.Sleep(20); Phone.Run(() => shown = page.MapView.Pins.Any(x => x.Info?.Id == feature.Id)); }
             Assert.False(page.ZoneInfoParamIn.SurveyEnable);
 
             Phone.Run(() => page.MapView.SendTap(new Coordinate(feature.Latitude, feature.Longitude)));
