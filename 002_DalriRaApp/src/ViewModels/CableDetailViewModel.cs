@@ -601,7 +601,8 @@ namespace DalriRa.App.ViewModels
                     ValidationDatas(pageModel.cableDetail, pageModel.passageDetail);
                     return;
                 }
-                var pinlist = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo() { Id = CurrentPoint.Id, Latitude = Double.Parse(pageModel.cableDetail.Latitude), Longitude = Double.Parse(pageModel.cableDetail.Longitude)},CurrentPoint.ReformFlag);
+                var typedPoint = new PointInfo() { Id = CurrentPoint.Id, Latitude = Double.Parse(pageModel.cableDetail.Latitude), Longitude = Double.Parse(pageModel.cableDetail.Longitude)};
+                var pinlist = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, typedPoint,CurrentPoint.ReformFlag);
                 if (pinlist != null && pinlist.Count > 0)
                 {
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel("当前位置已存在点位，请勿重复打点", false));
@@ -610,7 +611,7 @@ namespace DalriRa.App.ViewModels
 
                 if (IsSyncSurvey && !pageModel.cableDetail.isExistence && (pageModel.cableDetail.CableState == "2" || pageModel.cableDetail.CableState == "3"))
                 {
-                    pinlist = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo() { Id = CurrentPoint.Id, Latitude = Double.Parse(pageModel.cableDetail.Latitude), Longitude = Double.Parse(pageModel.cableDetail.Longitude)});
+                    pinlist = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, typedPoint);
                     if (pinlist != null && pinlist.Count > 0)
                     {
                         AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点", false));

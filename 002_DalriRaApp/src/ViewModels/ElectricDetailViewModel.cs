@@ -676,7 +676,8 @@ namespace DalriRa.App.ViewModels
                     ValidationDatas(pageModel.ElectricDetailEntity, pageModel.passageDetail);
                     return;
                 }
-                List<PointInfo> pointInfoLLList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo() { Id = CurrentPoint.Id, Latitude = double.Parse(pageModel.ElectricDetailEntity.Latitude), Longitude = double.Parse(pageModel.ElectricDetailEntity.Longitude) }, CurrentPoint.ReformFlag);
+                var typedPoint = new PointInfo() { Id = CurrentPoint.Id, Latitude = double.Parse(pageModel.ElectricDetailEntity.Latitude), Longitude = double.Parse(pageModel.ElectricDetailEntity.Longitude) };
+                List<PointInfo> pointInfoLLList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, typedPoint, CurrentPoint.ReformFlag);
                 if ((pointInfoLLList != null) && pointInfoLLList.Count > 0)
                 {
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel("当前位置已存在点位，请勿重复打点", false));
@@ -687,7 +688,7 @@ namespace DalriRa.App.ViewModels
                 {
                     // Like the check above, this one uses the coordinates typed into the form,
                     // because CurrentPoint's coordinates are only overwritten after validation.
-                    pointInfoLLList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo() { Id = CurrentPoint.Id, Latitude = double.Parse(pageModel.ElectricDetailEntity.Latitude), Longitude = double.Parse(pageModel.ElectricDetailEntity.Longitude) }, 0);
+                    pointInfoLLList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, typedPoint, 0);
                     if ((pointInfoLLList != null) && pointInfoLLList.Count > 0)
                     {
                         AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点", false));

@@ -434,7 +434,8 @@ namespace DalriRa.App.ViewModels
                 // Any match blocks the save, so a point cannot be dropped on an occupied location.
                 // Double.Parse runs before ValidationDatas, so non-numeric coordinates throw here
                 // and end up in the catch block, which logs them.
-                var pointList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo() { Id = CurrentPoint.Id, Latitude = Double.Parse(pageModel.Feature.Latitude), Longitude = Double.Parse(pageModel.Feature.Longitude) }, CurrentPoint.ReformFlag);
+                var typedPoint = new PointInfo() { Id = CurrentPoint.Id, Latitude = Double.Parse(pageModel.Feature.Latitude), Longitude = Double.Parse(pageModel.Feature.Longitude) };
+                var pointList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, typedPoint, CurrentPoint.ReformFlag);
                 if (pointList != null && pointList.Count > 0)
                 {
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel("当前位置已存在点位，请勿重复打点"));
@@ -445,7 +446,7 @@ namespace DalriRa.App.ViewModels
                 // because the form values are copied into CurrentPoint only further down.
                 if (IsSyncSurvey && !pageModel.Feature.isExistence)
                 {
-                    pointList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo() { Id = CurrentPoint.Id, Latitude = Double.Parse(pageModel.Feature.Latitude), Longitude = Double.Parse(pageModel.Feature.Longitude) });
+                    pointList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, typedPoint);
                     if (pointList != null && pointList.Count > 0)
                     {
                         AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点"));

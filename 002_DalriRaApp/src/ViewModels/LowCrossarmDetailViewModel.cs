@@ -401,7 +401,8 @@ namespace DalriRa.App.ViewModels
                 // ValidationDatas runs first, so a non-numeric latitude or longitude shows a
                 // toast instead of throwing here.
                 if (!ValidationDatas(pageModel.LowCrossarm)) return;
-                var pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo { Id = CurrentPoint.Id, Latitude = double.Parse(pageModel.LowCrossarm.Latitude), Longitude = double.Parse(pageModel.LowCrossarm.Longitude) }, CurrentPoint.ReformFlag);
+                var typedPoint = new PointInfo { Id = CurrentPoint.Id, Latitude = double.Parse(pageModel.LowCrossarm.Latitude), Longitude = double.Parse(pageModel.LowCrossarm.Longitude) };
+                var pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, typedPoint, CurrentPoint.ReformFlag);
                 if (pointInfoList != null && pointInfoList.Count > 0)
                 {
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel("当前位置已存在点位，请勿重复打点"));
@@ -410,7 +411,7 @@ namespace DalriRa.App.ViewModels
                 if (IsSyncSurvey && !pageModel.LowCrossarm.isExistence && (pageModel.LowCrossarm.CrossarmState == "2" || pageModel.LowCrossarm.CrossarmState == "3"))
                 {
                     //取消状态也檢查是否重復
-                    pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo { Id = CurrentPoint.Id, Latitude = double.Parse(pageModel.LowCrossarm.Latitude), Longitude = double.Parse(pageModel.LowCrossarm.Longitude) }, 0);
+                    pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, typedPoint, 0);
                     if (pointInfoList != null && pointInfoList.Count > 0)
                     {
                         AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点"));

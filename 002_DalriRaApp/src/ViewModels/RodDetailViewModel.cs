@@ -88,14 +88,13 @@ namespace DalriRa.App.ViewModels
                     ValidationDatas(pageModel.Rod);
                     return;
                 }
-                List<PointInfo> pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId,
-                    new PointInfo()
-                    {
-                        Id = CurrentPoint.Id,
-                        Latitude = double.Parse(pageModel.Rod.Latitude),
-                        Longitude = double.Parse(pageModel.Rod.Longitude)
-                    },
-                    CurrentPoint.ReformFlag);
+                var typedPoint = new PointInfo()
+                {
+                    Id = CurrentPoint.Id,
+                    Latitude = double.Parse(pageModel.Rod.Latitude),
+                    Longitude = double.Parse(pageModel.Rod.Longitude)
+                };
+                List<PointInfo> pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, typedPoint, CurrentPoint.ReformFlag);
                 if (pointInfoList != null && pointInfoList.Count > 0)
                 {
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel("当前位置已存在点位，请勿重复打点", false));
@@ -104,14 +103,7 @@ namespace DalriRa.App.ViewModels
                 //同步测量逻辑：当定新建界面位的电杆，校验是否存在现状线路和存在点位
                 if (IsSyncSurvey && !pageModel.Rod.isExistence && (pageModel.Rod.RodState == "2" || pageModel.Rod.RodState == "3"))
                 {
-                    pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId,
-                        new PointInfo()
-                        {
-                            Id = CurrentPoint.Id,
-                            Latitude = double.Parse(pageModel.Rod.Latitude),
-                            Longitude = double.Parse(pageModel.Rod.Longitude)
-                        },
-                        0);
+                    pointInfoList = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, typedPoint, 0);
                     if (pointInfoList != null && pointInfoList.Count > 0)
                     {
                         AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点", false));

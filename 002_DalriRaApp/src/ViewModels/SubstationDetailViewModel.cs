@@ -572,12 +572,13 @@ namespace DalriRa.App.ViewModels
 
                 // The collision check uses the typed coordinates and passes its own Id, so the
                 // point is not reported as colliding with itself.
-                var pointInfos = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo
+                var typedPoint = new PointInfo
                 {
                     Id = CurrentPoint.Id,
                     Latitude = double.Parse(pageModel.substation.Latitude),
                     Longitude = double.Parse(pageModel.substation.Longitude)
-                }, CurrentPoint.ReformFlag);
+                };
+                var pointInfos = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, typedPoint, CurrentPoint.ReformFlag);
                 if (pointInfos != null && pointInfos.Count > 0)
                 {
                     AlertUtils.DisplayAlert(new DisplayToastOptionModel("当前位置已存在点位，请勿重复打点", false));
@@ -587,7 +588,7 @@ namespace DalriRa.App.ViewModels
                 // ReformFlag 0, because it is copied there below.
                 if (IsSyncSurvey && !pageModel.substation.isExistence)
                 {
-                    pointInfos = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, new PointInfo { Id = CurrentPoint.Id, Latitude = double.Parse(pageModel.substation.Latitude), Longitude = double.Parse(pageModel.substation.Longitude) }, 0);
+                    pointInfos = _pointBll.GetPointInfoByLatLng(CurrentPoint.SurveyId, typedPoint, 0);
                     if (pointInfos != null && pointInfos.Count > 0)
                     {
                         AlertUtils.DisplayAlert(new DisplayToastOptionModel("新建界面该位置已存在点位，无法同步，请重新定点", false));
