@@ -117,6 +117,22 @@ namespace DalriRa.Tests
             Assert.DoesNotContain(bll.GetPointInfoBySurveyId(surveyId), p => p.Id == point.Id);
         }
 
+        // A cell's value set by key list is written as the given text; the text "null" that the
+        // callers pass to clear a cell still clears it.
+        [Fact]
+        public void CellValueUpdatedByColumnIsWrittenAsText()
+        {
+            string pointId = Guid.NewGuid().ToString("N");
+            var cell = new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = pointId, Key = "ROD_CODE", FormValue = "Z-1" };
+            var dao = CellModelInfoForPointDao.Instance();
+            dao.InsertAll(new List<CellModelInfoForPoint> { cell });
+
+            Assert.Equal(1, dao.UpdateAllByColumnValue("FormValue", "Z-2", "MainId", new List<string> { pointId }, "key='ROD_CODE'"));
+            Assert.Equal("Z-2", dao.Get(cell.Id).FormValue);
+            dao.UpdateAllByColumnValue("FormValue", "null", "MainId", new List<string> { pointId }, "key='ROD_CODE'");
+            Assert.Null(dao.Get(cell.Id).FormValue);
+        }
+
         // An older database (no DBVersion, no RecordState column) is backed up and brought to the
         // last version once; a later start does not run the steps again.
         [Fact]

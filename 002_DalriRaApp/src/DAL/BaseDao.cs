@@ -552,11 +552,11 @@ namespace DalriRa.App.DAL
                     {
                         return ret;
                     }
-                    // The new value is written into the SQL text unquoted and unbound, so it must
-                    // already be a valid SQL literal; only the key list is bound. sqlCondition is
-                    // appended as raw SQL, and its default "1=1" adds no filter.
-                    var sqlStr = string.Format("update {0} set {1}={2}", db.GetMapping(typeof(T)).TableName, columnName, columnValue) + " where " + primaryColumn + " in (" + GetInPlaceholders(columnValueList) + ") and " + sqlCondition;
-                    var args = columnValueList.Cast<object>().ToArray();
+                    // The new value is bound ahead of the key list; the text "null", which callers
+                    // pass to clear a cell, is bound as SQL NULL. sqlCondition is appended as raw
+                    // SQL, and its default "1=1" adds no filter.
+                    var sqlStr = string.Format("update {0} set {1}=?", db.GetMapping(typeof(T)).TableName, columnName) + " where " + primaryColumn + " in (" + GetInPlaceholders(columnValueList) + ") and " + sqlCondition;
+                    var args = new[] { "null".Equals(columnValue) ? null : columnValue }.Concat(columnValueList).ToArray();
                     db.RunInTransaction(
                         () => { ret = db.Execute(sqlStr, args); }
                     );
