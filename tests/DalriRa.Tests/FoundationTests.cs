@@ -196,5 +196,40 @@ namespace DalriRa.Tests
                 Assert.Equal("3", conn.ExecuteScalar<string>("select FormValue from T_CellModelInfoForSegment where Id='l4'"));
             }
         }
+
+        // A step that fails on an older database (here step 3, on a cable point whose parent point
+        // is missing) is reported as failed, and the stored version stays before it.
+        [Fact]
+        public void MigrationStepThatFailsIsNotRecordedAsDone()
+        {
+            var env = DeviceEnvironmentProxy.GetInstance();
+            string dbFile = env.GetAppDataBaseFileName("old-cables", DalriRa.App.Constant.DbEnum.Survey);
+            try
+            {
+                using (var conn = new SQLiteConnection(dbFile))
+                {
+                    conn.Execute("CREATE TABLE T_PointInfo (Id varchar primary key, Code integer, Type varchar, SurveyId varchar, Parent varchar)");
+                    conn.Execute("INSERT INTO T_PointInfo (Id, Code, Type, SurveyId) VALUES ('k1', 1, 'cable', 's1')");
+                    conn.CreateTable<CellModelInfoForPoint>();
+                    conn.InsertAll(new List<CellModelInfoForPoint>
+                    {
+                        new CellModelInfoForPoint { Id = "c1", MainId = "k1", Key = "ID", FormValue = "k1" },
+                        new CellModelInfoForPoint { Id = "c2", MainId = "k1", Key = "PARENT", FormValue = "gone" },
+                        new CellModelInfoForPoint { Id = "c3", MainId = "k1", Key = "PASSAGE_STATE", FormValue = "1" },
+                    });
+                }
+
+                Assert.False(new UpdateManager().Update());
+                using (var conn = new SQLiteConnection(dbFile))
+                {
+                    Assert.Equal("2", conn.ExecuteScalar<string>("select ConfigValue from T_DataBaseConfigInfo where ConfigKey='DBVersion'"));
+                }
+            }
+            finally
+            {
+                // The file would fail again at every later update, so it goes with its folder.
+                Directory.Delete(Path.GetDirectoryName(dbFile), true);
+            }
+        }
     }
 }

@@ -42,7 +42,7 @@ namespace DalriRa.App.DAL
 		/// For each database file this backs up the file and recreates the tables when the file is
 		/// behind the latest step. It then runs every step numbered above the stored version. It
 		/// returns false at the first step that reports failure, leaving later files untouched. Steps
-		/// 0 to 3 always return true.
+		/// 0 to 2 always return true.
 		/// </summary>
 		public bool Update()
 		{

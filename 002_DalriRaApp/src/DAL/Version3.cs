@@ -22,8 +22,8 @@ namespace DalriRa.App.DAL
         public int Version => 3;
 
         /// <summary>
-        /// Runs every step in one transaction, so a failing step rolls back all of them; it returns
-        /// true even after a rollback, and the failure is only logged.
+        /// Runs every step in one transaction, so a failing step rolls back all of them; it then
+        /// logs the failure and returns false.
         /// </summary>
         public bool Update(SQLiteConnection conn)
         {
@@ -88,9 +88,9 @@ namespace DalriRa.App.DAL
                 conn.Rollback();
                 string exceptionMessage = $"Method:Version3.Update,Details:DB Update to Version 3 is failed";
                 Logger.Logger_Error(new Exception(exceptionMessage, ex));
+                return false;
             }
 
-            // Callers cannot tell success from a rolled-back failure by this value.
             return true;
         }
 
