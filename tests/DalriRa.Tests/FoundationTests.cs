@@ -231,5 +231,44 @@ namespace DalriRa.Tests
                 Directory.Delete(Path.GetDirectoryName(dbFile), true);
             }
         }
+
+        // On a database before step 8, only the state keys of a reformed point or segment that
+        // hold 1 become 2; its other state keys keep their values.
+        [Fact]
+        public void MigrationTurnsOnlyTheStatesOneOfReformedPointsAndSegmentsToTwo()
+        {
+            var env = DeviceEnvironmentProxy.GetInstance();
+            string dbFile = env.GetAppDataBaseFileName("old-reformed", DalriRa.App.Constant.DbEnum.Survey);
+            using (var conn = new SQLiteConnection(dbFile))
+            {
+                conn.CreateTable<DataBaseConfigInfo>();
+                conn.Insert(new DataBaseConfigInfo { ConfigKey = "DBVersion", ConfigValue = "7" });
+                conn.CreateTable<PointInfo>();
+                conn.Insert(new PointInfo { Id = "r1", Code = 1, Type = "rod", SurveyId = "s1", ReformFlag = 1 });
+                conn.CreateTable<CellModelInfoForPoint>();
+                conn.InsertAll(new List<CellModelInfoForPoint>
+                {
+                    new CellModelInfoForPoint { Id = "c1", MainId = "r1", Key = "ROD_STATE", FormValue = "1" },
+                    new CellModelInfoForPoint { Id = "c2", MainId = "r1", Key = "ELECTRIC_STATE", FormValue = "3" },
+                });
+                conn.CreateTable<Segment>();
+                conn.Insert(new Segment { Id = "sg1", SurveyId = "s1", Type = "passage", ReformFlag = 1 });
+                conn.CreateTable<CellModelInfoForSegment>();
+                conn.InsertAll(new List<CellModelInfoForSegment>
+                {
+                    new CellModelInfoForSegment { Id = "l1", MainId = "sg1", Key = "PASSAGE_STATE", FormValue = "1" },
+                    new CellModelInfoForSegment { Id = "l2", MainId = "sg1", Key = "LINE_STATE", FormValue = "3" },
+                });
+            }
+
+            Assert.True(new UpdateManager().Update());
+            using (var conn = new SQLiteConnection(dbFile))
+            {
+                Assert.Equal("2", conn.ExecuteScalar<string>("select FormValue from T_CellModelInfoForPoint where Id='c1'"));
+                Assert.Equal("3", conn.ExecuteScalar<string>("select FormValue from T_CellModelInfoForPoint where Id='c2'"));
+                Assert.Equal("2", conn.ExecuteScalar<string>("select FormValue from T_CellModelInfoForSegment where Id='l1'"));
+                Assert.Equal("3", conn.ExecuteScalar<string>("select FormValue from T_CellModelInfoForSegment where Id='l2'"));
+            }
+        }
     }
 }

@@ -34,21 +34,21 @@ namespace DalriRa.App.DAL
                         + $" VALUES('{Guid.NewGuid().ToString("N")}','BROKEN_FLAG','是否断连','1',?)", rod.Id);
 
                 }
-                // Changes every listed state key of a reformed point, but only when one of its
-                // state keys equals '1'. For example, ROD_STATE '1' with CABLE_STATE '3' on the
-                // same point both become '2'.
+                // Changes each listed state key of a reformed point that equals '1' to '2'. For
+                // example, ROD_STATE '1' becomes '2' while CABLE_STATE '3' on the same point
+                // stays '3'.
                 conn.Execute("UPDATE T_CellModelInfoForPoint SET FormValue = '2' " +
                     "WHERE MainId IN (SELECT MainId FROM T_CellModelInfoForPoint WHERE " +
                     "MainId IN (SELECT Id FROM T_PointInfo WHERE ReformFlag = '1') AND " +
                     "KEY IN ('ELECTRIC_STATE', 'ROD_STATE', 'CABLE_STATE', 'HOUSE_STATE', 'TRANSFORMER_STATE') AND FormValue = '1') AND " +
-                    "KEY IN ('ELECTRIC_STATE', 'ROD_STATE', 'CABLE_STATE', 'HOUSE_STATE', 'TRANSFORMER_STATE')");
+                    "KEY IN ('ELECTRIC_STATE', 'ROD_STATE', 'CABLE_STATE', 'HOUSE_STATE', 'TRANSFORMER_STATE') AND FormValue = '1'");
 
                 // Same rule for segments, over the PASSAGE_STATE and LINE_STATE keys.
                 conn.Execute("UPDATE T_CellModelInfoForSegment SET FormValue = '2' " +
                 "WHERE MainId IN (SELECT MainId FROM T_CellModelInfoForSegment WHERE " +
                 "MainId IN (SELECT Id FROM T_Segment WHERE ReformFlag = '1') AND " +
                 "KEY IN ('PASSAGE_STATE', 'LINE_STATE') AND FormValue = '1') AND " +
-                "KEY IN ('PASSAGE_STATE', 'LINE_STATE')");
+                "KEY IN ('PASSAGE_STATE', 'LINE_STATE') AND FormValue = '1'");
 
                 conn.Commit();
             }
