@@ -117,6 +117,22 @@ namespace DalriRa.Tests
             Assert.DoesNotContain(bll.GetPointInfoBySurveyId(surveyId), p => p.Id == point.Id);
         }
 
+        // A cell's value set by key list is written as the given text; the text "null" that the
+        // callers pass to clear a cell still clears it.
+        [Fact]
+        public void CellValueUpdatedByColumnIsWrittenAsText()
+        {
+            string pointId = Guid.NewGuid().ToString("N");
+            var cell = new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = pointId, Key = "ROD_CODE", FormValue = "Z-1" };
+            var dao = CellModelInfoForPointDao.Instance();
+            dao.InsertAll(new List<CellModelInfoForPoint> { cell });
+
+            Assert.Equal(1, dao.UpdateAllByColumnValue("FormValue", "Z-2", "MainId", new List<string> { pointId }, "key='ROD_CODE'"));
+            Assert.Equal("Z-2", dao.Get(cell.Id).FormValue);
+            dao.UpdateAllByColumnValue("FormValue", "null", "MainId", new List<string> { pointId }, "key='ROD_CODE'");
+            Assert.Null(dao.Get(cell.Id).FormValue);
+        }
+
         // An older database (no DBVersion, no RecordState column) is backed up and brought to the
         // last version once; a later start does not run the steps again.
         [Fact]
@@ -178,6 +194,80 @@ namespace DalriRa.Tests
             {
                 Assert.Equal("1", conn.ExecuteScalar<string>("select FormValue from T_CellModelInfoForSegment where Id='l2'"));
                 Assert.Equal("3", conn.ExecuteScalar<string>("select FormValue from T_CellModelInfoForSegment where Id='l4'"));
+            }
+        }
+
+        // A step that fails on an older database (here step 3, on a cable point whose parent point
+        // is missing) is reported as failed, and the stored version stays before it.
+        [Fact]
+        public void MigrationStepThatFailsIsNotRecordedAsDone()
+        {
+            var env = DeviceEnvironmentProxy.GetInstance();
+            string dbFile = env.GetAppDataBaseFileName("old-cables", DalriRa.App.Constant.DbEnum.Survey);
+            try
+            {
+                using (var conn = new SQLiteConnection(dbFile))
+                {
+                    conn.Execute("CREATE TABLE T_PointInfo (Id varchar primary key, Code integer, Type varchar, SurveyId varchar, Parent varchar)");
+                    conn.Execute("INSERT INTO T_PointInfo (Id, Code, Type, SurveyId) VALUES ('k1', 1, 'cable', 's1')");
+                    conn.CreateTable<CellModelInfoForPoint>();
+                    conn.InsertAll(new List<CellModelInfoForPoint>
+                    {
+                        new CellModelInfoForPoint { Id = "c1", MainId = "k1", Key = "ID", FormValue = "k1" },
+                        new CellModelInfoForPoint { Id = "c2", MainId = "k1", Key = "PARENT", FormValue = "gone" },
+                        new CellModelInfoForPoint { Id = "c3", MainId = "k1", Key = "PASSAGE_STATE", FormValue = "1" },
+                    });
+                }
+
+                Assert.False(new UpdateManager().Update());
+                using (var conn = new SQLiteConnection(dbFile))
+                {
+                    Assert.Equal("2", conn.ExecuteScalar<string>("select ConfigValue from T_DataBaseConfigInfo where ConfigKey='DBVersion'"));
+                }
+            }
+            finally
+            {
+                // The file would fail again at every later update, so it goes with its folder.
+                Directory.Delete(Path.GetDirectoryName(dbFile), true);
+            }
+        }
+
+        // On a database before step 8, only the state keys of a reformed point or segment that
+        // hold 1 become 2; its other state keys keep their values.
+        [Fact]
+        public void MigrationTurnsOnlyTheStatesOneOfReformedPointsAndSegmentsToTwo()
+        {
+            var env = DeviceEnvironmentProxy.GetInstance();
+            string dbFile = env.GetAppDataBaseFileName("old-reformed", DalriRa.App.Constant.DbEnum.Survey);
+            using (var conn = new SQLiteConnection(dbFile))
+            {
+                conn.CreateTable<DataBaseConfigInfo>();
+                conn.Insert(new DataBaseConfigInfo { ConfigKey = "DBVersion", ConfigValue = "7" });
+                conn.CreateTable<PointInfo>();
+                conn.Insert(new PointInfo { Id = "r1", Code = 1, Type = "rod", SurveyId = "s1", ReformFlag = 1 });
+                conn.CreateTable<CellModelInfoForPoint>();
+                conn.InsertAll(new List<CellModelInfoForPoint>
+                {
+                    new CellModelInfoForPoint { Id = "c1", MainId = "r1", Key = "ROD_STATE", FormValue = "1" },
+                    new CellModelInfoForPoint { Id = "c2", MainId = "r1", Key = "ELECTRIC_STATE", FormValue = "3" },
+                });
+                conn.CreateTable<Segment>();
+                conn.Insert(new Segment { Id = "sg1", SurveyId = "s1", Type = "passage", ReformFlag = 1 });
+                conn.CreateTable<CellModelInfoForSegment>();
+                conn.InsertAll(new List<CellModelInfoForSegment>
+                {
+                    new CellModelInfoForSegment { Id = "l1", MainId = "sg1", Key = "PASSAGE_STATE", FormValue = "1" },
+                    new CellModelInfoForSegment { Id = "l2", MainId = "sg1", Key = "LINE_STATE", FormValue = "3" },
+                });
+            }
+
+            Assert.True(new UpdateManager().Update());
+            using (var conn = new SQLiteConnection(dbFile))
+            {
+                Assert.Equal("2", conn.ExecuteScalar<string>("select FormValue from T_CellModelInfoForPoint where Id='c1'"));
+                Assert.Equal("3", conn.ExecuteScalar<string>("select FormValue from T_CellModelInfoForPoint where Id='c2'"));
+                Assert.Equal("2", conn.ExecuteScalar<string>("select FormValue from T_CellModelInfoForSegment where Id='l1'"));
+                Assert.Equal("3", conn.ExecuteScalar<string>("select FormValue from T_CellModelInfoForSegment where Id='l2'"));
             }
         }
     }
