@@ -590,6 +590,25 @@ namespace DalriRa.Tests
             }
         }
 
+        // The scan's receiver is unregistered from the activity it was registered on, though another
+        // activity (here a new one, as when the activity is recreated) has come on top since.
+        [Fact]
+        public void TheBluetoothReceiverIsUnregisteredFromTheActivityItWasRegisteredOn()
+        {
+            var first = Xamarin.Essentials.Platform.CurrentActivity;
+            var bluetooth = new DalriRa.App.Utils.Droid.BluetoothHandleForAndroid();
+            bluetooth.Init(() => { }, list => { }, () => { });
+            try
+            {
+                new Activity().PerformCreate(null);
+                bluetooth.Destroy();
+            }
+            finally
+            {
+                Xamarin.Essentials.Platform.Init(first, null);
+            }
+        }
+
         [Fact]
         public void PointListListsTheZonesPoints()
         {

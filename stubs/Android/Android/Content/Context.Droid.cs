@@ -44,19 +44,20 @@ namespace Android.Content
 
         public virtual string PackageName => Android.Content.PM.PackageManager.Instance.Manifest.PackageName;
 
-        static readonly List<(BroadcastReceiver receiver, IntentFilter filter)> receivers = new List<(BroadcastReceiver, IntentFilter)>();
+        // As on the phone, a receiver belongs to the context it was registered on, and only that context unregisters it.
+        static readonly List<(Context context, BroadcastReceiver receiver, IntentFilter filter)> receivers = new List<(Context, BroadcastReceiver, IntentFilter)>();
 
         public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
         {
             lock (receivers)
-                receivers.Add((receiver, filter));
+                receivers.Add((this, receiver, filter));
             return null;
         }
 
         public virtual void UnregisterReceiver(BroadcastReceiver receiver)
         {
             lock (receivers)
-                if (receivers.RemoveAll(r => r.receiver == receiver) == 0)
+                if (receivers.RemoveAll(r => r.context == this && r.receiver == receiver) == 0)
                     throw new Java.Lang.IllegalArgumentException("Receiver not registered: " + receiver);
         }
 

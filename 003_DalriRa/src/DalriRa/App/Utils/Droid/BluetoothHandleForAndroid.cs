@@ -28,11 +28,13 @@ namespace DalriRa.App.Utils.Droid
 
         private BroadcastReceiver receiver;
 
+        private Context receiverContext;
+
         private BluetoothSocket socket;
 
         /// <summary>
         /// Must be called before any scan so the listeners are set and the receiver is registered;
-        /// Destroy must be called on the same activity to unregister it. Calling Init twice
+        /// Destroy unregisters it from the activity it was registered on. Calling Init twice
         /// registers a second receiver and replaces the listeners.
         /// </summary>
         public void Init(OnStartDiscovering listener1, OnDeviceDiscoveried listener2, OnFinishDiscovering listener3)
@@ -47,9 +49,10 @@ namespace DalriRa.App.Utils.Droid
             intent.AddAction(BluetoothDevice.ActionUuid);
             intent.AddAction(BluetoothAdapter.ActionDiscoveryStarted);
             intent.AddAction(BluetoothAdapter.ActionDiscoveryFinished);
-            // The receiver is bound to the activity that is current now; if that activity is
-            // replaced, Destroy unregisters from the new one.
-            Platform.CurrentActivity.RegisterReceiver(receiver, intent);
+            // The receiver is bound to the activity that is current now; it is kept so that Destroy
+            // unregisters from that same activity even if another one is current by then.
+            receiverContext = Platform.CurrentActivity;
+            receiverContext.RegisterReceiver(receiver, intent);
         }
 
         /// <summary>
@@ -86,8 +89,9 @@ namespace DalriRa.App.Utils.Droid
         /// </summary>
         public void Destroy()
         {
-            Platform.CurrentActivity.UnregisterReceiver(receiver);
+            receiverContext.UnregisterReceiver(receiver);
             receiver = null;
+            receiverContext = null;
         }
 
         /// <summary>
