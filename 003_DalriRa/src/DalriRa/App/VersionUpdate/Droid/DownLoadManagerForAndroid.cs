@@ -92,8 +92,8 @@ namespace DalriRa.App.VersionUpdate.Droid
                               Android.OS.Process.KillProcess(Android.OS.Process.MyPid());//自杀进程，强制退出                       
                           }).Show();
                         });
-                        return;
                     }
+                    return;
                 }
 
                 //实时更新进度条
