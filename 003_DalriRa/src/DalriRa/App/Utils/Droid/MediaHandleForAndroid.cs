@@ -68,7 +68,7 @@ namespace DalriRa.App.Utils.Droid
 		/// </summary>
 		/// <param name="filePath"></param>
 		/// <param name="fileType"></param>
-		/// <returns></returns>
+		/// <returns>the recording's file name, or null when the recorder did not start</returns>
 		public string BeginRecorder(string filePath, string fileType)
 		{
 			string filename = GetFileName(filePath, fileType);
@@ -91,11 +91,13 @@ namespace DalriRa.App.Utils.Droid
 			{
 				var msg = "method:BeginRecorder, errormsg:" + ex.Message + ",Recorder start throw IOException";
 				Logger.Logger_Error(new System.IO.IOException(msg, ex));
+				filename = null;
 			}
 			catch (IllegalStateException ex)
 			{
 				var msg = "method:BeginRecorder, errormsg:" + ex.Message + ",Recorder start throw IllegalStateException";
 				Logger.Logger_Error(new IllegalStateException(msg, ex));
+				filename = null;
 			}
 			stopwatch = new Stopwatch();
 			stopwatch.Start();
