@@ -8,10 +8,10 @@ namespace DalriRa.App.Effects
         public RoundCornersEffect() : base("DalriRa.App.UIControlViews.RoundCornersEffect") { }
 
         /// <summary>
-        /// The default is 10, and the changed callback fires only when the value actually changes,
-        /// so a view left at 10 gets no effect from this property.
+        /// The default is 0 (no rounding), so setting any positive radius, 10 included, fires the
+        /// changed callback and attaches the effect.
         /// </summary>
-        public static readonly BindableProperty CornerRadiusProperty = BindableProperty.CreateAttached("CornerRadius", typeof(int), typeof(RoundCornersEffect), 10, BindingMode.TwoWay, null, OnCornerRadiusChanged);
+        public static readonly BindableProperty CornerRadiusProperty = BindableProperty.CreateAttached("CornerRadius", typeof(int), typeof(RoundCornersEffect), 0, BindingMode.TwoWay, null, OnCornerRadiusChanged);
 
         public static int GetCornerRadius(BindableObject view) => (int)view.GetValue(CornerRadiusProperty);
 
