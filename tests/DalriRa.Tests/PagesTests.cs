@@ -191,6 +191,20 @@ namespace DalriRa.Tests
             Assert.Contains("示例公司", screen);
         }
 
+        // The map type that App stores at start (Tianditu) has no row on the map selection page:
+        // no row is marked until one is tapped, and then only that one.
+        [Fact]
+        public void MapSelectionMarksOnlyTheStoredMapType()
+        {
+            var launcher = LoggedIn();
+            launcher.Run("tap 设置");
+            var screen = TapLater(launcher, "地图设置");
+            Assert.Equal("SelectMapPage", launcher.TopPage.GetType().Name);
+            Assert.DoesNotContain("(image)", screen);
+            screen = launcher.Run("tap MapBox地图");
+            Assert.Single(screen.Split('\n'), line => line.EndsWith("(image)"));
+        }
+
         /// <summary>Creates a project and zone by hand from the project list; returns the list's screen.</summary>
         internal static string CreateZone(Launcher launcher, string project, string zone)
         {

@@ -28,8 +28,9 @@ namespace DalriRa.App.FormViews
         {
             // Read on every call, so a tap's refresh reflects the value just saved.
             var mapType = SharedPreferencesProxy.GetInstance().GetFunc("MapType");
-            // When nothing is stored yet or the value matches no MapType, none of the branches run
-            // and the XAML's initial visibility stays as is.
+            // All marks are hidden first, so when the stored type has no row here (the default
+            // Tianditu that App stores at start) no row shows as selected.
+            GaoDeMapImage.IsVisible = MapBoxMapName.IsVisible = GuGeMapName.IsVisible = false;
             if ((!string.IsNullOrEmpty(mapType)) && (mapType == MapType.Hybrid.ToString()))
             {
                 GaoDeMapImage.IsVisible = true;
