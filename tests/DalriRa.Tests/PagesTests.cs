@@ -205,6 +205,22 @@ namespace DalriRa.Tests
             Assert.Single(screen.Split('\n'), line => line.EndsWith("(image)"));
         }
 
+        // A settings picker whose list is replaced by null shows and keeps none of the old entries.
+        [Fact]
+        public void PickerListReplacedByNullLeavesNoEntryOrKey()
+        {
+            var picker = new DalriRa.App.UIControlViews.PickerControl();
+            picker.ItemsSourceIList = new System.Collections.Generic.List<DalriRa.App.Models.PullDownListEntity>
+            {
+                new DalriRa.App.Models.PullDownListEntity { Key = "1", Value = "一" },
+                new DalriRa.App.Models.PullDownListEntity { Key = "2", Value = "二" },
+            };
+            picker.SelectedItem = "2";
+            picker.ItemsSourceIList = null;
+            Assert.Empty(picker.Items);
+            Assert.Null(picker.SelectedItem);
+        }
+
         /// <summary>Creates a project and zone by hand from the project list; returns the list's screen.</summary>
         internal static string CreateZone(Launcher launcher, string project, string zone)
         {

@@ -85,8 +85,13 @@ namespace DalriRa.App.UIControlViews
             PickerControl control = (PickerControl)bindable;
             // 记录之前的值
             var oldSelectedKey = control.SelectedItem;
+            // A null list is shown as an empty one: the old entries go, and with them the selection
+            // and the key.
             if (control.ItemsSourceIList == null)
+            {
+                control.Items.Clear();
                 return;
+            }
             control.Items.Clear();
             for (int i = 0; i < control.ItemsSourceIList.Count; i++)
             {
