@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Android.App;
 using DalriRa.App.BLL;
+using DalriRa.App.DAL;
 using DalriRa.App.FormViews;
 using DalriRa.App.Models;
 using Device;
@@ -166,6 +167,25 @@ namespace DalriRa.Tests
             using var zip = System.IO.Compression.ZipFile.OpenRead(Share(launcher, "分享工程", "台区K"));
             using (var data = new StreamReader(zip.GetEntry("surveyData.json").Open()))
                 Assert.Contains("\"HAS_SWITCHGEAR\":\"true\"", data.ReadToEnd().Replace(" ", ""));
+        }
+
+        // A zone whose survey keeps BD-09 coordinates (coordinate type 0): its points carry no GCJ-02 pair, and
+        // the package is still made and holds the pole.
+        [Fact]
+        public void ZoneWithBaiduCoordinatesIsShared()
+        {
+            var launcher = PagesTests.LoggedIn();
+            PagesTests.CreateZone(launcher, "工程B", "台区B");
+            var surveyId = Zone(launcher, "台区B").SurveyId;
+            var coordType = CellModelForSurveyDao.Instance().GetAllSurveyInfoList().Single(c => c.MainId == surveyId && c.Key == "COORD_TYPE");
+            coordType.FormValue = "0";
+            CellModelInfoForZoneDao.Instance().Update(coordType);
+            Survey(launcher, "台区B");
+            TapState(launcher, "台区B");
+
+            using var zip = System.IO.Compression.ZipFile.OpenRead(Share(launcher, "分享工程", "台区B"));
+            using (var data = new StreamReader(zip.GetEntry("surveyData.json").Open()))
+                Assert.Contains("\"ROD_CODE\":\"Z-1\"", data.ReadToEnd().Replace(" ", ""));
         }
 
         [Fact]

@@ -874,9 +874,8 @@ namespace DalriRa.App.CommonUtils
                     {
                         lowCrossarm.Add("NAME", "");
                     }
-                    // change84Coord needs LONGITUDE_GCJ02 and LATITUDE_GCJ02, which exist only
-                    // when COORD_TYPE is 1 or the form supplied them. LONGITUDE and LATITUDE then
-                    // hold WGS-84 values.
+                    // change84Coord reads LONGITUDE_GCJ02 and LATITUDE_GCJ02 (COORD_TYPE 1) or else
+                    // the BD-09 pair. LONGITUDE and LATITUDE then hold WGS-84 values.
                     LngLat lngLat = change84Coord(lowCrossarm);
                     lowCrossarm.Add("LONGITUDE", lngLat.getLng() + "");
                     lowCrossarm.Add("LATITUDE", lngLat.getLat() + "");
@@ -1489,11 +1488,21 @@ namespace DalriRa.App.CommonUtils
             return rodList;
         }
         /// <summary>
-        /// Converts the stored GCJ-02 pair to WGS-84. Missing keys make the indexer throw.
+        /// Converts the stored GCJ-02 pair to WGS-84. A point without it (COORD_TYPE other than 1)
+        /// has its BD-09 pair, which validateCoord required, taken to GCJ-02 first.
         /// </summary>
         private static LngLat change84Coord(Dictionary<String, Object> point)
         {
-            LngLat lngLat = new LngLat(double.Parse(point["LONGITUDE_GCJ02"].ToString()), double.Parse(point["LATITUDE_GCJ02"].ToString()));
+            LngLat lngLat;
+            if (point.ContainsKey("LONGITUDE_GCJ02") && point.ContainsKey("LATITUDE_GCJ02"))
+            {
+                lngLat = new LngLat(double.Parse(point["LONGITUDE_GCJ02"].ToString()), double.Parse(point["LATITUDE_GCJ02"].ToString()));
+            }
+            else
+            {
+                var gcj02 = CoordinateUtils.Bd09ConvertToGcj02(new Xamarin.Forms.CaltadexMap.Coordinate(double.Parse(point["LATITUDE_BD09"].ToString()), double.Parse(point["LONGITUDE_BD09"].ToString())));
+                lngLat = new LngLat(gcj02.Longitude, gcj02.Latitude);
+            }
             return GCJ02.ToWGS84(lngLat);
         }
 
