@@ -188,6 +188,39 @@ namespace DalriRa.Tests
                 Assert.Contains("\"ROD_CODE\":\"Z-1\"", data.ReadToEnd().Replace(" ", ""));
         }
 
+        // A wall-laying point (type 8) hung from a crossarm (type 6) by a line: the package holds the point and the line.
+        [Fact]
+        public void WallLayingPointAndItsLineAreShared()
+        {
+            var launcher = PagesTests.LoggedIn();
+            PagesTests.CreateZone(launcher, "工程L", "台区L");
+            var surveyId = Zone(launcher, "台区L").SurveyId;
+            ProjectBLL.GetInstance().UpdateServeyState(surveyId, "6");
+            string Point(string type, string longitude)
+            {
+                var point = new PointInfo { Id = Guid.NewGuid().ToString("N"), Code = 1, Type = type, SurveyId = surveyId, RecordState = 1, Latitude = 28.7, Longitude = double.Parse(longitude) };
+                PointBLL.GetInstance().InsertPointInfo(point, new[] { ("ID", point.Id), ("CROSSARM_CODE", "H-1"), ("LONGITUDE_BD09", longitude), ("LATITUDE_BD09", "28.7") }
+                    .Select(c => new CellModelInfoForPoint { Id = Guid.NewGuid().ToString("N"), MainId = point.Id, Key = c.Item1, FormValue = c.Item2 }).ToList());
+                return point.Id;
+            }
+            var crossarm = Point("crossarm", "115.9");
+            var laying = Point("laying", "115.9001");
+            var line = new Segment { Id = Guid.NewGuid().ToString("N"), SurveyId = surveyId, Type = "loop", RecordState = 1 };
+            SegmentDao.Instance().SaveSegmentInfoAndDetail(new List<Segment> { line },
+                new[] { ("SUREY_ID", surveyId), ("START_ID", crossarm), ("START_TYPE", "6"), ("END_ID", laying), ("END_TYPE", "8"), ("LINE_MODEL", "") }
+                    .Select(c => new CellModelInfoForSegment { Id = Guid.NewGuid().ToString("N"), MainId = line.Id, Key = c.Item1, FormValue = c.Item2 }).ToList());
+            Phone.Run(() => ((ProjectListPage)launcher.TopPage).viewModel.OnFilterChanged());
+            TapState(launcher, "台区L");
+
+            using var zip = System.IO.Compression.ZipFile.OpenRead(Share(launcher, "分享工程", "台区L"));
+            using (var data = new StreamReader(zip.GetEntry("surveyData.json").Open()))
+            {
+                var json = data.ReadToEnd().Replace(" ", "");
+                Assert.Contains("\"BO_ID\":\"" + laying + "\"", json);
+                Assert.Contains("\"BO_ID\":\"" + line.Id + "\"", json);
+            }
+        }
+
         [Fact]
         public void SharedAttachmentsHoldTheRemarkAndTheReport()
         {

@@ -460,7 +460,7 @@ namespace DalriRa.App.CommonUtils
                 List<Dictionary<string, object>> results = null;
                 // Lookup labels, coordinate conversion and invalid-point removal all happen inside
                 // getSurveyData, after the defaults above are filled.
-                results = getSurveyData(rodList, featureList, electricList, substationList, cableList, houseList, transformerList, cornerList, crossarmList, lowCrossarmList, loopList, passageList);
+                results = getSurveyData(rodList, featureList, electricList, substationList, cableList, houseList, transformerList, cornerList, crossarmList, lowCrossarmList, layingList, loopList, passageList);
                 postList.Add(results);
             } 
             // Only the first data entry's rows are returned. An empty "data" array makes this
@@ -521,7 +521,7 @@ namespace DalriRa.App.CommonUtils
         /// Transformers, lines and channels are then resolved only against the points that
         /// survived, so a line to a dropped point is removed as well.
         /// </summary>
-        private static List<Dictionary<string, Object>> getSurveyData(List<Dictionary<string, Object>> rodList, List<Dictionary<string, Object>> featureList, List<Dictionary<string, Object>> electricList, List<Dictionary<string, Object>> substationList, List<Dictionary<string, Object>> cableList, List<Dictionary<string, object>> houseList, List<Dictionary<string, object>> transformerList, List<Dictionary<string, object>> cornerList, List<Dictionary<string, object>> crossarmList, List<Dictionary<string, object>> lowCrossarmList, List<Dictionary<string, object>> loopList, List<Dictionary<string, object>> passageList)
+        private static List<Dictionary<string, Object>> getSurveyData(List<Dictionary<string, Object>> rodList, List<Dictionary<string, Object>> featureList, List<Dictionary<string, Object>> electricList, List<Dictionary<string, Object>> substationList, List<Dictionary<string, Object>> cableList, List<Dictionary<string, object>> houseList, List<Dictionary<string, object>> transformerList, List<Dictionary<string, object>> cornerList, List<Dictionary<string, object>> crossarmList, List<Dictionary<string, object>> lowCrossarmList, List<Dictionary<string, object>> layingList, List<Dictionary<string, object>> loopList, List<Dictionary<string, object>> passageList)
         {
             List<Dictionary<string, Object>> results = new List<Dictionary<string, Object>>();
 
@@ -536,9 +536,10 @@ namespace DalriRa.App.CommonUtils
             cornerList = queryCornerInfo(cornerList);
             crossarmList = queryCrossarmInfo(crossarmList);
             lowCrossarmList = queryLowCrossarmInfo(lowCrossarmList);
-            // An empty list is passed as the wall-laying list, so a line or channel ending at type
-            // 8 never finds its point and is removed. No wall-laying rows are exported from here.
-            List<Dictionary<string, object>> layingList = new List<Dictionary<string, object>>();
+            // Wall-laying points carry a crossarm's fields (CROSSARM_CODE, CROSSARM_STATE), so they
+            // go through the crossarm query and then take their own label.
+            layingList = queryCrossarmInfo(layingList);
+            layingList.ForEach(laying => laying["BO"] = "沿墙敷设");
             loopList = queryLoopInfo(loopList, rodList, electricList, cableList, houseList, cornerList, crossarmList, layingList, substationList, lowCrossarmList, true);
             passageList = queryPassageInfo(passageList, rodList, electricList, cableList, houseList, cornerList, crossarmList, layingList, substationList, lowCrossarmList);
             // Channels are generated only when no surveyed channel survived. Surveyed and
