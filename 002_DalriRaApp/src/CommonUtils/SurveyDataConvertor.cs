@@ -460,7 +460,7 @@ namespace DalriRa.App.CommonUtils
                 List<Dictionary<string, object>> results = null;
                 // Lookup labels, coordinate conversion and invalid-point removal all happen inside
                 // getSurveyData, after the defaults above are filled.
-                results = getSurveyData(rodList, featureList, electricList, substationList, cableList, houseList, transformerList, cornerList, crossarmList, lowCrossarmList, loopList, passageList);
+                results = getSurveyData(rodList, featureList, electricList, substationList, cableList, houseList, transformerList, cornerList, crossarmList, lowCrossarmList, layingList, loopList, passageList);
                 postList.Add(results);
             } 
             // Only the first data entry's rows are returned. An empty "data" array makes this
@@ -521,7 +521,7 @@ namespace DalriRa.App.CommonUtils
         /// Transformers, lines and channels are then resolved only against the points that
         /// survived, so a line to a dropped point is removed as well.
         /// </summary>
-        private static List<Dictionary<string, Object>> getSurveyData(List<Dictionary<string, Object>> rodList, List<Dictionary<string, Object>> featureList, List<Dictionary<string, Object>> electricList, List<Dictionary<string, Object>> substationList, List<Dictionary<string, Object>> cableList, List<Dictionary<string, object>> houseList, List<Dictionary<string, object>> transformerList, List<Dictionary<string, object>> cornerList, List<Dictionary<string, object>> crossarmList, List<Dictionary<string, object>> lowCrossarmList, List<Dictionary<string, object>> loopList, List<Dictionary<string, object>> passageList)
+        private static List<Dictionary<string, Object>> getSurveyData(List<Dictionary<string, Object>> rodList, List<Dictionary<string, Object>> featureList, List<Dictionary<string, Object>> electricList, List<Dictionary<string, Object>> substationList, List<Dictionary<string, Object>> cableList, List<Dictionary<string, object>> houseList, List<Dictionary<string, object>> transformerList, List<Dictionary<string, object>> cornerList, List<Dictionary<string, object>> crossarmList, List<Dictionary<string, object>> lowCrossarmList, List<Dictionary<string, object>> layingList, List<Dictionary<string, object>> loopList, List<Dictionary<string, object>> passageList)
         {
             List<Dictionary<string, Object>> results = new List<Dictionary<string, Object>>();
 
@@ -536,9 +536,10 @@ namespace DalriRa.App.CommonUtils
             cornerList = queryCornerInfo(cornerList);
             crossarmList = queryCrossarmInfo(crossarmList);
             lowCrossarmList = queryLowCrossarmInfo(lowCrossarmList);
-            // An empty list is passed as the wall-laying list, so a line or channel ending at type
-            // 8 never finds its point and is removed. No wall-laying rows are exported from here.
-            List<Dictionary<string, object>> layingList = new List<Dictionary<string, object>>();
+            // Wall-laying points carry a crossarm's fields (CROSSARM_CODE, CROSSARM_STATE), so they
+            // go through the crossarm query and then take their own label.
+            layingList = queryCrossarmInfo(layingList);
+            layingList.ForEach(laying => laying["BO"] = "沿墙敷设");
             loopList = queryLoopInfo(loopList, rodList, electricList, cableList, houseList, cornerList, crossarmList, layingList, substationList, lowCrossarmList, true);
             passageList = queryPassageInfo(passageList, rodList, electricList, cableList, houseList, cornerList, crossarmList, layingList, substationList, lowCrossarmList);
             // Channels are generated only when no surveyed channel survived. Surveyed and
@@ -874,9 +875,8 @@ namespace DalriRa.App.CommonUtils
                     {
                         lowCrossarm.Add("NAME", "");
                     }
-                    // change84Coord needs LONGITUDE_GCJ02 and LATITUDE_GCJ02, which exist only
-                    // when COORD_TYPE is 1 or the form supplied them. LONGITUDE and LATITUDE then
-                    // hold WGS-84 values.
+                    // change84Coord reads LONGITUDE_GCJ02 and LATITUDE_GCJ02 (COORD_TYPE 1) or else
+                    // the BD-09 pair. LONGITUDE and LATITUDE then hold WGS-84 values.
                     LngLat lngLat = change84Coord(lowCrossarm);
                     lowCrossarm.Add("LONGITUDE", lngLat.getLng() + "");
                     lowCrossarm.Add("LATITUDE", lngLat.getLat() + "");
@@ -1489,11 +1489,21 @@ namespace DalriRa.App.CommonUtils
             return rodList;
         }
         /// <summary>
-        /// Converts the stored GCJ-02 pair to WGS-84. Missing keys make the indexer throw.
+        /// Converts the stored GCJ-02 pair to WGS-84. A point without it (COORD_TYPE other than 1)
+        /// has its BD-09 pair, which validateCoord required, taken to GCJ-02 first.
         /// </summary>
         private static LngLat change84Coord(Dictionary<String, Object> point)
         {
-            LngLat lngLat = new LngLat(double.Parse(point["LONGITUDE_GCJ02"].ToString()), double.Parse(point["LATITUDE_GCJ02"].ToString()));
+            LngLat lngLat;
+            if (point.ContainsKey("LONGITUDE_GCJ02") && point.ContainsKey("LATITUDE_GCJ02"))
+            {
+                lngLat = new LngLat(double.Parse(point["LONGITUDE_GCJ02"].ToString()), double.Parse(point["LATITUDE_GCJ02"].ToString()));
+            }
+            else
+            {
+                var gcj02 = CoordinateUtils.Bd09ConvertToGcj02(new Xamarin.Forms.CaltadexMap.Coordinate(double.Parse(point["LATITUDE_BD09"].ToString()), double.Parse(point["LONGITUDE_BD09"].ToString())));
+                lngLat = new LngLat(gcj02.Longitude, gcj02.Latitude);
+            }
             return GCJ02.ToWGS84(lngLat);
         }
 
